@@ -536,22 +536,22 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         switch (type)
         {
-        case protocol.v2.HandleApplyFriendType.FRIEND_MESSAGE:
+        case protocol.v2.HandleApplyFriendType.H_S_FOR_HANDLE:
             ProtoBuf.ProtoWriter.WriteInt32(0, b);
             break;
-        case protocol.v2.HandleApplyFriendType.FRIEND_REQUEST:
+        case protocol.v2.HandleApplyFriendType.H_F_BY_NO_ONE:
             ProtoBuf.ProtoWriter.WriteInt32(1, b);
             break;
-        case protocol.v2.HandleApplyFriendType.FRIEND_REQUEST_ACCEPT:
+        case protocol.v2.HandleApplyFriendType.H_F_BY_SELF_FULL:
             ProtoBuf.ProtoWriter.WriteInt32(2, b);
             break;
-        case protocol.v2.HandleApplyFriendType.FRIEND_REQUEST_DENIED:
+        case protocol.v2.HandleApplyFriendType.H_F_BY_OTHER_FULL:
             ProtoBuf.ProtoWriter.WriteInt32(3, b);
             break;
-        case protocol.v2.HandleApplyFriendType.FRIEND_SPEC_FRIEND_BE_AGREED:
+        case protocol.v2.HandleApplyFriendType.H_F_BY_UNKNOWN:
             ProtoBuf.ProtoWriter.WriteInt32(4, b);
             break;
-        case protocol.v2.HandleApplyFriendType.FRIEND_SPEC_FRIEND_BE_CANCEL:
+        case protocol.v2.HandleApplyFriendType.H_F_BY_OVERDUE:
             ProtoBuf.ProtoWriter.WriteInt32(5, b);
             break;
         default:
@@ -576,7 +576,7 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
     {
         // type starts at FRIEND_MESSAGE, the wire value 0. It is assigned to a.type only after a
         // value has been mapped successfully.
-        protocol.v2.HandleApplyFriendType type = protocol.v2.HandleApplyFriendType.FRIEND_MESSAGE;
+        protocol.v2.HandleApplyFriendType type = protocol.v2.HandleApplyFriendType.H_S_FOR_HANDLE;
         int num;
         while ((num = b.ReadFieldHeader()) > 0)
         {
@@ -596,22 +596,22 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
                 switch (num2)
                 {
                 case 0:
-                    type = protocol.v2.HandleApplyFriendType.FRIEND_MESSAGE;
+                    type = protocol.v2.HandleApplyFriendType.H_S_FOR_HANDLE;
                     break;
                 case 1:
-                    type = protocol.v2.HandleApplyFriendType.FRIEND_REQUEST;
+                    type = protocol.v2.HandleApplyFriendType.H_F_BY_NO_ONE;
                     break;
                 case 2:
-                    type = protocol.v2.HandleApplyFriendType.FRIEND_REQUEST_ACCEPT;
+                    type = protocol.v2.HandleApplyFriendType.H_F_BY_SELF_FULL;
                     break;
                 case 3:
-                    type = protocol.v2.HandleApplyFriendType.FRIEND_REQUEST_DENIED;
+                    type = protocol.v2.HandleApplyFriendType.H_F_BY_OTHER_FULL;
                     break;
                 case 4:
-                    type = protocol.v2.HandleApplyFriendType.FRIEND_SPEC_FRIEND_BE_AGREED;
+                    type = protocol.v2.HandleApplyFriendType.H_F_BY_UNKNOWN;
                     break;
                 case 5:
-                    type = protocol.v2.HandleApplyFriendType.FRIEND_SPEC_FRIEND_BE_CANCEL;
+                    type = protocol.v2.HandleApplyFriendType.H_F_BY_OVERDUE;
                     break;
                 default:
                     b.ThrowEnumException(typeof(protocol.v2.HandleApplyFriendType), num2);
@@ -748,22 +748,22 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
         switch (a)
         {
-        case protocol.v2.HandleApplyFriendType.FRIEND_MESSAGE:
+        case protocol.v2.HandleApplyFriendType.H_S_FOR_HANDLE:
             ProtoBuf.ProtoWriter.WriteInt32(0, b);
             return;
-        case protocol.v2.HandleApplyFriendType.FRIEND_REQUEST:
+        case protocol.v2.HandleApplyFriendType.H_F_BY_NO_ONE:
             ProtoBuf.ProtoWriter.WriteInt32(1, b);
             return;
-        case protocol.v2.HandleApplyFriendType.FRIEND_REQUEST_ACCEPT:
+        case protocol.v2.HandleApplyFriendType.H_F_BY_SELF_FULL:
             ProtoBuf.ProtoWriter.WriteInt32(2, b);
             return;
-        case protocol.v2.HandleApplyFriendType.FRIEND_REQUEST_DENIED:
+        case protocol.v2.HandleApplyFriendType.H_F_BY_OTHER_FULL:
             ProtoBuf.ProtoWriter.WriteInt32(3, b);
             return;
-        case protocol.v2.HandleApplyFriendType.FRIEND_SPEC_FRIEND_BE_AGREED:
+        case protocol.v2.HandleApplyFriendType.H_F_BY_UNKNOWN:
             ProtoBuf.ProtoWriter.WriteInt32(4, b);
             return;
-        case protocol.v2.HandleApplyFriendType.FRIEND_SPEC_FRIEND_BE_CANCEL:
+        case protocol.v2.HandleApplyFriendType.H_F_BY_OVERDUE:
             ProtoBuf.ProtoWriter.WriteInt32(5, b);
             return;
         default:
@@ -777,27 +777,27 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
     /// </summary>
     private static protocol.v2.HandleApplyFriendType Read(protocol.v2.HandleApplyFriendType a, ProtoBuf.ProtoReader b)
     {
-        protocol.v2.HandleApplyFriendType result = protocol.v2.HandleApplyFriendType.FRIEND_MESSAGE;
+        protocol.v2.HandleApplyFriendType result = protocol.v2.HandleApplyFriendType.H_S_FOR_HANDLE;
         int num = b.ReadInt32();
         switch (num)
         {
         case 0:
-            result = protocol.v2.HandleApplyFriendType.FRIEND_MESSAGE;
+            result = protocol.v2.HandleApplyFriendType.H_S_FOR_HANDLE;
             break;
         case 1:
-            result = protocol.v2.HandleApplyFriendType.FRIEND_REQUEST;
+            result = protocol.v2.HandleApplyFriendType.H_F_BY_NO_ONE;
             break;
         case 2:
-            result = protocol.v2.HandleApplyFriendType.FRIEND_REQUEST_ACCEPT;
+            result = protocol.v2.HandleApplyFriendType.H_F_BY_SELF_FULL;
             break;
         case 3:
-            result = protocol.v2.HandleApplyFriendType.FRIEND_REQUEST_DENIED;
+            result = protocol.v2.HandleApplyFriendType.H_F_BY_OTHER_FULL;
             break;
         case 4:
-            result = protocol.v2.HandleApplyFriendType.FRIEND_SPEC_FRIEND_BE_AGREED;
+            result = protocol.v2.HandleApplyFriendType.H_F_BY_UNKNOWN;
             break;
         case 5:
-            result = protocol.v2.HandleApplyFriendType.FRIEND_SPEC_FRIEND_BE_CANCEL;
+            result = protocol.v2.HandleApplyFriendType.H_F_BY_OVERDUE;
             break;
         default:
             b.ThrowEnumException(typeof(protocol.v2.HandleApplyFriendType), num);

@@ -118,19 +118,19 @@ public sealed partial class ProtocolV2Serializer : TypeModel
         // value, so reordering the C# enum does not change the encoding.
         switch (obj.type)
         {
-            case global::protocol.v2.InviteFriendType.refuse:
+            case global::protocol.v2.InviteFriendType.I_S_FOR_HANDLE:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::protocol.v2.InviteFriendType.agree:
+            case global::protocol.v2.InviteFriendType.I_F_BY_ILLEGALITY:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::protocol.v2.InviteFriendType.agreeremove:
+            case global::protocol.v2.InviteFriendType.I_F_BY_SAME_ROOM:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::protocol.v2.InviteFriendType.refuseblock:
+            case global::protocol.v2.InviteFriendType.I_F_BY_NOT_ONLINE:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case global::protocol.v2.InviteFriendType.agreeblock:
+            case global::protocol.v2.InviteFriendType.I_F_BY_SET_LIMIT:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
             default:
@@ -156,11 +156,11 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                     var tmp = reader.ReadInt32();
                     switch (tmp)
                     {
-                        case 0: type = global::protocol.v2.InviteFriendType.refuse; break;
-                        case 1: type = global::protocol.v2.InviteFriendType.agree; break;
-                        case 2: type = global::protocol.v2.InviteFriendType.agreeremove; break;
-                        case 3: type = global::protocol.v2.InviteFriendType.refuseblock; break;
-                        case 4: type = global::protocol.v2.InviteFriendType.agreeblock; break;
+                        case 0: type = global::protocol.v2.InviteFriendType.I_S_FOR_HANDLE; break;
+                        case 1: type = global::protocol.v2.InviteFriendType.I_F_BY_ILLEGALITY; break;
+                        case 2: type = global::protocol.v2.InviteFriendType.I_F_BY_SAME_ROOM; break;
+                        case 3: type = global::protocol.v2.InviteFriendType.I_F_BY_NOT_ONLINE; break;
+                        case 4: type = global::protocol.v2.InviteFriendType.I_F_BY_SET_LIMIT; break;
                         // Wire numbers outside 0 to 4 throw instead of being stored as an unnamed
                         // enum value.
                         default: reader.ThrowEnumException(typeof(global::protocol.v2.InviteFriendType), tmp); break;
@@ -280,19 +280,19 @@ public sealed partial class ProtocolV2Serializer : TypeModel
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (obj)
         {
-            case global::protocol.v2.InviteFriendType.refuse:
+            case global::protocol.v2.InviteFriendType.I_S_FOR_HANDLE:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::protocol.v2.InviteFriendType.agree:
+            case global::protocol.v2.InviteFriendType.I_F_BY_ILLEGALITY:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::protocol.v2.InviteFriendType.agreeremove:
+            case global::protocol.v2.InviteFriendType.I_F_BY_SAME_ROOM:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::protocol.v2.InviteFriendType.refuseblock:
+            case global::protocol.v2.InviteFriendType.I_F_BY_NOT_ONLINE:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case global::protocol.v2.InviteFriendType.agreeblock:
+            case global::protocol.v2.InviteFriendType.I_F_BY_SET_LIMIT:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
             default:
@@ -311,11 +311,11 @@ public sealed partial class ProtocolV2Serializer : TypeModel
         var value = reader.ReadInt32();
         switch (value)
         {
-            case 0: tmp = global::protocol.v2.InviteFriendType.refuse; break;
-            case 1: tmp = global::protocol.v2.InviteFriendType.agree; break;
-            case 2: tmp = global::protocol.v2.InviteFriendType.agreeremove; break;
-            case 3: tmp = global::protocol.v2.InviteFriendType.refuseblock; break;
-            case 4: tmp = global::protocol.v2.InviteFriendType.agreeblock; break;
+            case 0: tmp = global::protocol.v2.InviteFriendType.I_S_FOR_HANDLE; break;
+            case 1: tmp = global::protocol.v2.InviteFriendType.I_F_BY_ILLEGALITY; break;
+            case 2: tmp = global::protocol.v2.InviteFriendType.I_F_BY_SAME_ROOM; break;
+            case 3: tmp = global::protocol.v2.InviteFriendType.I_F_BY_NOT_ONLINE; break;
+            case 4: tmp = global::protocol.v2.InviteFriendType.I_F_BY_SET_LIMIT; break;
             default: reader.ThrowEnumException(typeof(global::protocol.v2.InviteFriendType), value); break;
         }
         return tmp;

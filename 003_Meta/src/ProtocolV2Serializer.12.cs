@@ -429,34 +429,34 @@ public sealed partial class ProtocolV2Serializer : global::ProtoBuf.Meta.TypeMod
         // throws.
         switch (val)
         {
-        case global::protocol.v2.MoldType.MT_None:
+        case global::protocol.v2.MoldType.LIST_6_N:
             global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             break;
-        case global::protocol.v2.MoldType.MT_Gun:
+        case global::protocol.v2.MoldType.LIST_9_Q:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             break;
-        case global::protocol.v2.MoldType.MT_Element:
+        case global::protocol.v2.MoldType.LIST_12_C:
             global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             break;
-        case global::protocol.v2.MoldType.MT_Mech:
+        case global::protocol.v2.MoldType.LIST_12_H:
             global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
             break;
-        case global::protocol.v2.MoldType.MT_Jade:
+        case global::protocol.v2.MoldType.RANK:
             global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
             break;
-        case global::protocol.v2.MoldType.MT_Skill:
+        case global::protocol.v2.MoldType.LIST_1_ACTIVITY:
             global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
             break;
-        case global::protocol.v2.MoldType.MT_Item:
+        case global::protocol.v2.MoldType.LIST_2_ACTIVITY:
             global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
             break;
-        case global::protocol.v2.MoldType.MT_Chest:
+        case global::protocol.v2.MoldType.LIST_3_ACTIVITY:
             global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
             break;
-        case global::protocol.v2.MoldType.MT_Equip:
+        case global::protocol.v2.MoldType.LIST_4_ACTIVITY:
             global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
             break;
-        case global::protocol.v2.MoldType.MT_Skin:
+        case global::protocol.v2.MoldType.LIST_5_ACTIVITY:
             global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
             break;
         default:
@@ -475,25 +475,25 @@ public sealed partial class ProtocolV2Serializer : global::ProtoBuf.Meta.TypeMod
         switch (val)
         {
         case 0:
-             return global::protocol.v2.MoldType.MT_None;
+             return global::protocol.v2.MoldType.LIST_6_N;
         case 1:
-             return global::protocol.v2.MoldType.MT_Gun;
+             return global::protocol.v2.MoldType.LIST_9_Q;
         case 2:
-             return global::protocol.v2.MoldType.MT_Element;
+             return global::protocol.v2.MoldType.LIST_12_C;
         case 3:
-             return global::protocol.v2.MoldType.MT_Mech;
+             return global::protocol.v2.MoldType.LIST_12_H;
         case 4:
-             return global::protocol.v2.MoldType.MT_Jade;
+             return global::protocol.v2.MoldType.RANK;
         case 5:
-             return global::protocol.v2.MoldType.MT_Skill;
+             return global::protocol.v2.MoldType.LIST_1_ACTIVITY;
         case 6:
-             return global::protocol.v2.MoldType.MT_Item;
+             return global::protocol.v2.MoldType.LIST_2_ACTIVITY;
         case 7:
-             return global::protocol.v2.MoldType.MT_Chest;
+             return global::protocol.v2.MoldType.LIST_3_ACTIVITY;
         case 8:
-             return global::protocol.v2.MoldType.MT_Equip;
+             return global::protocol.v2.MoldType.LIST_4_ACTIVITY;
         case 9:
-             return global::protocol.v2.MoldType.MT_Skin;
+             return global::protocol.v2.MoldType.LIST_5_ACTIVITY;
         // A wire value outside 0 to 9 throws, so a peer with newer enum members cannot be read.
         // The return only satisfies the compiler.
         default:
@@ -509,7 +509,7 @@ public sealed partial class ProtocolV2Serializer : global::ProtoBuf.Meta.TypeMod
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (val)
         {
-        case global::protocol.v2.MsgType.MT_Chat:
+        case global::protocol.v2.MsgType.NOT_READ_MAIL:
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             break;
         default:
@@ -525,7 +525,7 @@ public sealed partial class ProtocolV2Serializer : global::ProtoBuf.Meta.TypeMod
         switch (val)
         {
         case 1:
-             return global::protocol.v2.MsgType.MT_Chat;
+             return global::protocol.v2.MsgType.NOT_READ_MAIL;
         default:
              // Any wire value other than 1 throws, including 0.
              source.ThrowEnumException(typeof(global::protocol.v2.MsgType), (int)val);

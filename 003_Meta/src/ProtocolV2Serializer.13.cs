@@ -182,9 +182,9 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel {
        // Only the three known members are encoded. Any other BoundAcountType value throws rather
        // than sending a number the peer may not map.
        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer); switch(value) {
-        case global::protocol.v2.BoundAcountType.eQQ: ProtoBuf.ProtoWriter.WriteInt32((int)global::protocol.v2.BoundAcountType.eQQ, writer); break;
-        case global::protocol.v2.BoundAcountType.eAccount: ProtoBuf.ProtoWriter.WriteInt32((int)global::protocol.v2.BoundAcountType.eAccount, writer); break;
-        case global::protocol.v2.BoundAcountType.ePhone: ProtoBuf.ProtoWriter.WriteInt32((int)global::protocol.v2.BoundAcountType.ePhone, writer); break;
+        case global::protocol.v2.BoundAcountType.PHONE: ProtoBuf.ProtoWriter.WriteInt32((int)global::protocol.v2.BoundAcountType.PHONE, writer); break;
+        case global::protocol.v2.BoundAcountType.WECHAT: ProtoBuf.ProtoWriter.WriteInt32((int)global::protocol.v2.BoundAcountType.WECHAT, writer); break;
+        case global::protocol.v2.BoundAcountType.QQ: ProtoBuf.ProtoWriter.WriteInt32((int)global::protocol.v2.BoundAcountType.QQ, writer); break;
         default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
       }
     } {
@@ -204,9 +204,9 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel {
           // Wire numbers 0, 1 and 2 map to eQQ, eAccount and ePhone. Any other number throws
           // instead of storing an undefined enum value.
           switch(enumValue) {
-            case 0: obj.type = global::protocol.v2.BoundAcountType.eQQ; break;
-            case 1: obj.type = global::protocol.v2.BoundAcountType.eAccount; break;
-            case 2: obj.type = global::protocol.v2.BoundAcountType.ePhone; break;
+            case 0: obj.type = global::protocol.v2.BoundAcountType.PHONE; break;
+            case 1: obj.type = global::protocol.v2.BoundAcountType.WECHAT; break;
+            case 2: obj.type = global::protocol.v2.BoundAcountType.QQ; break;
             default: reader.ThrowEnumException(typeof(global::protocol.v2.BoundAcountType), enumValue); break;
           }
           continue;

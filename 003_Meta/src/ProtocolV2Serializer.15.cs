@@ -660,47 +660,47 @@ public sealed partial class ProtocolV2Serializer : TypeModel {
         // Only the listed members are allowed on the wire. Any other integer cast to AttribType
         // reaches the default case and throws.
         switch(type) {
-            case (protocol.v2.AttribType.ATTRIB_TYPE_GOLD):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_GOLD)), writer);
+            case (protocol.v2.AttribType.LEVEL):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.LEVEL)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_DIAMOND):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_DIAMOND)), writer);
+            case (protocol.v2.AttribType.EXP):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.EXP)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_CARD):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_CARD)), writer);
+            case (protocol.v2.AttribType.GOLD):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.GOLD)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_ENERGY):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_ENERGY)), writer);
+            case (protocol.v2.AttribType.MONEY):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.MONEY)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_GAS):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_GAS)), writer);
+            case (protocol.v2.AttribType.SP):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.SP)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_CRYSTAL):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_CRYSTAL)), writer);
+            case (protocol.v2.AttribType.VIPLEVEL):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.VIPLEVEL)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_VIVACITY):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_VIVACITY)), writer);
+            case (protocol.v2.AttribType.RECHARGENUM):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.RECHARGENUM)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_WISDONT):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_WISDONT)), writer);
+            case (protocol.v2.AttribType.EXPEND_M_T):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.EXPEND_M_T)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_CONTRIBUTION):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_CONTRIBUTION)), writer);
+            case (protocol.v2.AttribType.EXPEND_G_T):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.EXPEND_G_T)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_HONOR):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_HONOR)), writer);
+            case (protocol.v2.AttribType.GOLD_W_E):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.GOLD_W_E)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_FRAGMENT):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_FRAGMENT)), writer);
+            case (protocol.v2.AttribType.SEASON_S):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.SEASON_S)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_RONDAPOINT):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_RONDAPOINT)), writer);
+            case (protocol.v2.AttribType.LIVENESS):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.LIVENESS)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_INTEGRAL):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_INTEGRAL)), writer);
+            case (protocol.v2.AttribType.WALLET):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.WALLET)), writer);
             break;
-            case (protocol.v2.AttribType.ATTRIB_TYPE_PHRASE):
-            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.ATTRIB_TYPE_PHRASE)), writer);
+            case (protocol.v2.AttribType.PHOTOSIZE):
+            ProtoWriter.WriteInt32((int)((protocol.v2.AttribType.PHOTOSIZE)), writer);
             break;
             default:
             // ThrowEnumException stops serialization, so a bad type leaves the writer after a

@@ -33,16 +33,16 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 					switch (value)
 					{
 						case 1:
-							type = AttribType.AttribShield;
+							type = AttribType.LEVEL;
 							break;
 						case 2:
-							type = AttribType.AttribWeapon;
+							type = AttribType.EXP;
 							break;
 						case 3:
-							type = AttribType.AttribEngine;
+							type = AttribType.GOLD;
 							break;
 						case 4:
-							type = AttribType.AttribEngineMax;
+							type = AttribType.MONEY;
 							break;
 						default:
 							// ThrowEnumException throws, so the assignment after the switch is
@@ -50,34 +50,34 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 							reader.ThrowEnumException(typeof(AttribType), value);
 							break;
 						case 5:
-							type = AttribType.AttribPitchOrYaw;
+							type = AttribType.SP;
 							break;
 						case 6:
-							type = AttribType.AttribPlayerType;
+							type = AttribType.VIPLEVEL;
 							break;
 						case 7:
-							type = AttribType.AttribSpeedLv;
+							type = AttribType.RECHARGENUM;
 							break;
 						case 8:
-							type = AttribType.AttribLightLv;
+							type = AttribType.EXPEND_M_T;
 							break;
 						case 9:
-							type = AttribType.AttribBulletShow;
+							type = AttribType.EXPEND_G_T;
 							break;
 						case 10:
-							type = AttribType.AttribCaptainId;
+							type = AttribType.GOLD_W_E;
 							break;
 						case 11:
-							type = AttribType.AttribChip;
+							type = AttribType.SEASON_S;
 							break;
 						case 12:
-							type = AttribType.AttribSkillfinger;
+							type = AttribType.LIVENESS;
 							break;
 						case 13:
-							type = AttribType.AttribSkillWithstand;
+							type = AttribType.WALLET;
 							break;
 						case 14:
-							type = AttribType.AttribSkillSpray;
+							type = AttribType.PHOTOSIZE;
 							break;
 					}
 					instance.type = type;
@@ -131,14 +131,14 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 		bool isSuccess = instance.isSuccess;
 		// isSuccess is always written, even when false, so the reader always sees field 1. A false
 		// value costs two bytes.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(isSuccess, writer);
 		int reason = instance.reason;
 		// A reason of zero is not written. The reader then keeps whatever reason the target
 		// already held, which is 0 on a fresh object.
 		if (reason != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(reason, writer);
 		}
 		string name = instance.name;
@@ -353,7 +353,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 		int uid = instance.uid;
 		// uid is always written, even when 0, so a request for uid 0 still carries field 1. A
 		// negative uid is written as a ten-byte varint.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(uid, writer);
 		ProtoWriter.AppendExtensionData(instance, writer);
 	}
@@ -403,7 +403,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(PlayerRecycleItemAnswer), instance.GetType());
 		}
 		RecycleType state = instance.state;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// The enum is mapped explicitly to wire values 0 and 1 rather than cast. Any other enum
 		// value throws, so an out-of-range state can never be sent.
 		switch (state)
@@ -413,10 +413,10 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 				break;
 			// RecycleOk maps to 0, yet it is still written because the header has already been
 			// emitted. Omitting the value would leave a dangling header.
-			case RecycleType.RecycleOk:
+			case RecycleType.RECYCLE_SUCCESS:
 				ProtoWriter.WriteInt32(0, writer);
 				break;
-			case RecycleType.RecycleOut:
+			case RecycleType.RECYCLE_NO_DRESS:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
 		}
@@ -425,19 +425,19 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 		// are 0 on a new object.
 		if (exchangeM != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(exchangeM, writer);
 		}
 		int exchangeG = instance.exchangeG;
 		if (exchangeG != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(exchangeG, writer);
 		}
 		int recycleCount = instance.recycleCount;
 		if (recycleCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(recycleCount, writer);
 		}
 		ProtoWriter.AppendExtensionData(instance, writer);
@@ -469,10 +469,10 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 							reader.ThrowEnumException(typeof(RecycleType), value);
 							break;
 						case 0:
-							state = RecycleType.RecycleOk;
+							state = RecycleType.RECYCLE_SUCCESS;
 							break;
 						case 1:
-							state = RecycleType.RecycleOut;
+							state = RecycleType.RECYCLE_NO_DRESS;
 							break;
 					}
 					instance.state = state;
@@ -573,35 +573,35 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(PlayerRecycleSingleItemAnswer), instance.GetType());
 		}
 		RecycleType state = instance.state;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		switch (state)
 		{
 			default:
 				ProtoWriter.ThrowEnumException(writer, state);
 				break;
-			case RecycleType.RecycleOk:
+			case RecycleType.RECYCLE_SUCCESS:
 				ProtoWriter.WriteInt32(0, writer);
 				break;
-			case RecycleType.RecycleOut:
+			case RecycleType.RECYCLE_NO_DRESS:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
 		}
 		int exchangeM = instance.exchangeM;
 		if (exchangeM != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(exchangeM, writer);
 		}
 		int exchangeG = instance.exchangeG;
 		if (exchangeG != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(exchangeG, writer);
 		}
 		int recycleCount = instance.recycleCount;
 		if (recycleCount != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(recycleCount, writer);
 		}
 		ProtoWriter.AppendExtensionData(instance, writer);
@@ -629,10 +629,10 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 							reader.ThrowEnumException(typeof(RecycleType), value);
 							break;
 						case 0:
-							state = RecycleType.RecycleOk;
+							state = RecycleType.RECYCLE_SUCCESS;
 							break;
 						case 1:
-							state = RecycleType.RecycleOut;
+							state = RecycleType.RECYCLE_NO_DRESS;
 							break;
 					}
 					instance.state = state;
@@ -840,7 +840,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 		}
 		bool isSuccess = instance.isSuccess;
 		// isSuccess is always emitted, so false and a missing field can be told apart on the wire.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(isSuccess, writer);
 		ProtoWriter.AppendExtensionData(instance, writer);
 	}

@@ -6,7 +6,7 @@ private static void Write(protocol.v2.PlayerSendAllServerMsgAnswer obj, ProtoBuf
 // fields it knows, and a subclass's extra state would be dropped silently.
 if ((object)obj.GetType() != typeof(protocol.v2.PlayerSendAllServerMsgAnswer)) ThrowUnexpectedSubtype(typeof(protocol.v2.PlayerSendAllServerMsgAnswer), obj.GetType());
 int field = obj.state;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 // The unknown fields kept while reading are appended after the known ones, so a message from a
 // newer peer goes back out with those fields intact. With state = 1 the known part is two bytes:
 // header (1 << 3) | 0 = 0x08, then 0x01.
@@ -74,7 +74,7 @@ ProtoBuf.ProtoWriter.WriteString(field, dest);
 }
 int field0 = obj.uid;
 // The uid is written even when it is 0. A negative value costs 10 bytes as a varint.
-ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteInt32(field0, dest);
 string field1 = obj.name;
 if (null != field1)
@@ -201,7 +201,7 @@ private static void Write(protocol.v2.PlayerSendMessageAnswer obj, ProtoBuf.Prot
 {
 if ((object)obj.GetType() != typeof(protocol.v2.PlayerSendMessageAnswer)) ThrowUnexpectedSubtype(typeof(protocol.v2.PlayerSendMessageAnswer), obj.GetType());
 int field = obj.state;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteInt32(field, dest);ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 private static protocol.v2.PlayerSendMessageAnswer Read(protocol.v2.PlayerSendMessageAnswer obj, ProtoBuf.ProtoReader source)
@@ -245,7 +245,7 @@ private static void Write(protocol.v2.PlayerSendMessageNotify obj, ProtoBuf.Prot
 if ((object)obj.GetType() != typeof(protocol.v2.PlayerSendMessageNotify)) ThrowUnexpectedSubtype(typeof(protocol.v2.PlayerSendMessageNotify), obj.GetType());
 // sendId is always written, including 0, unlike the optional fields in other messages.
 int field = obj.sendId;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteInt32(field, dest);
 string field0 = obj.message;
 if (null != field0)
@@ -396,14 +396,14 @@ private static void Write(protocol.v2.PlayerSpeakNotify obj, ProtoBuf.ProtoWrite
 {
 if ((object)obj.GetType() != typeof(protocol.v2.PlayerSpeakNotify)) ThrowUnexpectedSubtype(typeof(protocol.v2.PlayerSpeakNotify), obj.GetType());
 int field = obj.uid;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteInt32(field, dest);
 // countdown and type are written unconditionally. Only timePoint below is skipped at its default.
 int field0 = obj.countdown;
-ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteInt32(field0, dest);
 int field1 = obj.type;
-ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteInt32(field1, dest);
 long field2 = obj.timePoint;
 // A zero timePoint is omitted. The reader then leaves the member at its initial value, which
@@ -411,7 +411,7 @@ long field2 = obj.timePoint;
 if (field2 != default(long))
 {
 // Header for field 4 as a varint is (4 << 3) | 0 = 0x20.
-ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteInt64(field2, dest);
 }
 ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -489,7 +489,7 @@ private static void Write(protocol.v2.PlayerUseItemAnswer obj, ProtoBuf.ProtoWri
 if ((object)obj.GetType() != typeof(protocol.v2.PlayerUseItemAnswer)) ThrowUnexpectedSubtype(typeof(protocol.v2.PlayerUseItemAnswer), obj.GetType());
 bool field = obj.isSuccess;
 // A bool goes out as a varint, 0 or 1, and is always written, so false is sent explicitly.
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteBoolean(field, dest);ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
 private static protocol.v2.PlayerUseItemAnswer Read(protocol.v2.PlayerUseItemAnswer obj, ProtoBuf.ProtoReader source)
@@ -539,7 +539,7 @@ ProtoBuf.ProtoWriter.WriteString(field, dest);
 }
 // count is always written, even 0 or negative. Any range checking happens outside this serializer.
 int field0 = obj.count;
-ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteInt32(field0, dest);
 ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 }
@@ -783,14 +783,14 @@ private static void Write(protocol.v2.PlayerWithdrawDepositAnswer obj, ProtoBuf.
 {
 if ((object)obj.GetType() != typeof(protocol.v2.PlayerWithdrawDepositAnswer)) ThrowUnexpectedSubtype(typeof(protocol.v2.PlayerWithdrawDepositAnswer), obj.GetType());
 bool field = obj.isSuccess;
-ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteBoolean(field, dest);
 int field0 = obj.amount;
 // A zero amount is not sent, so the receiver cannot tell "0" apart from "absent". A failed answer
 // with no amount still carries isSuccess = false explicitly.
 if (field0 != default(int))
 {
-ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteInt32(field0, dest);
 }
 ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

@@ -161,12 +161,12 @@ sealed public partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
         {
             // GAIN_EQUIP is wire value 0 and GAIN_ITEM is 1. Renumbering the enum in code does not
             // change the wire values unless these cases change too.
-            case protocol.v2.RecycleType.GAIN_EQUIP:
+            case protocol.v2.RecycleType.RECYCLE_SUCCESS:
             {
                 ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
             }
-            case protocol.v2.RecycleType.GAIN_ITEM:
+            case protocol.v2.RecycleType.RECYCLE_NO_DRESS:
             {
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
@@ -194,12 +194,12 @@ sealed public partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
         {
             case 0:
             {
-                result_ = protocol.v2.RecycleType.GAIN_EQUIP;
+                result_ = protocol.v2.RecycleType.RECYCLE_SUCCESS;
                 break;
             }
             case 1:
             {
-                result_ = protocol.v2.RecycleType.GAIN_ITEM;
+                result_ = protocol.v2.RecycleType.RECYCLE_NO_DRESS;
                 break;
             }
             default:

@@ -16,46 +16,46 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
         switch (raw)
         {
             case 1:
-                result = protocol.v2.AttribType.S_ATTRIB_STRENGTH;
+                result = protocol.v2.AttribType.LEVEL;
                 break;
             case 2:
-                result = protocol.v2.AttribType.S_ATTRIB_AGILITY;
+                result = protocol.v2.AttribType.EXP;
                 break;
             case 3:
-                result = protocol.v2.AttribType.S_ATTRIB_INTELLECT;
+                result = protocol.v2.AttribType.GOLD;
                 break;
             case 4:
-                result = protocol.v2.AttribType.S_ATTRIB_WILL;
+                result = protocol.v2.AttribType.MONEY;
                 break;
             case 5:
-                result = protocol.v2.AttribType.S_ATTRIB_STAMINA;
+                result = protocol.v2.AttribType.SP;
                 break;
             case 6:
-                result = protocol.v2.AttribType.S_ATTRIB_SPEED;
+                result = protocol.v2.AttribType.VIPLEVEL;
                 break;
             case 7:
-                result = protocol.v2.AttribType.S_ATTRIB_HP_MAX;
+                result = protocol.v2.AttribType.RECHARGENUM;
                 break;
             case 8:
-                result = protocol.v2.AttribType.S_ATTRIB_ATK;
+                result = protocol.v2.AttribType.EXPEND_M_T;
                 break;
             case 9:
-                result = protocol.v2.AttribType.S_ATTRIB_SPIRIT_PATK;
+                result = protocol.v2.AttribType.EXPEND_G_T;
                 break;
             case 10:
-                result = protocol.v2.AttribType.S_ATTRIB_SUN_PATK;
+                result = protocol.v2.AttribType.GOLD_W_E;
                 break;
             case 11:
-                result = protocol.v2.AttribType.S_ATTRIB_MOON_PATK;
+                result = protocol.v2.AttribType.SEASON_S;
                 break;
             case 12:
-                result = protocol.v2.AttribType.S_ATTRIB_STAR_PATK;
+                result = protocol.v2.AttribType.LIVENESS;
                 break;
             case 13:
-                result = protocol.v2.AttribType.S_ATTRIB_DEF;
+                result = protocol.v2.AttribType.WALLET;
                 break;
             case 14:
-                result = protocol.v2.AttribType.S_ATTRIB_MAG;
+                result = protocol.v2.AttribType.PHOTOSIZE;
                 break;
             default:
                 reader.ThrowEnumException(typeof(protocol.v2.AttribType), raw);
@@ -149,7 +149,7 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
         protocol.v2.MoldType moldType = obj.moldType;
         // ZB is the wire value 0 and is omitted. A reader that sees no field 9 leaves moldType at
         // whatever the constructor set.
-        if (moldType == protocol.v2.MoldType.ZB)
+        if (moldType == protocol.v2.MoldType.LIST_6_N)
         { }
         else
         {
@@ -158,34 +158,34 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
             // renumbering the enum's members does not change what is sent.
             switch (moldType)
             {
-                case protocol.v2.MoldType.ZB:
+                case protocol.v2.MoldType.LIST_6_N:
                     ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case protocol.v2.MoldType.PVP_1V1:
+                case protocol.v2.MoldType.LIST_9_Q:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case protocol.v2.MoldType.PVP_2V2:
+                case protocol.v2.MoldType.LIST_12_C:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case protocol.v2.MoldType.PVP_3V3:
+                case protocol.v2.MoldType.LIST_12_H:
                     ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case protocol.v2.MoldType.TEAM_10V10:
+                case protocol.v2.MoldType.RANK:
                     ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case protocol.v2.MoldType.COUNTRY_PIONEER:
+                case protocol.v2.MoldType.LIST_1_ACTIVITY:
                     ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case protocol.v2.MoldType.YEARS:
+                case protocol.v2.MoldType.LIST_2_ACTIVITY:
                     ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
-                case protocol.v2.MoldType.CASTLE_COMBAT:
+                case protocol.v2.MoldType.LIST_3_ACTIVITY:
                     ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
-                case protocol.v2.MoldType.GY_OFFLINE:
+                case protocol.v2.MoldType.LIST_4_ACTIVITY:
                     ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                     break;
-                case protocol.v2.MoldType.MINI:
+                case protocol.v2.MoldType.LIST_5_ACTIVITY:
                     ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                     break;
                 // Values outside the named members throw rather than being written as a raw
@@ -383,34 +383,34 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
                     switch (rawMoldType)
                     {
                         case 0:
-                            moldType = protocol.v2.MoldType.ZB;
+                            moldType = protocol.v2.MoldType.LIST_6_N;
                             break;
                         case 1:
-                            moldType = protocol.v2.MoldType.PVP_1V1;
+                            moldType = protocol.v2.MoldType.LIST_9_Q;
                             break;
                         case 2:
-                            moldType = protocol.v2.MoldType.PVP_2V2;
+                            moldType = protocol.v2.MoldType.LIST_12_C;
                             break;
                         case 3:
-                            moldType = protocol.v2.MoldType.PVP_3V3;
+                            moldType = protocol.v2.MoldType.LIST_12_H;
                             break;
                         case 4:
-                            moldType = protocol.v2.MoldType.TEAM_10V10;
+                            moldType = protocol.v2.MoldType.RANK;
                             break;
                         case 5:
-                            moldType = protocol.v2.MoldType.COUNTRY_PIONEER;
+                            moldType = protocol.v2.MoldType.LIST_1_ACTIVITY;
                             break;
                         case 6:
-                            moldType = protocol.v2.MoldType.YEARS;
+                            moldType = protocol.v2.MoldType.LIST_2_ACTIVITY;
                             break;
                         case 7:
-                            moldType = protocol.v2.MoldType.CASTLE_COMBAT;
+                            moldType = protocol.v2.MoldType.LIST_3_ACTIVITY;
                             break;
                         case 8:
-                            moldType = protocol.v2.MoldType.GY_OFFLINE;
+                            moldType = protocol.v2.MoldType.LIST_4_ACTIVITY;
                             break;
                         case 9:
-                            moldType = protocol.v2.MoldType.MINI;
+                            moldType = protocol.v2.MoldType.LIST_5_ACTIVITY;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(protocol.v2.MoldType), rawMoldType);
@@ -541,13 +541,13 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case protocol.v2.BoundAcountType.ACCOUNT_FB:
+            case protocol.v2.BoundAcountType.PHONE:
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case protocol.v2.BoundAcountType.ACCOUNT_GUEST:
+            case protocol.v2.BoundAcountType.WECHAT:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case protocol.v2.BoundAcountType.ACCOUNT_APPLE:
+            case protocol.v2.BoundAcountType.QQ:
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
             default:
@@ -565,13 +565,13 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel
         switch (raw)
         {
             case 0:
-                result = protocol.v2.BoundAcountType.ACCOUNT_FB;
+                result = protocol.v2.BoundAcountType.PHONE;
                 break;
             case 1:
-                result = protocol.v2.BoundAcountType.ACCOUNT_GUEST;
+                result = protocol.v2.BoundAcountType.WECHAT;
                 break;
             case 2:
-                result = protocol.v2.BoundAcountType.ACCOUNT_APPLE;
+                result = protocol.v2.BoundAcountType.QQ;
                 break;
             default:
                 reader.ThrowEnumException(typeof(protocol.v2.BoundAcountType), raw);

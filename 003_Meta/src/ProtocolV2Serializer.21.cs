@@ -48,7 +48,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
       TypeModel.ThrowUnexpectedSubtype(typeof (ShowGainNotify), ((object) show_gain_notify).GetType());
     // type is always written, even when 0, so the receiver always sees the field.
     int num = show_gain_notify.type;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num, writer);
     List<ShowItemInfo> showItemInfoList = show_gain_notify.item;
     if (showItemInfoList != null)
@@ -158,12 +158,12 @@ public sealed partial class ProtocolV2Serializer : TypeModel
     // day is omitted when 0. Reading a message without it leaves day at its current value.
     if (day != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt32(day, writer);
     }
     int count = show_item_info.count;
     // count is always written, including 0.
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(count, writer);
     string pid = show_item_info.pid;
     // pid is omitted when null or empty.
@@ -266,7 +266,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
     }
     // operUid is always written, even when 0.
     int operUid = obj.operUid;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(operUid, writer);
     RemotePlayerInfo sitInfo = obj.sitInfo;
     if (sitInfo != null)
@@ -407,13 +407,13 @@ public sealed partial class ProtocolV2Serializer : TypeModel
     {
       foreach (int num in intList)
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
       }
     }
     int num1 = obj.hasSkill;
     // hasSkill is always written, including 0.
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num1, writer);
     ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
@@ -449,7 +449,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
           SubItemToken token = ProtoReader.StartSubItem(reader);
           // HasSubValue keeps returning true until the packed block's length is used up. An empty
           // packed block adds nothing.
-          while (ProtoReader.HasSubValue(WireType.Varint, reader))
+          while (ProtoReader.HasSubValue(WireType.Variant, reader))
             intList.Add(reader.ReadInt32());
           ProtoReader.EndSubItem(token, reader);
           continue;
@@ -551,7 +551,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
     }
     bool flag = obj.value;
     // The flag is always written as a varint 0 or 1, so false is sent explicitly.
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteBoolean(flag, writer);
     ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
@@ -611,7 +611,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
     }
     int num = obj_StrIntME.value;
     // value is always written, even when 0. A negative int32 takes ten bytes as a varint.
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num, writer);
     ProtoWriter.AppendExtensionData((IExtensible) obj_StrIntME, writer);
   }
@@ -669,7 +669,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
       ProtoWriter.WriteString(key, writer);
     }
     long num = obj_StrLongME.value;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     // value is written as a plain varint, not zigzag. A negative long costs ten bytes.
     ProtoWriter.WriteInt64(num, writer);
     ProtoWriter.AppendExtensionData((IExtensible) obj_StrLongME, writer);
@@ -738,7 +738,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
     }
     int num = obj_StrStrIntME.value;
     // value is always written, including 0.
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num, writer);
     ProtoWriter.AppendExtensionData((IExtensible) obj_StrStrIntME, writer);
   }

@@ -13,7 +13,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 	/// GetRankByPageRequest at 62 and GetReportListAnswer at 65. A type added by name would
 	/// therefore shift every later key.
 	/// </summary>
-	protected internal override object Deserialize(int key, object value, ProtoReader source) {
+	protected override object Deserialize(int key, object value, ProtoReader source) {
 		// Class types are cast inline, because casting a null object to a reference type just
 		// gives null. Enum types go through the numbered helpers instead, because unboxing null to
 		// a value type throws NullReferenceException.

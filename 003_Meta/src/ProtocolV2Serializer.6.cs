@@ -48,7 +48,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 				SubItemToken token = ProtoReader.StartSubItem(__pbReader);
 				// Each element starts from null, so it is a fresh IntStrME and never merged into
 				// an earlier element.
-				protocol.v2.IntStrME item = Read(null, __pbReader);
+				protocol.v2.IntStrME item = Read((protocol.v2.IntStrME)null, __pbReader);
 				ProtoReader.EndSubItem(token, __pbReader);
 				value.Add(item);
 			}
@@ -261,27 +261,27 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 		// Field 1 as a varint has the header byte 0x08, so SHARE_TO_ME goes out as the bytes 0x08
 		// 0x0B.
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, __pbWriter);
-		if (instance != protocol.v2.FriendAttribType.NICKNAME)
+		if (instance != protocol.v2.FriendAttribType.F_LEVEL)
 		{
-			if (instance != protocol.v2.FriendAttribType.DESC)
+			if (instance != protocol.v2.FriendAttribType.F_EXP)
 			{
-				if (instance != protocol.v2.FriendAttribType.SEX)
+				if (instance != protocol.v2.FriendAttribType.F_GOLD)
 				{
-					if (instance != protocol.v2.FriendAttribType.BIRTHDAY)
+					if (instance != protocol.v2.FriendAttribType.F_MONEY)
 					{
-						if (instance != protocol.v2.FriendAttribType.HEAD_SHOW)
+						if (instance != protocol.v2.FriendAttribType.F_SP)
 						{
-							if (instance != protocol.v2.FriendAttribType.CUP_NUM)
+							if (instance != protocol.v2.FriendAttribType.F_VIPLEVEL)
 							{
-								if (instance != protocol.v2.FriendAttribType.EUIP)
+								if (instance != protocol.v2.FriendAttribType.F_ROOM_ID)
 								{
-									if (instance != protocol.v2.FriendAttribType.WIN_NUM)
+									if (instance != protocol.v2.FriendAttribType.F_EQUIP)
 									{
-										if (instance != protocol.v2.FriendAttribType.POWER_LEVEL)
+										if (instance != protocol.v2.FriendAttribType.F_SEASON_S)
 										{
-											if (instance != protocol.v2.FriendAttribType.FRIEND_STATUS)
+											if (instance != protocol.v2.FriendAttribType.F_NAME)
 											{
-												if (instance == protocol.v2.FriendAttribType.SHARE_TO_ME)
+												if (instance == protocol.v2.FriendAttribType.F_PHOTO)
 												{
 													ProtoWriter.WriteInt32(11, __pbWriter);
 												}
@@ -352,37 +352,37 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 		switch (value)
 		{
 		case 1:
-			result = protocol.v2.FriendAttribType.NICKNAME;
+			result = protocol.v2.FriendAttribType.F_LEVEL;
 			break;
 		case 2:
-			result = protocol.v2.FriendAttribType.DESC;
+			result = protocol.v2.FriendAttribType.F_EXP;
 			break;
 		case 3:
-			result = protocol.v2.FriendAttribType.SEX;
+			result = protocol.v2.FriendAttribType.F_GOLD;
 			break;
 		case 4:
-			result = protocol.v2.FriendAttribType.BIRTHDAY;
+			result = protocol.v2.FriendAttribType.F_MONEY;
 			break;
 		case 5:
-			result = protocol.v2.FriendAttribType.HEAD_SHOW;
+			result = protocol.v2.FriendAttribType.F_SP;
 			break;
 		case 6:
-			result = protocol.v2.FriendAttribType.CUP_NUM;
+			result = protocol.v2.FriendAttribType.F_VIPLEVEL;
 			break;
 		case 7:
-			result = protocol.v2.FriendAttribType.EUIP;
+			result = protocol.v2.FriendAttribType.F_ROOM_ID;
 			break;
 		case 8:
-			result = protocol.v2.FriendAttribType.WIN_NUM;
+			result = protocol.v2.FriendAttribType.F_EQUIP;
 			break;
 		case 9:
-			result = protocol.v2.FriendAttribType.POWER_LEVEL;
+			result = protocol.v2.FriendAttribType.F_SEASON_S;
 			break;
 		case 10:
-			result = protocol.v2.FriendAttribType.FRIEND_STATUS;
+			result = protocol.v2.FriendAttribType.F_NAME;
 			break;
 		case 11:
-			result = protocol.v2.FriendAttribType.SHARE_TO_ME;
+			result = protocol.v2.FriendAttribType.F_PHOTO;
 			break;
 		default:
 			__pbReader.ThrowEnumException(typeof(protocol.v2.FriendAttribType), value);
@@ -407,37 +407,37 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 		// As an example, CUP_NUM goes out as header 0x10 followed by 0x06.
 		switch (type)
 		{
-		case protocol.v2.FriendAttribType.NICKNAME:
+		case protocol.v2.FriendAttribType.F_LEVEL:
 			ProtoWriter.WriteInt32(1, __pbWriter);
 			break;
-		case protocol.v2.FriendAttribType.DESC:
+		case protocol.v2.FriendAttribType.F_EXP:
 			ProtoWriter.WriteInt32(2, __pbWriter);
 			break;
-		case protocol.v2.FriendAttribType.SEX:
+		case protocol.v2.FriendAttribType.F_GOLD:
 			ProtoWriter.WriteInt32(3, __pbWriter);
 			break;
-		case protocol.v2.FriendAttribType.BIRTHDAY:
+		case protocol.v2.FriendAttribType.F_MONEY:
 			ProtoWriter.WriteInt32(4, __pbWriter);
 			break;
-		case protocol.v2.FriendAttribType.HEAD_SHOW:
+		case protocol.v2.FriendAttribType.F_SP:
 			ProtoWriter.WriteInt32(5, __pbWriter);
 			break;
-		case protocol.v2.FriendAttribType.CUP_NUM:
+		case protocol.v2.FriendAttribType.F_VIPLEVEL:
 			ProtoWriter.WriteInt32(6, __pbWriter);
 			break;
-		case protocol.v2.FriendAttribType.EUIP:
+		case protocol.v2.FriendAttribType.F_ROOM_ID:
 			ProtoWriter.WriteInt32(7, __pbWriter);
 			break;
-		case protocol.v2.FriendAttribType.WIN_NUM:
+		case protocol.v2.FriendAttribType.F_EQUIP:
 			ProtoWriter.WriteInt32(8, __pbWriter);
 			break;
-		case protocol.v2.FriendAttribType.POWER_LEVEL:
+		case protocol.v2.FriendAttribType.F_SEASON_S:
 			ProtoWriter.WriteInt32(9, __pbWriter);
 			break;
-		case protocol.v2.FriendAttribType.FRIEND_STATUS:
+		case protocol.v2.FriendAttribType.F_NAME:
 			ProtoWriter.WriteInt32(10, __pbWriter);
 			break;
-		case protocol.v2.FriendAttribType.SHARE_TO_ME:
+		case protocol.v2.FriendAttribType.F_PHOTO:
 			ProtoWriter.WriteInt32(11, __pbWriter);
 			break;
 		default:
@@ -499,37 +499,37 @@ public sealed partial class ProtocolV2Serializer : TypeModel
 				switch (typeValue)
 				{
 				case 1:
-					type = protocol.v2.FriendAttribType.NICKNAME;
+					type = protocol.v2.FriendAttribType.F_LEVEL;
 					break;
 				case 2:
-					type = protocol.v2.FriendAttribType.DESC;
+					type = protocol.v2.FriendAttribType.F_EXP;
 					break;
 				case 3:
-					type = protocol.v2.FriendAttribType.SEX;
+					type = protocol.v2.FriendAttribType.F_GOLD;
 					break;
 				case 4:
-					type = protocol.v2.FriendAttribType.BIRTHDAY;
+					type = protocol.v2.FriendAttribType.F_MONEY;
 					break;
 				case 5:
-					type = protocol.v2.FriendAttribType.HEAD_SHOW;
+					type = protocol.v2.FriendAttribType.F_SP;
 					break;
 				case 6:
-					type = protocol.v2.FriendAttribType.CUP_NUM;
+					type = protocol.v2.FriendAttribType.F_VIPLEVEL;
 					break;
 				case 7:
-					type = protocol.v2.FriendAttribType.EUIP;
+					type = protocol.v2.FriendAttribType.F_ROOM_ID;
 					break;
 				case 8:
-					type = protocol.v2.FriendAttribType.WIN_NUM;
+					type = protocol.v2.FriendAttribType.F_EQUIP;
 					break;
 				case 9:
-					type = protocol.v2.FriendAttribType.POWER_LEVEL;
+					type = protocol.v2.FriendAttribType.F_SEASON_S;
 					break;
 				case 10:
-					type = protocol.v2.FriendAttribType.FRIEND_STATUS;
+					type = protocol.v2.FriendAttribType.F_NAME;
 					break;
 				case 11:
-					type = protocol.v2.FriendAttribType.SHARE_TO_ME;
+					type = protocol.v2.FriendAttribType.F_PHOTO;
 					break;
 				default:
 					__pbReader.ThrowEnumException(typeof(protocol.v2.FriendAttribType), typeValue);

@@ -35,7 +35,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 // win is written even when false, so the output always holds header 10 followed by
                 // 00 or 01.
                 bool value = instance.win;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(value, dest);
             }
             {
@@ -61,7 +61,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                     for(enumerator = list.GetEnumerator(); enumerator.MoveNext();)
                     {
                         int value = enumerator.Current;
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                         ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                     }
                 }
@@ -73,7 +73,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 // a ten-byte varint.
                 if(value != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -83,7 +83,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 long value = instance.time;
                 if(value != 0L)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt64(value, dest);
                 }
             }
@@ -91,7 +91,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 int value = instance.baseRankScore;
                 if(value != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -99,7 +99,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 int value = instance.betRankScore;
                 if(value != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -107,50 +107,50 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 protocol.v2.MoldType value = instance.moldType;
                 // None is the default and is left out of the output. Every other member is written
                 // through the table below.
-                if(value != protocol.v2.MoldType.None)
+                if(value != protocol.v2.MoldType.LIST_6_N)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
                     // The wire number comes from this table, not from the enum's numeric value.
                     // Adding a member to MoldType needs a new branch here and in each Read.
                     // Without it, writing that member throws and reading its number throws.
                     protocol.v2.MoldType e = value;
-                    if(e == protocol.v2.MoldType.None)
+                    if(e == protocol.v2.MoldType.LIST_6_N)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     }
-                    else if(e == protocol.v2.MoldType.TABLET)
+                    else if(e == protocol.v2.MoldType.LIST_9_Q)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     }
-                    else if(e == protocol.v2.MoldType.CARD)
+                    else if(e == protocol.v2.MoldType.LIST_12_C)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     }
-                    else if(e == protocol.v2.MoldType.NUMBER)
+                    else if(e == protocol.v2.MoldType.LIST_12_H)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     }
-                    else if(e == protocol.v2.MoldType.ICON)
+                    else if(e == protocol.v2.MoldType.RANK)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     }
-                    else if(e == protocol.v2.MoldType.SYMBOL)
+                    else if(e == protocol.v2.MoldType.LIST_1_ACTIVITY)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     }
-                    else if(e == protocol.v2.MoldType.THREE_SUIT)
+                    else if(e == protocol.v2.MoldType.LIST_2_ACTIVITY)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                     }
-                    else if(e == protocol.v2.MoldType.THREE_LEVEL)
+                    else if(e == protocol.v2.MoldType.LIST_3_ACTIVITY)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                     }
-                    else if(e == protocol.v2.MoldType.THREE_CROAKER)
+                    else if(e == protocol.v2.MoldType.LIST_4_ACTIVITY)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                     }
-                    else if(e == protocol.v2.MoldType.THREE_SHAPE)
+                    else if(e == protocol.v2.MoldType.LIST_5_ACTIVITY)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                     }
@@ -166,7 +166,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 int value = instance.getGold;
                 if(value != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -174,7 +174,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 int value = instance.originalGetGold;
                 if(value != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -182,7 +182,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 long value = instance.beginTime;
                 if(value != 0L)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt64(value, dest);
                 }
             }
@@ -298,7 +298,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                                 // HasSubValue stays true until the bytes of the length-delimited
                                 // block are used up. EndSubItem then returns the reader to the
                                 // enclosing message.
-                                for( ; ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source);)
+                                for( ; ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source);)
                                 {
                                     v7.Add(source.ReadInt32());
                                 }
@@ -375,61 +375,61 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                                                 System.Int32 v19 = source.ReadInt32();
                                                 if(v19 == 0)
                                                 {
-                                                    value = protocol.v2.MoldType.None;
+                                                    value = protocol.v2.MoldType.LIST_6_N;
                                                 }
                                                 else
                                                 {
                                                     if(v19 == 1)
                                                     {
-                                                        value = protocol.v2.MoldType.TABLET;
+                                                        value = protocol.v2.MoldType.LIST_9_Q;
                                                     }
                                                     else
                                                     {
                                                         if(v19 == 2)
                                                         {
-                                                            value = protocol.v2.MoldType.CARD;
+                                                            value = protocol.v2.MoldType.LIST_12_C;
                                                         }
                                                         else
                                                         {
                                                             if(v19 == 3)
                                                             {
-                                                                value = protocol.v2.MoldType.NUMBER;
+                                                                value = protocol.v2.MoldType.LIST_12_H;
                                                             }
                                                             else
                                                             {
                                                                 if(v19 == 4)
                                                                 {
-                                                                    value = protocol.v2.MoldType.ICON;
+                                                                    value = protocol.v2.MoldType.RANK;
                                                                 }
                                                                 else
                                                                 {
                                                                     if(v19 == 5)
                                                                     {
-                                                                        value = protocol.v2.MoldType.SYMBOL;
+                                                                        value = protocol.v2.MoldType.LIST_1_ACTIVITY;
                                                                     }
                                                                     else
                                                                     {
                                                                         if(v19 == 6)
                                                                         {
-                                                                            value = protocol.v2.MoldType.THREE_SUIT;
+                                                                            value = protocol.v2.MoldType.LIST_2_ACTIVITY;
                                                                         }
                                                                         else
                                                                         {
                                                                             if(v19 == 7)
                                                                             {
-                                                                                value = protocol.v2.MoldType.THREE_LEVEL;
+                                                                                value = protocol.v2.MoldType.LIST_3_ACTIVITY;
                                                                             }
                                                                             else
                                                                             {
                                                                                 if(v19 == 8)
                                                                                 {
-                                                                                    value = protocol.v2.MoldType.THREE_CROAKER;
+                                                                                    value = protocol.v2.MoldType.LIST_4_ACTIVITY;
                                                                                 }
                                                                                 else
                                                                                 {
                                                                                     if(v19 == 9)
                                                                                     {
-                                                                                        value = protocol.v2.MoldType.THREE_SHAPE;
+                                                                                        value = protocol.v2.MoldType.LIST_5_ACTIVITY;
                                                                                     }
                                                                                     else
                                                                                     {
@@ -551,7 +551,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 // Here win is an int, and it is written even when 0, as header 10 followed by the
                 // varint. The wire type is the same as the bool field 2 of GameBaseReportInfo.
                 int value = instance.win;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
             {
@@ -564,7 +564,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                     for(enumerator = list.GetEnumerator(); enumerator.MoveNext();)
                     {
                         int value = enumerator.Current;
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                         ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                     }
                 }
@@ -625,7 +625,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                     for(enumerator = list.GetEnumerator(); enumerator.MoveNext();)
                     {
                         int value = enumerator.Current;
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
                         ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                     }
                 }
@@ -634,53 +634,53 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 int value = instance.roomType;
                 if(value != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
             {
                 protocol.v2.MoldType value = instance.moldType;
-                if(value != protocol.v2.MoldType.None)
+                if(value != protocol.v2.MoldType.LIST_6_N)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
                     protocol.v2.MoldType e = value;
-                    if(e == protocol.v2.MoldType.None)
+                    if(e == protocol.v2.MoldType.LIST_6_N)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     }
-                    else if(e == protocol.v2.MoldType.TABLET)
+                    else if(e == protocol.v2.MoldType.LIST_9_Q)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     }
-                    else if(e == protocol.v2.MoldType.CARD)
+                    else if(e == protocol.v2.MoldType.LIST_12_C)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     }
-                    else if(e == protocol.v2.MoldType.NUMBER)
+                    else if(e == protocol.v2.MoldType.LIST_12_H)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     }
-                    else if(e == protocol.v2.MoldType.ICON)
+                    else if(e == protocol.v2.MoldType.RANK)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     }
-                    else if(e == protocol.v2.MoldType.SYMBOL)
+                    else if(e == protocol.v2.MoldType.LIST_1_ACTIVITY)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     }
-                    else if(e == protocol.v2.MoldType.THREE_SUIT)
+                    else if(e == protocol.v2.MoldType.LIST_2_ACTIVITY)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                     }
-                    else if(e == protocol.v2.MoldType.THREE_LEVEL)
+                    else if(e == protocol.v2.MoldType.LIST_3_ACTIVITY)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                     }
-                    else if(e == protocol.v2.MoldType.THREE_CROAKER)
+                    else if(e == protocol.v2.MoldType.LIST_4_ACTIVITY)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                     }
-                    else if(e == protocol.v2.MoldType.THREE_SHAPE)
+                    else if(e == protocol.v2.MoldType.LIST_5_ACTIVITY)
                     {
                         ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                     }
@@ -694,7 +694,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 long value = instance.beginTime;
                 if(value != 0L)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt64(value, dest);
                 }
             }
@@ -702,7 +702,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 long value = instance.endTime;
                 if(value != 0L)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt64(value, dest);
                 }
             }
@@ -781,7 +781,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                         else
                         {
                             ProtoBuf.SubItemToken v7 = ProtoBuf.ProtoReader.StartSubItem(source);
-                            for( ; ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source);)
+                            for( ; ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source);)
                             {
                                 v5.Add(source.ReadInt32());
                             }
@@ -814,7 +814,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                                 // nested Read then stops at the end of the entry and does not
                                 // consume the parent's remaining fields.
                                 SubItemToken v14 = ProtoBuf.ProtoReader.StartSubItem(source);
-                                protocol.v2.ReportPointInfo v15 = Read(null, source);
+                                protocol.v2.ReportPointInfo v15 = Read((protocol.v2.ReportPointInfo)null, source);
                                 ProtoBuf.ProtoReader.EndSubItem(v14, source);
                                 v13.Add(v15);
                             } 
@@ -842,7 +842,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                                 {
                                     List<protocol.v2.ReportPlayerInfo> v20 = v17;
                                     SubItemToken v21 = ProtoBuf.ProtoReader.StartSubItem(source);
-                                    protocol.v2.ReportPlayerInfo v22 = Read(null, source);
+                                    protocol.v2.ReportPlayerInfo v22 = Read((protocol.v2.ReportPlayerInfo)null, source);
                                     ProtoBuf.ProtoReader.EndSubItem(v21, source);
                                     v20.Add(v22);
                                 } 
@@ -895,7 +895,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                                         else
                                         {
                                             ProtoBuf.SubItemToken v28 = ProtoBuf.ProtoReader.StartSubItem(source);
-                                            for( ; ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source);)
+                                            for( ; ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source);)
                                             {
                                                 v26.Add(source.ReadInt32());
                                             }
@@ -931,61 +931,61 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                                                 System.Int32 v32 = source.ReadInt32();
                                                 if(v32 == 0)
                                                 {
-                                                    value = protocol.v2.MoldType.None;
+                                                    value = protocol.v2.MoldType.LIST_6_N;
                                                 }
                                                 else
                                                 {
                                                     if(v32 == 1)
                                                     {
-                                                        value = protocol.v2.MoldType.TABLET;
+                                                        value = protocol.v2.MoldType.LIST_9_Q;
                                                     }
                                                     else
                                                     {
                                                         if(v32 == 2)
                                                         {
-                                                            value = protocol.v2.MoldType.CARD;
+                                                            value = protocol.v2.MoldType.LIST_12_C;
                                                         }
                                                         else
                                                         {
                                                             if(v32 == 3)
                                                             {
-                                                                value = protocol.v2.MoldType.NUMBER;
+                                                                value = protocol.v2.MoldType.LIST_12_H;
                                                             }
                                                             else
                                                             {
                                                                 if(v32 == 4)
                                                                 {
-                                                                    value = protocol.v2.MoldType.ICON;
+                                                                    value = protocol.v2.MoldType.RANK;
                                                                 }
                                                                 else
                                                                 {
                                                                     if(v32 == 5)
                                                                     {
-                                                                        value = protocol.v2.MoldType.SYMBOL;
+                                                                        value = protocol.v2.MoldType.LIST_1_ACTIVITY;
                                                                     }
                                                                     else
                                                                     {
                                                                         if(v32 == 6)
                                                                         {
-                                                                            value = protocol.v2.MoldType.THREE_SUIT;
+                                                                            value = protocol.v2.MoldType.LIST_2_ACTIVITY;
                                                                         }
                                                                         else
                                                                         {
                                                                             if(v32 == 7)
                                                                             {
-                                                                                value = protocol.v2.MoldType.THREE_LEVEL;
+                                                                                value = protocol.v2.MoldType.LIST_3_ACTIVITY;
                                                                             }
                                                                             else
                                                                             {
                                                                                 if(v32 == 8)
                                                                                 {
-                                                                                    value = protocol.v2.MoldType.THREE_CROAKER;
+                                                                                    value = protocol.v2.MoldType.LIST_4_ACTIVITY;
                                                                                 }
                                                                                 else
                                                                                 {
                                                                                     if(v32 == 9)
                                                                                     {
-                                                                                        value = protocol.v2.MoldType.THREE_SHAPE;
+                                                                                        value = protocol.v2.MoldType.LIST_5_ACTIVITY;
                                                                                     }
                                                                                     else
                                                                                     {
@@ -1080,7 +1080,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 int value = instance.ronda;
                 if(value != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -1088,7 +1088,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 int value = instance.rondaQualifier;
                 if(value != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -1096,7 +1096,7 @@ public sealed partial class ProtocolV2Serializer : TypeModel
                 int value = instance.winStreak;
                 if(value != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }

@@ -34,31 +34,31 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel {
 				if(instance == null) { protocol.v2.GameRondaData tmpObj_6 = new protocol.v2.GameRondaData(); ProtoBuf.ProtoReader.NoteObject(tmpObj_6, reader); instance = tmpObj_6;}
 				List<protocol.v2.IntIntME> tmpb__ret_157 = instance.winIdentity;
 				if(tmpb__ret_157 == null) tmpb__ret_157 = new List<protocol.v2.IntIntME>();
-				{do {int allocate__rv__token__1=reader.FieldNumber;ProtoBuf.SubItemToken tmpToken_160=ProtoBuf.ProtoReader.StartSubItem(reader);{protocol.v2.IntIntME _v_1=null; _v_1=Read(_v_1,reader);tmpb__ret_157.Add(_v_1);};ProtoBuf.ProtoReader.EndSubItem(tmpToken_160, reader);} while (reader.TryReadFieldHeader(allocate__rv__token__1));};
+				{int allocate__rv__token__1=reader.FieldNumber;do {ProtoBuf.SubItemToken tmpToken_160=ProtoBuf.ProtoReader.StartSubItem(reader);{protocol.v2.IntIntME _v_1=null; _v_1=Read(_v_1,reader);tmpb__ret_157.Add(_v_1);};ProtoBuf.ProtoReader.EndSubItem(tmpToken_160, reader);} while (reader.TryReadFieldHeader(allocate__rv__token__1));};
 				break;
 			case 5:
 				if(instance == null) { protocol.v2.GameRondaData tmpObj_7 = new protocol.v2.GameRondaData(); ProtoBuf.ProtoReader.NoteObject(tmpObj_7, reader); instance = tmpObj_7;}
 				List<protocol.v2.IntIntME> tmpb__ret_162 = instance.winIdentityQualifier;
 				if(tmpb__ret_162 == null) tmpb__ret_162 = new List<protocol.v2.IntIntME>();
-				{do {int allocate__rv__token__6=reader.FieldNumber;ProtoBuf.SubItemToken tmpToken_166=ProtoBuf.ProtoReader.StartSubItem(reader);{protocol.v2.IntIntME _v_6=null; _v_6=Read(_v_6,reader);tmpb__ret_162.Add(_v_6);};ProtoBuf.ProtoReader.EndSubItem(tmpToken_166, reader);} while (reader.TryReadFieldHeader(allocate__rv__token__6));};
+				{int allocate__rv__token__6=reader.FieldNumber;do {ProtoBuf.SubItemToken tmpToken_166=ProtoBuf.ProtoReader.StartSubItem(reader);{protocol.v2.IntIntME _v_6=null; _v_6=Read(_v_6,reader);tmpb__ret_162.Add(_v_6);};ProtoBuf.ProtoReader.EndSubItem(tmpToken_166, reader);} while (reader.TryReadFieldHeader(allocate__rv__token__6));};
 				break;
 			case 6:
 				if(instance == null) { protocol.v2.GameRondaData tmpObj_1 = new protocol.v2.GameRondaData(); ProtoBuf.ProtoReader.NoteObject(tmpObj_1, reader); instance = tmpObj_1;}
 				List<protocol.v2.IntIntME> tmpb__ret_167 = instance.winIdentityStreak;
 				if(tmpb__ret_167 == null) tmpb__ret_167 = new List<protocol.v2.IntIntME>();
-				{do {int allocate__rv__token__10=reader.FieldNumber;ProtoBuf.SubItemToken tmpToken_171=ProtoBuf.ProtoReader.StartSubItem(reader);{protocol.v2.IntIntME _v_10=null; _v_10=Read(_v_10,reader);tmpb__ret_167.Add(_v_10);};ProtoBuf.ProtoReader.EndSubItem(tmpToken_171, reader);} while (reader.TryReadFieldHeader(allocate__rv__token__10));};
+				{int allocate__rv__token__10=reader.FieldNumber;do {ProtoBuf.SubItemToken tmpToken_171=ProtoBuf.ProtoReader.StartSubItem(reader);{protocol.v2.IntIntME _v_10=null; _v_10=Read(_v_10,reader);tmpb__ret_167.Add(_v_10);};ProtoBuf.ProtoReader.EndSubItem(tmpToken_171, reader);} while (reader.TryReadFieldHeader(allocate__rv__token__10));};
 				break;
 			case 7:
 				if(instance == null) { protocol.v2.GameRondaData tmpObj_8 = new protocol.v2.GameRondaData(); ProtoBuf.ProtoReader.NoteObject(tmpObj_8, reader); instance = tmpObj_8;}
 				List<protocol.v2.IntIntME> tmpb__ret_172 = instance.competitionTimes;
 				if(tmpb__ret_172 == null) tmpb__ret_172 = new List<protocol.v2.IntIntME>();
-				{do {int allocate__rv__token__11=reader.FieldNumber;ProtoBuf.SubItemToken tmpToken_176=ProtoBuf.ProtoReader.StartSubItem(reader);{protocol.v2.IntIntME _v_11=null; _v_11=Read(_v_11,reader);tmpb__ret_172.Add(_v_11);};ProtoBuf.ProtoReader.EndSubItem(tmpToken_176, reader);} while (reader.TryReadFieldHeader(allocate__rv__token__11));};
+				{int allocate__rv__token__11=reader.FieldNumber;do {ProtoBuf.SubItemToken tmpToken_176=ProtoBuf.ProtoReader.StartSubItem(reader);{protocol.v2.IntIntME _v_11=null; _v_11=Read(_v_11,reader);tmpb__ret_172.Add(_v_11);};ProtoBuf.ProtoReader.EndSubItem(tmpToken_176, reader);} while (reader.TryReadFieldHeader(allocate__rv__token__11));};
 				break;
 			case 8:
 				if(instance == null) { protocol.v2.GameRondaData tmpObj_9 = new protocol.v2.GameRondaData(); ProtoBuf.ProtoReader.NoteObject(tmpObj_9, reader); instance = tmpObj_9;}
 				List<protocol.v2.IntIntME> tmpb__ret_177 = instance.competitionWins;
 				if(tmpb__ret_177 == null) tmpb__ret_177 = new List<protocol.v2.IntIntME>();
-				{do {int allocate__rv__token__16=reader.FieldNumber;ProtoBuf.SubItemToken tmpToken_181=ProtoBuf.ProtoReader.StartSubItem(reader);{protocol.v2.IntIntME _v_16=null; _v_16=Read(_v_16,reader);tmpb__ret_177.Add(_v_16);};ProtoBuf.ProtoReader.EndSubItem(tmpToken_181, reader);} while (reader.TryReadFieldHeader(allocate__rv__token__16));};
+				{int allocate__rv__token__16=reader.FieldNumber;do {ProtoBuf.SubItemToken tmpToken_181=ProtoBuf.ProtoReader.StartSubItem(reader);{protocol.v2.IntIntME _v_16=null; _v_16=Read(_v_16,reader);tmpb__ret_177.Add(_v_16);};ProtoBuf.ProtoReader.EndSubItem(tmpToken_181, reader);} while (reader.TryReadFieldHeader(allocate__rv__token__16));};
 				break;
 			// Unrecognised field numbers are not dropped.
 			default:
@@ -131,7 +131,7 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel {
 				if(instance == null) { protocol.v2.GetAllMailItemAnswer tmpObj_1 = new protocol.v2.GetAllMailItemAnswer(); ProtoBuf.ProtoReader.NoteObject(tmpObj_1, reader); instance = tmpObj_1;}
 				List<string> tmpb__ret_3 = instance.ids;
 				if(tmpb__ret_3 == null) tmpb__ret_3 = new List<string>();
-				{do {int allocate__rv__token__1=reader.FieldNumber;System.String _v_1=reader.ReadString();tmpb__ret_3.Add(_v_1);} while (reader.TryReadFieldHeader(allocate__rv__token__1));};
+				{int allocate__rv__token__1=reader.FieldNumber;do {System.String _v_1=reader.ReadString();tmpb__ret_3.Add(_v_1);} while (reader.TryReadFieldHeader(allocate__rv__token__1));};
 				break;
 			default:
 				if (instance == null) { protocol.v2.GetAllMailItemAnswer tmpObj_2 = new protocol.v2.GetAllMailItemAnswer(); ProtoBuf.ProtoReader.NoteObject(tmpObj_2, reader); instance = tmpObj_2;}
@@ -472,7 +472,7 @@ public sealed partial class ProtocolV2Serializer : ProtoBuf.Meta.TypeModel {
 				// those already in it.
 				List<global::protocol.v2.MailInfo> tmpb__ret_337 = instance.mials;
 				if(tmpb__ret_337 == null) tmpb__ret_337 = new List<global::protocol.v2.MailInfo>();
-				{do {int allocate__rv__token__1=reader.FieldNumber;{global::protocol.v2.MailInfo _v_1=null; var __typeref_protocol_v2_MailInfo_339
+				{int allocate__rv__token__1=reader.FieldNumber;do {{global::protocol.v2.MailInfo _v_1=null; var __typeref_protocol_v2_MailInfo_339
 				= _v_1;
 				{global::protocol.v2.MailInfo tmpVal_1 = __typeref_protocol_v2_MailInfo_339;
 				// StartSubItem reads the length prefix and limits the nested Read to that many

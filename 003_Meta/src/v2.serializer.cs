@@ -592,19 +592,19 @@ public sealed partial class ProtocolV2Serializer : TypeModel
         // The field header is written before the value is checked, so an invalid value throws
         // after the header is already in the output.
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-        if (value == protocol.v2.LoginState.LOGIN_SUCCESS)
+        if (value == protocol.v2.LoginState.SUCCEED)
         {
             ProtoBuf.ProtoWriter.WriteInt32(0, dest);
         }
-        else if (value == protocol.v2.LoginState.LOGIN_ACCOUNT_NOTEXIST)
+        else if (value == protocol.v2.LoginState.VERIFY_ERR)
         {
             ProtoBuf.ProtoWriter.WriteInt32(1, dest);
         }
-        else if (value == protocol.v2.LoginState.LOGIN_ACCOUNT_PASSWORD_FAIL)
+        else if (value == protocol.v2.LoginState.SYSTEM_ERR)
         {
             ProtoBuf.ProtoWriter.WriteInt32(2, dest);
         }
-        else if (value == protocol.v2.LoginState.LOG_STATE_ERR)
+        else if (value == protocol.v2.LoginState.MAINTENANCE)
         {
             ProtoBuf.ProtoWriter.WriteInt32(3, dest);
         }
@@ -625,19 +625,19 @@ public sealed partial class ProtocolV2Serializer : TypeModel
         int num = source.ReadInt32();
         if (num == 0)
         {
-            result = protocol.v2.LoginState.LOGIN_SUCCESS;
+            result = protocol.v2.LoginState.SUCCEED;
         }
         else if (num == 1)
         {
-            result = protocol.v2.LoginState.LOGIN_ACCOUNT_NOTEXIST;
+            result = protocol.v2.LoginState.VERIFY_ERR;
         }
         else if (num == 2)
         {
-            result = protocol.v2.LoginState.LOGIN_ACCOUNT_PASSWORD_FAIL;
+            result = protocol.v2.LoginState.SYSTEM_ERR;
         }
         else if (num == 3)
         {
-            result = protocol.v2.LoginState.LOG_STATE_ERR;
+            result = protocol.v2.LoginState.MAINTENANCE;
         }
         else if (num == 1000)
         {

@@ -2,8 +2,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Meta
-{
     public sealed partial class ProtocolV2Serializer : TypeModel
     {
         /// <summary>
@@ -264,5 +262,4 @@ namespace ProtoBuf.Meta
             }
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006
