@@ -43,7 +43,8 @@ namespace UnityEngine
     public class Sprite : Object { }
     public class Font : Object { }
     public class AnimationClip : Object { }
-    public class AssetBundleManifest : Object { }
+    // Bundles here are plain folders with no dependencies between them.
+    public class AssetBundleManifest : Object { public string[] GetAllDependencies(string assetBundleName) => new string[0]; }
     public class AudioClip : Object { public float length => 0; }
 
     public class Shader : Object

@@ -271,7 +271,7 @@ namespace PriteNor
         /// NORMAL screen without push destroys the whole stack first. With push, it hides the
         /// current top so it can be shown again. TOP screens are never put on the stack.
         /// </summary>
-        public void LoadUI<T>(string prefabName, System.Action<T> loadFinishCallback, bool push = false) where T : UIBase
+        public void LoadUI<T>(string prefabName, System.Action<T> loadFinishCallback = null, bool push = false) where T : UIBase
         {
             LoadingIndicator.Show();
 			T uiObj = TryLoadUIFromCache<T>(prefabName);
@@ -428,7 +428,7 @@ namespace PriteNor
 		/// empty. It is recorded under that screen's name, so it is destroyed along with that
 		/// screen.
 		/// </summary>
-		public void LoadChildUI<T>(string prefabName,System.Action<T> loadFinishCallback) where T:UIBase
+		public void LoadChildUI<T>(string prefabName,System.Action<T> loadFinishCallback = null) where T:UIBase
 		{
 			T uiObj = TryLoadUIFromCache<T>(prefabName);
 			if (uiObj !=null)
