@@ -113,7 +113,7 @@ public class AddCreditsUI : UIBase
         // The cast to string assumes betAbsScore holds strings. A different element type would
         // throw here.
         var text = (string)obj.pointerPress.GetOrAdd<uEventListener>().parameter;
-        GameBackend.PlayerExecRequest(PlayerExecType.JiFenJiaMa, int.Parse(text));
+        GameBackend.PlayerExecRequest(protocol.v2.PlayerExecType.JiFenJiaMa, int.Parse(text));
     }
     public static void ShowUI(Transform parent)
     {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using SimpleJSON;
 using System;
-using PriteNorGenerate;
 
 /// <summary>
 /// Asks the game server to create an Alipay order, then hands the server's reply to the Alipay SDK.

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using DG.Tweening;
-using UnityEngine.UI.Extensions;
 
 /// <summary>
 /// One answer button in the quiz. It reports its stored correctness to the owning screen on click.

@@ -50,27 +50,27 @@ public class ApplyForFriendUI : UIBase
     void OnHandleApplyFriendAnswerEvent(HandleApplyFriendAnswer obj)
     {
         // Each answer type shows a 3-second prompt, and any type not listed here shows nothing.
-        if (obj.type == HandleApplyFriendType.HAFT_success)
+        if (obj.type == HandleApplyFriendType.H_S_FOR_HANDLE)
         {
             MessageBox.Prompt(L10N.Localize("处理成功"), 3f);
         }
-        else if (obj.type == HandleApplyFriendType.HAFT_notExists)
+        else if (obj.type == HandleApplyFriendType.H_F_BY_NO_ONE)
         {
             MessageBox.Prompt(L10N.Localize("不存在该玩家"), 3f);
         }
-        else if (obj.type == HandleApplyFriendType.HAFT_selfFullFriend)
+        else if (obj.type == HandleApplyFriendType.H_F_BY_SELF_FULL)
         {
             MessageBox.Prompt(L10N.Localize("己方的好友已满"), 3f);
         }
-        else if (obj.type == HandleApplyFriendType.HAFT_tgtFullFriend)
+        else if (obj.type == HandleApplyFriendType.H_F_BY_OTHER_FULL)
         {
             MessageBox.Prompt(L10N.Localize("对方好友已满"), 3f);
         }
-        else if (obj.type == HandleApplyFriendType.HAFT_unknownFailed)
+        else if (obj.type == HandleApplyFriendType.H_F_BY_UNKNOWN)
         {
             MessageBox.Prompt(L10N.Localize("未知失败"), 3f);
         }
-        else if (obj.type == HandleApplyFriendType.HAFT_overtime)
+        else if (obj.type == HandleApplyFriendType.H_F_BY_OVERDUE)
         {
             MessageBox.Prompt(L10N.Localize("申请过期"), 3f);
         }

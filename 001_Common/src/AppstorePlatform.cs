@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using PriteNor;
-using PriteNorGenerate;
 
 /// <summary>
 /// Wrapper platform that hands most calls to currentPlatform; currentPlatform must be set before
@@ -15,6 +14,7 @@ public class AppstorePlatform : IPlatform {
     /// The setters for IsLogin and UserID discard their values.
     /// </summary>
     public bool IsLogin {
+        get { return currentPlatform.IsLogin; }
         set {}
     }
 
@@ -28,8 +28,13 @@ public class AppstorePlatform : IPlatform {
     }
     
     public string UserID {
+        get { return currentPlatform.UserID; }
         set {}
     }
+
+    public string ChannelID { get { return currentPlatform.ChannelID; } }
+    public string ProductCode { get { return currentPlatform.ProductCode; } }
+    public string Token { get { return currentPlatform.Token; } set { currentPlatform.Token = value; } }
 
    
     public void Exit() {

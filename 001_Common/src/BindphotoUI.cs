@@ -207,7 +207,7 @@ public class BindphotoUI : UIBase
         PlayerPrefs.SetString("Password", Input_password.text);
 
         var loginCredential = "token=" + jsoncode.token + "&verifyUrl=" + jsoncode.verifyUrl;
-        GameBackend.PlayerboundAcountRequst(loginCredential, BoundAcountType.BoundAcountTypeLogin);
+        GameBackend.PlayerboundAcountRequst(loginCredential, BoundAcountType.PHONE);
     }
     //点击账号注册
     void OnBtn_registerClick(PointerEventData obj)

@@ -141,7 +141,7 @@ public class Comp_middleContentPanel : MonoBehaviour
     /// 往聊天窗口添加一条数据
     /// </summary>
     /// <param name="camp">0狼人阵营  1好人阵营 -1无阵营详细描述</param>
-    public void SetMsgType(RoomMiddleContentMsgType roomMiddleContentMsgType, string content, string seatNum, string playerName, int camp, string ext = "")
+    public void SetMsgType(RoomMiddleContentMsgType roomMiddleContentMsgType, string content, string seatNum = null, string playerName = null, int camp = -1, string ext = "")
     {
         RoomMiddleContentData roomMiddleContentData = new RoomMiddleContentData();
         roomMiddleContentData.content = content;

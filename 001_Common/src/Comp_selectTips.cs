@@ -25,7 +25,7 @@ public class Comp_selectTips : MonoBehaviour
         transform.SetActive(true);
         if (index >= itemList.Count)
         {
-            GameObject item = Comp_item.gameObject.CreatePrefab(grid);
+            GameObject item = StaticFuntion.CreatePrefab(Comp_item.gameObject, grid);
             itemList.Add(item.transform.Find("Lbl_content").GetComponent<Text>());
         }
         itemList[index].transform.parent.SetActive(true);

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Text;
 using protocol.v2;
 using SimpleJSON;
-using PriteNor;
 using UnityEngine;
 /// <summary>
 /// <para> *请在新Condition函数上打ConditionAttribute，括号内的参数是json中的key。在本class新加的函数注册在testFunc中，新加非本class的函数要在ConditionHandler new的时候自行注册</para>
@@ -81,7 +80,7 @@ public class ConditionManager
     /// tested. orCond is checked first, so it wins over notCond. Example:
     /// {"gold&gt;=":100,"orCond":{"vipLevel&gt;=":3}} passes for a VIP 3 player with 0 gold.
     /// </summary>
-    public bool TestCondition(JSONNode condition, object context)
+    public bool TestCondition(JSONNode condition, object context = null)
     {
         if (condition == null)
             return true;

@@ -193,7 +193,7 @@ public class CreateRoomUI : UIBase {
     private void OnToggle_robber(PointerEventData obj) {
         // In 6-player mode the thief can only be removed, not added; the Toggle is forced back
         // off.
-        if (moldType == MoldType.Format6 && !job.Contains(Job.THIEF)) {
+        if (moldType == MoldType.LIST_6_N && !job.Contains(Job.THIEF)) {
             MessageBox.Prompt(string.Format(L10N.Localize("6人间无法使用盗贼身份"), chooseRoleTotal), 3);
             Toggle_robber.GetComponent<Toggle>().isOn = false;
             return;
@@ -297,7 +297,7 @@ public class CreateRoomUI : UIBase {
         playerNum = 12;
         // The 16 entry deliberately shares the 12-player numbers but sends MoldType.Format16.
         chooseRoleTotal = 4;
-        moldType = MoldType.Format16;
+        moldType = MoldType.LIST_12_H;
         SetDefault();
     }
 
@@ -306,7 +306,7 @@ public class CreateRoomUI : UIBase {
         //玩家人数
         playerNum = 12;
         chooseRoleTotal = 4;
-        moldType = MoldType.Format12;
+        moldType = MoldType.LIST_12_C;
         SetDefault();
     }
 
@@ -315,7 +315,7 @@ public class CreateRoomUI : UIBase {
         //玩家人数
         playerNum = 9;
         chooseRoleTotal = 3;
-        moldType = MoldType.Format9;
+        moldType = MoldType.LIST_9_Q;
         SetDefault();
     }
 
@@ -324,7 +324,7 @@ public class CreateRoomUI : UIBase {
         //玩家人数
         playerNum = 6;
         chooseRoleTotal = 2;
-        moldType = MoldType.Format6;
+        moldType = MoldType.LIST_6_N;
         SetDefault();
     }
 

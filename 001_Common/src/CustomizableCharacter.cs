@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using PriteNor;
-using miniJSON;
-using gorgonCore;
 using protocol.v2;
 
 public class CustomizableCharacter : MonoBehaviour

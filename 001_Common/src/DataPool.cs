@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using uLink;
 using System;
 using SimpleJSON;
 using protocol.v2;

@@ -1,4 +1,3 @@
-using com.elvalia.goldenflower;
 using UnityEngine;
 using UnityEngine.UI;
 using protocol.v2;

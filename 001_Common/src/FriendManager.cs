@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using protocol.v2;
-using PriteNor;
 
 /// <summary>
 /// 好友管理类

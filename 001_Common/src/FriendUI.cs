@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 using DG.Tweening;
-using DrareDex;
 using protocol.v2;
 
 /// <summary>
@@ -115,27 +114,27 @@ public class FriendUI : UIBase
     }
     void OnHandleApplyFriendAnswerEvent(HandleApplyFriendAnswer obj)
     {
-        if (obj.type == HandleApplyFriendType.HAFT_success)
+        if (obj.type == HandleApplyFriendType.H_S_FOR_HANDLE)
         {
             MessageBox.Prompt(L10N.Localize("处理成功"), 3f);
         }
-        else if (obj.type == HandleApplyFriendType.HAFT_notExists)
+        else if (obj.type == HandleApplyFriendType.H_F_BY_NO_ONE)
         {
             MessageBox.Prompt(L10N.Localize("不存在该玩家"), 3f);
         }
-        else if (obj.type == HandleApplyFriendType.HAFT_selfFullFriend)
+        else if (obj.type == HandleApplyFriendType.H_F_BY_SELF_FULL)
         {
             MessageBox.Prompt(L10N.Localize("己方的好友已满"), 3f); 
         }
-        else if (obj.type == HandleApplyFriendType.HAFT_tgtFullFriend)
+        else if (obj.type == HandleApplyFriendType.H_F_BY_OTHER_FULL)
         {
             MessageBox.Prompt(L10N.Localize("对方好友已满"), 3f);
         }
-        else if (obj.type == HandleApplyFriendType.HAFT_unknownFailed)
+        else if (obj.type == HandleApplyFriendType.H_F_BY_UNKNOWN)
         {
             MessageBox.Prompt(L10N.Localize("未知失败"), 3f);
         }
-        else if (obj.type == HandleApplyFriendType.HAFT_overtime)
+        else if (obj.type == HandleApplyFriendType.H_F_BY_OVERDUE)
         {
             MessageBox.Prompt(L10N.Localize("申请过期"), 3f);
         }
@@ -163,23 +162,23 @@ public class FriendUI : UIBase
 
     void OnInviteFriendToRoomAnswerEvent(InviteFriendToRoomAnswer obj)
     {
-        if (obj.type == InviteFriendType.RoomInviteSucceed)
+        if (obj.type == InviteFriendType.I_S_FOR_HANDLE)
         {
             MessageBox.Prompt(L10N.Localize("邀请成功"), 3f);
         }
-        else if (obj.type == InviteFriendType.RoomInviteNotExistFriend)
+        else if (obj.type == InviteFriendType.I_F_BY_ILLEGALITY)
         {
             MessageBox.Prompt(L10N.Localize("非法操作"), 3f);
         }
-        else if (obj.type == InviteFriendType.RoomInviteInTheSameRoom)
+        else if (obj.type == InviteFriendType.I_F_BY_SAME_ROOM)
         {
             MessageBox.Prompt(L10N.Localize("同一房间内"), 3f);
         }
-        else if (obj.type == InviteFriendType.RoomInviteFriendNotOnline)
+        else if (obj.type == InviteFriendType.I_F_BY_NOT_ONLINE)
         {
             MessageBox.Prompt(L10N.Localize("邀请玩家不在线"), 3f);
         }
-        else if (obj.type == InviteFriendType.RoomInvitedFriendRefuse)
+        else if (obj.type == InviteFriendType.I_F_BY_SET_LIMIT)
         {
             MessageBox.Prompt(L10N.Localize("玩家不接受邀请"), 3f);
         }

@@ -28,102 +28,102 @@ public static class GameBackend
         networkLayer.showWaitingHandle = LoadingUIManager.showLoading;
         networkLayer.successWaitingHandle = LoadingUIManager.closeLoading;
 
-        networkLayer.AddHandler<AlertNotify>(CommandID.ID_COMMAND_SERVER_Alert, OnServerAlertNotify);
-        networkLayer.AddHandler<WelcomeNotify>(CommandID.ID_COMMAND_Welcome, OnWelcomNotify);
-        networkLayer.AddHandler<LoginAnswer>(CommandID.ID_COMMAND_LoginAnswer, OnLoginResponse);
-        networkLayer.AddHandler<WorldLoginAnswer>(CommandID.CMD_WORLD_LOGIN_ANOTHER, OnWorldLoginResponse);
-        networkLayer.AddHandler<CreateRoleAnswer>(CommandID.CMD_WORLD_CREATE_ROLE_ANOTHER, OnCreateRoleResponse);
-        networkLayer.AddHandler<EnterWorldAnswer>(CommandID.CMD_WORLD_ENTER_ANOTHER, OnEnterWorldResponse);
-        networkLayer.AddHandler<WorldLogoutNotify>(CommandID.CMD_WORLD_WORLD_LOGOUT, OnWorldLogoutNotify);
-        networkLayer.AddHandler<SystemTimeNotify>(CommandID.ID_COMMAND_SYSTEM_TIME, OnSystemTimeSyncNotify);
-        networkLayer.AddHandler<PlayerCounterChangeNotify>(CommandID.CMD_WORLD_PLAYER_COUNTER_CHANGE, OnPlayerCounterChangeNotify);
-        networkLayer.AddHandler<PlayerChangeRoleCdInfoNotify>(CommandID.CMD_WORLD_PLAYER_ROLECD_INFO_CHANGE, OnPlayerChangeRoleCdInfoNotify);
-        networkLayer.AddHandler<PlayerRoleCdInfoSync>(CommandID.CMD_WORLD_PLAYER_ROLECD_INFO_SYNC, OnPlayerRoleCdInfoSync);
-        network.AddHandler<UpdateRepositoryNotify>(CommandID.CMD_SHOP_UPDATE_REPOSITORY, OnUpdateRepositoryNotify);
-        network.AddHandler<PlayerVarChangeNotify>(CommandID.CMD_WORLD_PLAYER_VAR_CHANGE, OnPlayerVarChangeNotify);
-        network.AddHandler<PlayerModifyAttribAnswer>(CommandID.CMD_WORLD_MODIFY_ATTRIB, OnPlayerModifyAttribAnswer);
+        networkLayer.AddHandler<AlertNotify>(CommandID.ALERT_NOTIFY, OnServerAlertNotify);
+        networkLayer.AddHandler<WelcomeNotify>(CommandID.WELCOME_NOTIFY, OnWelcomNotify);
+        networkLayer.AddHandler<LoginAnswer>(CommandID.LOGIN_ANSWER, OnLoginResponse);
+        networkLayer.AddHandler<WorldLoginAnswer>(CommandID.WORLD_LOGIN_ANSWER, OnWorldLoginResponse);
+        networkLayer.AddHandler<CreateRoleAnswer>(CommandID.CREATE_ROLE_ANSWER, OnCreateRoleResponse);
+        networkLayer.AddHandler<EnterWorldAnswer>(CommandID.ENTER_WORLD_ANSWER, OnEnterWorldResponse);
+        networkLayer.AddHandler<WorldLogoutNotify>(CommandID.WORLD_LOGOUT_NOTIFY, OnWorldLogoutNotify);
+        networkLayer.AddHandler<SystemTimeNotify>(CommandID.SYSTEM_TIME_NOTIFY, OnSystemTimeSyncNotify);
+        networkLayer.AddHandler<PlayerCounterChangeNotify>(CommandID.PLAYER_COUNTER_CHANGE_NOTIFY, OnPlayerCounterChangeNotify);
+        networkLayer.AddHandler<PlayerChangeRoleCdInfoNotify>(CommandID.PLAYER_CHANGE_ROLE_CD_INFO_NOTIFY, OnPlayerChangeRoleCdInfoNotify);
+        networkLayer.AddHandler<PlayerRoleCdInfoSync>(CommandID.PLAYER_ROLE_CD_INFO_SYNC, OnPlayerRoleCdInfoSync);
+        network.AddHandler<UpdateRepositoryNotify>(CommandID.UPDATE_REPOSITORY_NOTIFY, OnUpdateRepositoryNotify);
+        network.AddHandler<PlayerVarChangeNotify>(CommandID.PLAYER_VAR_CHANGE_NOTIFY, OnPlayerVarChangeNotify);
+        network.AddHandler<PlayerModifyAttribAnswer>(CommandID.PLAYER_MODIFY_ATTRIB, OnPlayerModifyAttribAnswer);
 
-        network.AddHandler<GetRoomsAnswer>(CommandID.CMD_FIGHT_ROOM_GET_ROOMS, OnGetRoomsAnswer);
-        network.AddHandler<GetLastRoomAnswer>(CommandID.CMD_FIGHT_ROOM_GET_LAST_ROOM, OnGetLastRoomAnswer);
-        network.AddHandler<GetRoomsByIdsAnswer>(CommandID.CMD_FIGHT_ROOM_GET_ROOMS_BYIDS, OnGetRoomsByIdsAnswer);
-        network.AddHandler<UpdateRoomsByIdsAnswer>(CommandID.CMD_FIGHT_ROOM_UPDATE_ROOMS_BYIDS, UpdateRoomsByIdsAnswer);
-        network.AddHandler<EnterRoomAnswer>(CommandID.CMD_FIGHT_ROOM_ENTER_ROOM_ANOTHER, OnEnterRoomAnswer);
-        network.AddHandler<EnterRoomNotify>(CommandID.CMD_FIGHT_ROOM_ENTER_ROOM_NOTIFY, OnEnterRoomNotify);
-        network.AddHandler<CreateRoomAnswer>(CommandID.CMD_FIGHT_ROOM_CREATE_ROOM, OnCreateRoomAnswer);
-        network.AddHandler<GetRoomAnswer>(CommandID.CMD_FIGHT_ROOM_GET_ROOM, OnGetRoomAnswer);
-        network.AddHandler<ChangeReadyNotify>(CommandID.CMD_FIGHT_ROOM_CHANGE_READY, OnChangeReadyNotify);
-        network.AddHandler<SitNotify>(CommandID.CMD_FIGHT_ROOM_SIT, OnSitNotify);
-        network.AddHandler<LeaveSitNotify>(CommandID.CMD_FIGHT_ROOM_LEAVE_SIT, OnLeaveSitNotify);
-        network.AddHandler<ShiftsMICAnswer>(CommandID.CMD_FIGHT_ROOM_SHIFTS_MIC, OnShiftsMICAnswer);
-        network.AddHandler<GetShiftsMICAnswer>(CommandID.CMD_FIGHT_ROOM_GET_SHIFTS_MIC, OnGetShiftsMICAnswer);
-        network.AddHandler<GetSpectatorAnswer>(CommandID.CMD_FIGHT_ROOM_GET_SPECTATOR, OnGetSpectatorAnswer);
-        network.AddHandler<PlayerSpeakNotify>(CommandID.CMD_FIGHT_ROOM_PLAYER_SPEAK_NOTIFY, OnPlayerSpeakNotify);
-        network.AddHandler<BeginGameNotify>(CommandID.CMD_FIGHT_ROOM_BEGIN_GAME_NOTIFY, OnBeginGameNotify);
-        network.AddHandler<RoomGameReadyNotify>(CommandID.CMD_FIGHT_ROOM_GAME_READY_NOTIFY, OnRoomGameReadyNotify);
-        network.AddHandler<ExecGameNotify>(CommandID.CMD_FIGHT_ROOM_EXEC_GAME_NOTIFY, OnExecGameNotify);
-        network.AddHandler<PlayerExecAnswer>(CommandID.CMD_FIGHT_ROOM_PLAYER_EXEC, OnPlayerExecAnswer);
-        network.AddHandler<PlayerExecNotify>(CommandID.CMD_FIGHT_ROOM_PLAYER_EXEC_NOTIFY, OnPlayerExecNotify);
-        network.AddHandler<VoteNotify>(CommandID.CMD_FIGHT_ROOM_VOTE_NOTIFY, OnVoteNotify);
-        network.AddHandler<JobDataNotify>(CommandID.CMD_FIGHT_ROON_JOB_DATA_NOTIFY, OnJobDataNotify);
-        network.AddHandler<StandNotify>(CommandID.CMD_FIGHT_ROOM_STAND_NOTIFY, OnStandNotify);
-        network.AddHandler<ExitRoomAnswer>(CommandID.CMD_FIGHT_ROOM_EXIT_ROOM_ANOTHER, OnExitRoomAnswer);
-        network.AddHandler<ExitRoomNotify>(CommandID.CMD_FIGHT_ROOM_EXIT_ROOM_NOTIFY, OnExitRoomNotify);
-        network.AddHandler<EndGameNotify>(CommandID.CMD_FIGHT_ROOM_END_GAME_NOTIFY, OnEndGameNotify);
-        network.AddHandler<WillEndGameNotify>(CommandID.CMD_FIGHT_ROOM_WILL_END_GAME_NOTIFY, OnWillEndGameNotify);
-        network.AddHandler<PlayerEndSpeakNotify>(CommandID.CMD_FIGHT_ROOM_PLAYER_END_SPEAK_NOTIFY, OnPlayerEndSpeakNotify);
-        network.AddHandler<GetRoomInfoAnswer>(CommandID.CMD_FIGHT_ROOM_GET_ROOM_INFO, OnGetRoomInfoAnswer);
-        network.AddHandler<ChangeProcessTimeNofify>(CommandID.CMD_FIGHT_ROOM_CHANGE_PROCESS_TIME_NOTIFY, OnChangeProcessTimeNofify);
-        network.AddHandler<PlayerInBackgroundNotify>(CommandID.CMD_FIGHT_ROOM_PLAYER_IN_BACKGROUND_NOTIFY, PlayerInBackgroundNotify);
-        network.AddHandler<PlayerSendMessageNotify>(CommandID.CMD_FIGHT_ROOM_PLAYER_SEND_MESSAGE_NOTIFY, OnPlayerSendMessageNotify);
-        network.AddHandler<RecordIdentityAnswer>(CommandID.CMD_FIGHT_ROOM_RECORD_IDENTITY, OnRecordIdentityAnswer);
-        network.AddHandler<MatchingRoomNotify>(CommandID.CMD_FIGHT_ROOM_MATCHING_ROOM_NOTIFY, OnMatchingRoomNotify);
-        network.AddHandler<MatchingStateChangeNotify>(CommandID.CMD_FIGHT_ROOM_MATCHING_STATE_CHANGE_NOTIFY, OnMatchingStateChangeNotify);
-        network.AddHandler<MatchingSuccessNotify>(CommandID.CMD_FIGHT_ROOM_MATCHING_SUCCESS_NOTIFY, OnMatchingSuccessNotify);
-        network.AddHandler<ReMatchingRoomNotify>(CommandID.CMD_FIGHT_ROOM_REMATCHING_ROOM_NOTIFY, OnReMatchingRoomNotify);
-        network.AddHandler<PlayerModifyNameAnswer>(CommandID.CMD_WORLD_MODIFY_NAME, OnPlayerModifyNameAnswer);
-        network.AddHandler<PlayerEditInformationAnswer>(CommandID.CMD_WORLD_EDIT_INFORMATION, OnPlayerEditInformationAnswer);
-        network.AddHandler<PlayerPersonalDetailsAnswer>(CommandID.CMD_WORLD_PERSONAL_DETAILS, OnPlayerPersonalDetailsAnswer);
-        network.AddHandler<PlayerWithdrawDepositAnswer>(CommandID.CMD_WORLD_WITHDRAW_DEPOSIT, OnPlayerWithdrawDepositAnswer);
-        network.AddHandler<PlayerBuyItemAnswer>(CommandID.CMD_WORLD_BUY_ITEM_ANOTHER, OnPlayerBuyItemAnswer);
-        network.AddHandler<PlayerChangeEquipAnswer>(CommandID.CMD_WORLD_CHANGE_EQUIP, OnPlayerChangeEquipAnswer);
-        network.AddHandler<PlayerChangeEquipNotify>(CommandID.CMD_WORLD_CHANGE_EQUIP_NOTIFY, OnPlayerChangeEquipNotify);
-        network.AddHandler<ShowGainNotify>(CommandID.CMD_WORLD_SHOW_GAIN_NOTIFY, OnShowGainNotify);
-        network.AddHandler<PlayerRecycleItemAnswer>(CommandID.CMD_WORLD_RECYCLE_ITEM, OnPlayerRecycleItemAnswer);
-        network.AddHandler<PlayerRecycleSingleItemAnswer>(CommandID.CMD_WORLD_RECYCLE_SINGLE_ITEM, OnPlayerRecycleSingleItemAnswer);
-        network.AddHandler<PlayerFreindInfoSync>(CommandID.CMD_WORLD_PLAYER_FREIND_INFO_SYNC, OnPlayerFreindInfoSync);
-        network.AddHandler<NewFreindInfoNotify>(CommandID.CMD_WORLD_NEW_FRIEND_INFO_NOTIFY, OnNewFreindInfoNotify);
-        network.AddHandler<PlayerApplyFreindInfoSync>(CommandID.CMD_WORLD_PLAYER_APPLY_FREIND_INFO_SYNC, OnPlayerApplyFreindInfoSync);
-        network.AddHandler<NewApplyFreindInfoNotify>(CommandID.CMD_WORLD_NEW_APPLY_FRIEND_INFO_NOTIFY, OnNewApplyFreindInfoNotify);
-        network.AddHandler<ApplyFriendAnswer>(CommandID.CMD_WORLD_APPLY_FRIEND, OnApplyFriendAnswer);
-        network.AddHandler<HandleApplyFriendAnswer>(CommandID.CMD_WORLD_HANDLE_APPLY_FRIEND, OnHandleApplyFriendAnswer);
-        network.AddHandler<RemoveApplyFreindInfoNotify>(CommandID.CMD_WORLD_REMOVE_APPLY_FREIND_INFO_NOTIFY, OnRemoveApplyFreindInfoNotify);
-        network.AddHandler<DeleteFriendAnswer>(CommandID.CMD_WORLD_DELETE_FRIEND, OnDeleteFriendAnswer);
-        network.AddHandler<DeleteFreindInfoNotify>(CommandID.CMD_WORLD_DELETE_FREIND_INFO_NOTIFY, OnDeleteFreindInfoNotify);
-        network.AddHandler<OnlineSyncNotify>(CommandID.CMD_WORLD_ONLINE_SYNC_NOTIFY, OnlineSyncNotify);
-        network.AddHandler<FriendAttriChangeNotify>(CommandID.CMD_WORLD_FRIEND_ATTRI_CHANGE_NOTIFY, OnFriendAttriChangeNotify);
-        network.AddHandler<InviteFriendToRoomAnswer>(CommandID.CMD_WORLD_INVITE_FRIEND_TO_ROOM, OnInviteFriendToRoomAnswer);
-        network.AddHandler<InviteFriendToRoomNotify>(CommandID.CMD_WORLD_INVITE_FRIEND_TO_ROOM_NOTIFY, OnInviteFriendToRoomNotify);
-        network.AddHandler<GetReportListAnswer>(CommandID.CMD_FIGHT_ROOM_GET_REPORT_LIST, OnGetReportListAnswer);
-        network.AddHandler<GetDetailReportAnswer>(CommandID.CMD_FIGHT_ROOM_GET_DETAIL_REPORT, GetDetailReportAnswer);
-        network.AddHandler<PlayerExchangeGiftBagAnswer>(CommandID.CMD_WORLD_PLAYER_EXCHANGE_GIFTBAG_ANOTHER, OnPlayerExchangeGiftBagAnswer);
-        network.AddHandler<ClientSettingSaveAnswer>(CommandID.CMD_WORLD_CLIENT_SETTING_SAVE, OnClientSettingSaveAnswer);
-        network.AddHandler<VipKickingPlayerAnswer>(CommandID.CMD_FIGHT_ROOM_VIP_KICK_PLAYER, OnVipKickingPlayerAnswer);//(vip踢人)返回
-        network.AddHandler<VipKickingPlayerNotify>(CommandID.CMD_FIGHT_ROOM_VIP_KICK_PLAYER_NOTIFY, OnVipKickingPlayerNotify);//(vip踢人)的通知
+        network.AddHandler<GetRoomsAnswer>(CommandID.GET_ROOMS_ANSWER, OnGetRoomsAnswer);
+        network.AddHandler<GetLastRoomAnswer>(CommandID.GET_LAST_ROOM_ANSWER, OnGetLastRoomAnswer);
+        network.AddHandler<GetRoomsByIdsAnswer>(CommandID.GET_ROOMS_BY_IDS_ANSWER, OnGetRoomsByIdsAnswer);
+        network.AddHandler<UpdateRoomsByIdsAnswer>(CommandID.UPDATE_ROOMS_BY_IDS_ANSWER, UpdateRoomsByIdsAnswer);
+        network.AddHandler<EnterRoomAnswer>(CommandID.ENTER_ROOM_ANSWER, OnEnterRoomAnswer);
+        network.AddHandler<EnterRoomNotify>(CommandID.ENTER_ROOM_NOTIFY, OnEnterRoomNotify);
+        network.AddHandler<CreateRoomAnswer>(CommandID.CREATE_ROOM_ANSWER, OnCreateRoomAnswer);
+        network.AddHandler<GetRoomAnswer>(CommandID.GET_ROOM_ANSWER, OnGetRoomAnswer);
+        network.AddHandler<ChangeReadyNotify>(CommandID.CHANGE_READY_NOTIFY, OnChangeReadyNotify);
+        network.AddHandler<SitNotify>(CommandID.SIT_NOTIFY, OnSitNotify);
+        network.AddHandler<LeaveSitNotify>(CommandID.LEAVE_SIT_NOTIFY, OnLeaveSitNotify);
+        network.AddHandler<ShiftsMICAnswer>(CommandID.SHIFTS_MIC_ANSWER, OnShiftsMICAnswer);
+        network.AddHandler<GetShiftsMICAnswer>(CommandID.GET_SHIFTS_MIC_ANSWER, OnGetShiftsMICAnswer);
+        network.AddHandler<GetSpectatorAnswer>(CommandID.GET_SPECTATOR_ANSWER, OnGetSpectatorAnswer);
+        network.AddHandler<PlayerSpeakNotify>(CommandID.PLAYER_SPEAK_NOTIFY, OnPlayerSpeakNotify);
+        network.AddHandler<BeginGameNotify>(CommandID.BEGIN_GAME_NOTIFY, OnBeginGameNotify);
+        network.AddHandler<RoomGameReadyNotify>(CommandID.ROOM_GAME_READY_NOTIFY, OnRoomGameReadyNotify);
+        network.AddHandler<ExecGameNotify>(CommandID.EXEC_GAME_NOTIFY, OnExecGameNotify);
+        network.AddHandler<PlayerExecAnswer>(CommandID.PLAYER_EXEC_ANSWER, OnPlayerExecAnswer);
+        network.AddHandler<PlayerExecNotify>(CommandID.PLAYER_EXEC_NOTIFY, OnPlayerExecNotify);
+        network.AddHandler<VoteNotify>(CommandID.VOTE_NOTIFY, OnVoteNotify);
+        network.AddHandler<JobDataNotify>(CommandID.JOB_DATA_NOTIFY, OnJobDataNotify);
+        network.AddHandler<StandNotify>(CommandID.STAND_NOTIFY, OnStandNotify);
+        network.AddHandler<ExitRoomAnswer>(CommandID.EXIT_ROOM_ANSWER, OnExitRoomAnswer);
+        network.AddHandler<ExitRoomNotify>(CommandID.EXIT_ROOM_NOTIFY, OnExitRoomNotify);
+        network.AddHandler<EndGameNotify>(CommandID.END_GAME_NOTIFY, OnEndGameNotify);
+        network.AddHandler<WillEndGameNotify>(CommandID.WILL_END_GAME_NOTIFY, OnWillEndGameNotify);
+        network.AddHandler<PlayerEndSpeakNotify>(CommandID.PLAYER_END_SPEAK_NOTIFY, OnPlayerEndSpeakNotify);
+        network.AddHandler<GetRoomInfoAnswer>(CommandID.GET_ROOM_INFO_ANSWER, OnGetRoomInfoAnswer);
+        network.AddHandler<ChangeProcessTimeNofify>(CommandID.CHANGE_PROCESS_TIME_NOFIFY, OnChangeProcessTimeNofify);
+        network.AddHandler<PlayerInBackgroundNotify>(CommandID.PLAYER_IN_BACKGROUND_NOTIFY, PlayerInBackgroundNotify);
+        network.AddHandler<PlayerSendMessageNotify>(CommandID.PLAYER_SEND_MESSAGE_NOTIFY, OnPlayerSendMessageNotify);
+        network.AddHandler<RecordIdentityAnswer>(CommandID.RECORD_IDENTITY_ANSWER, OnRecordIdentityAnswer);
+        network.AddHandler<MatchingRoomNotify>(CommandID.MATCHING_ROOM_NOTIFY, OnMatchingRoomNotify);
+        network.AddHandler<MatchingStateChangeNotify>(CommandID.MATCHING_STATE_CHANGE_NOTIFY, OnMatchingStateChangeNotify);
+        network.AddHandler<MatchingSuccessNotify>(CommandID.MATCHING_SUCCESS_NOTIFY, OnMatchingSuccessNotify);
+        network.AddHandler<ReMatchingRoomNotify>(CommandID.REMATCHING_ROOM_NOTIFY, OnReMatchingRoomNotify);
+        network.AddHandler<PlayerModifyNameAnswer>(CommandID.PLAYER_MODIFY_NAME_ANSWER, OnPlayerModifyNameAnswer);
+        network.AddHandler<PlayerEditInformationAnswer>(CommandID.PLAYER_EDIT_INFORMATION_ANSWER, OnPlayerEditInformationAnswer);
+        network.AddHandler<PlayerPersonalDetailsAnswer>(CommandID.PLAYER_PERSONAL_DETAILS_ANSWER, OnPlayerPersonalDetailsAnswer);
+        network.AddHandler<PlayerWithdrawDepositAnswer>(CommandID.PLAYER_WITHDRAW_DEPOSIT_ANSWER, OnPlayerWithdrawDepositAnswer);
+        network.AddHandler<PlayerBuyItemAnswer>(CommandID.PLAYER_BUY_ITEM_ANSWER, OnPlayerBuyItemAnswer);
+        network.AddHandler<PlayerChangeEquipAnswer>(CommandID.PLAYER_CHANGE_EQUIP_ANSWER, OnPlayerChangeEquipAnswer);
+        network.AddHandler<PlayerChangeEquipNotify>(CommandID.PLAYER_CHANGE_EQUIP_NOTIFY, OnPlayerChangeEquipNotify);
+        network.AddHandler<ShowGainNotify>(CommandID.SHOW_GAIN_NOTIFY, OnShowGainNotify);
+        network.AddHandler<PlayerRecycleItemAnswer>(CommandID.PLAYER_RECYCLE_ITEM_ANSWER, OnPlayerRecycleItemAnswer);
+        network.AddHandler<PlayerRecycleSingleItemAnswer>(CommandID.PLAYER_RECYCLE_SINGLE_ITEM_ANSWER, OnPlayerRecycleSingleItemAnswer);
+        network.AddHandler<PlayerFreindInfoSync>(CommandID.PLAYER_FREIND_INFO_SYNC, OnPlayerFreindInfoSync);
+        network.AddHandler<NewFreindInfoNotify>(CommandID.NEW_FREIND_INFO_NOTIFY, OnNewFreindInfoNotify);
+        network.AddHandler<PlayerApplyFreindInfoSync>(CommandID.PLAYER_APPLY_FREIND_INFO_SYNC, OnPlayerApplyFreindInfoSync);
+        network.AddHandler<NewApplyFreindInfoNotify>(CommandID.NEW_APPLY_FREIND_INFO_NOTIFY, OnNewApplyFreindInfoNotify);
+        network.AddHandler<ApplyFriendAnswer>(CommandID.APPLY_FRIEND_ANSWER, OnApplyFriendAnswer);
+        network.AddHandler<HandleApplyFriendAnswer>(CommandID.HANDLE_APPLY_FRIEND_ANSWER, OnHandleApplyFriendAnswer);
+        network.AddHandler<RemoveApplyFreindInfoNotify>(CommandID.REMOVE_APPLY_FREIND_INFO_NOTIFY, OnRemoveApplyFreindInfoNotify);
+        network.AddHandler<DeleteFriendAnswer>(CommandID.DELETE_FRIEND_ANSWER, OnDeleteFriendAnswer);
+        network.AddHandler<DeleteFreindInfoNotify>(CommandID.DELETE_FREIND_INFO_NOTIFY, OnDeleteFreindInfoNotify);
+        network.AddHandler<OnlineSyncNotify>(CommandID.ONLINE_SYNC_NOTIFY, OnlineSyncNotify);
+        network.AddHandler<FriendAttriChangeNotify>(CommandID.FRIEND_ATTRI_CHANGE_NOTIFY, OnFriendAttriChangeNotify);
+        network.AddHandler<InviteFriendToRoomAnswer>(CommandID.INVITE_FRIEND_TO_ROOM_ANSWER, OnInviteFriendToRoomAnswer);
+        network.AddHandler<InviteFriendToRoomNotify>(CommandID.INVITE_FRIEND_TO_ROOM_NOTIFY, OnInviteFriendToRoomNotify);
+        network.AddHandler<GetReportListAnswer>(CommandID.GET_REPORT_LIST_ANSWER, OnGetReportListAnswer);
+        network.AddHandler<GetDetailReportAnswer>(CommandID.GET_DETAIL_REPORT_ANSWER, GetDetailReportAnswer);
+        network.AddHandler<PlayerExchangeGiftBagAnswer>(CommandID.PLAYER_EXCHANGE_GIFT_BAG_ANSWER, OnPlayerExchangeGiftBagAnswer);
+        network.AddHandler<ClientSettingSaveAnswer>(CommandID.CLIENT_SETTING_SAVE_ANSWER, OnClientSettingSaveAnswer);
+        network.AddHandler<VipKickingPlayerAnswer>(CommandID.VIP_KICKING_PLAYER_ANSWER, OnVipKickingPlayerAnswer);//(vip踢人)返回
+        network.AddHandler<VipKickingPlayerNotify>(CommandID.VIP_KICKING_PLAYER_NOTIFY, OnVipKickingPlayerNotify);//(vip踢人)的通知
 
-        network.AddHandler<GetMailListAnswer>(CommandID.CMD_WORLD_GET_MAIL_LIST, OnGetMailListAnswer);
-        network.AddHandler<GetMailItemAnswer>(CommandID.CMD_WORLD_GET_MAIL_ITEM, OnGetMailItemAnswer);
-        network.AddHandler<DeleteMailAnswer>(CommandID.CMD_WORLD_DELETE_MAIL, OnDeleteMailAnswer);
-        network.AddHandler<ReadMailAnswer>(CommandID.CMD_WORLD_READ_MAIL, OnReadMailAnswer);
-        network.AddHandler<MarqueeInfoNotify>(CommandID.CMD_WORLD_MARQUEE_INFO_NOTIFY, OnMarqueeInfoNotify);
-        network.AddHandler<NewMsgTypeCountNotify>(CommandID.CMD_WORLD_NEW_MSG_TYPE_COUNT_NOTIFY, OnNewMsgTypeCountNotify);
-        network.AddHandler<GetRankByPageAnswer>(CommandID.CMD_WORLD_GET_RANK_BYPAGE, OnGetRankByPageAnswer);
-        network.AddHandler<PlayerSendAllServerMsgAnswer>(CommandID.CMD_WORLD_PALYER_SEND_ALL_SERVER_MSG, OnPlayerSendAllServerMsgAnswer);
-        network.AddHandler<PlayerSendAllServerMsgNotify>(CommandID.CMD_WORLD_PALYER_SEND_ALL_SERVER_MSG_NOTIFY, OnPlayerSendAllServerMsgNotify);
-        network.AddHandler<PlayerGameRondaDataNotify>(CommandID.CMD_WORLD_PLAYER_GAMERONDA_DATA, OnPlayerGameRondaDataNotify);
-        network.AddHandler<PlayerFinishTaskNotify>(CommandID.CMD_WORLD_PLAYER_FINISH_TASK, OnPlayerFinishTaskNotify);
-        network.AddHandler<PlayerFinishTaskAnswer>(CommandID.CMD_WORLD_PLAYER_FINISH_TASK_ANSWER, OnPlayerFinishTaskAnswer);
-        network.AddHandler<PlayerGetCompetitionAwardAnswer>(CommandID.CMD_WORLD_PLAYER_GET_COMPETITION_AWARD, OnPlayerGetCompetitionAwardAnswer);
-        network.AddHandler<PlayerboundAcountAnswer>(CommandID.CMD_WORLD_PLAYER_BOUND_ACOUNT, OnPlayerboundAcountAnswer);
+        network.AddHandler<GetMailListAnswer>(CommandID.GET_MAIL_LIST_ANSWER, OnGetMailListAnswer);
+        network.AddHandler<GetMailItemAnswer>(CommandID.GET_MAIL_ITEM_ANSWER, OnGetMailItemAnswer);
+        network.AddHandler<DeleteMailAnswer>(CommandID.DELETE_MAIL_ANSWER, OnDeleteMailAnswer);
+        network.AddHandler<ReadMailAnswer>(CommandID.READ_MAIL_ANSWER, OnReadMailAnswer);
+        network.AddHandler<MarqueeInfoNotify>(CommandID.MARQUEE_INFO_NOTIFY, OnMarqueeInfoNotify);
+        network.AddHandler<NewMsgTypeCountNotify>(CommandID.NEW_MSG_TYPE_COUNT_NOTIFY, OnNewMsgTypeCountNotify);
+        network.AddHandler<GetRankByPageAnswer>(CommandID.GET_RANK_BY_PAGE_ANSWER, OnGetRankByPageAnswer);
+        network.AddHandler<PlayerSendAllServerMsgAnswer>(CommandID.PLAYER_SEND_ALL_SERVER_MSG_ANSWER, OnPlayerSendAllServerMsgAnswer);
+        network.AddHandler<PlayerSendAllServerMsgNotify>(CommandID.PLAYER_SEND_ALL_SERVER_MSG_NOTIFY, OnPlayerSendAllServerMsgNotify);
+        network.AddHandler<PlayerGameRondaDataNotify>(CommandID.PLAYER_GAME_RONDA_DATA_NOTIFY, OnPlayerGameRondaDataNotify);
+        network.AddHandler<PlayerFinishTaskNotify>(CommandID.PLAYER_FINISH_TASK_NOTIFY, OnPlayerFinishTaskNotify);
+        network.AddHandler<PlayerFinishTaskAnswer>(CommandID.PLAYER_FINISH_TASK_ANSWER, OnPlayerFinishTaskAnswer);
+        network.AddHandler<PlayerGetCompetitionAwardAnswer>(CommandID.PLAYER_GET_COMPETITION_AWARD_ANSWER, OnPlayerGetCompetitionAwardAnswer);
+        network.AddHandler<PlayerboundAcountAnswer>(CommandID.PLAYER_BOUND_ACOUNT_ANSWER, OnPlayerboundAcountAnswer);
     }
 
     public static event Action<AlertType> alertEvent;
@@ -153,7 +153,7 @@ public static class GameBackend
         // type set earlier.
         if (!string.IsNullOrEmpty(request.ssoType)) DataPool.Instance.PlatformType = request.ssoType;
 
-        networkLayer.Send(CommandID.ID_COMMAND_LoginRequest, request);
+        networkLayer.Send(CommandID.LOGIN_REQUEST, request);
     }
 
 
@@ -244,7 +244,7 @@ public static class GameBackend
         DataPool.Instance.clientSetting = new SimpleJSON.JSONClass();
         WorldLoginRequest request = new WorldLoginRequest();
         request.sessionId = DataPool.Instance.Session;
-        networkLayer.Send(CommandID.CMD_WORLD_LOGIN, request);
+        networkLayer.Send(CommandID.WORLD_LOGIN_REQUEST, request);
     }
 
     public static event Action<WorldLoginAnswer> worldLoginEvent;
@@ -374,7 +374,7 @@ public static class GameBackend
 
         // The reply comes back under the separate _ANOTHER command id. Passing it lets the network
         // layer pair the reply with this request.
-        networkLayer.Send(CommandID.CMD_WORLD_CREATE_ROLE, request, (int) CommandID.CMD_WORLD_CREATE_ROLE_ANOTHER);
+        networkLayer.Send(CommandID.CREATE_ROLE_REQUEST, request, (int) CommandID.CREATE_ROLE_ANSWER);
     }
 
     public static event Action<CreateRoleAnswer> createRoleEvent;
@@ -399,7 +399,7 @@ public static class GameBackend
         DataPool.Instance.loginServerTime = DateTime.UtcNow;
         // The payload is only the placeholder -1, because entering the world needs nothing beyond
         // the session opened by world login.
-        networkLayer.Send(CommandID.CMD_WORLD_ENTER, -1);
+        networkLayer.Send(CommandID.ENTER_WORLD_REQUEST, -1);
     }
 
     public static event Action<EnterWorldAnswer> enterWorldEvent;
@@ -478,7 +478,7 @@ public static class GameBackend
         // Only the mold type is sent, and the page argument is not put into the request.
         GetRoomsRequest request = new GetRoomsRequest();
         request.moldType = (int) moldType;
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_GET_ROOMS, request);
+        networkLayer.Send(CommandID.GET_ROOMS_REQUEST, request);
     }
 
     static void OnGetRoomsAnswer(GetRoomsAnswer answer)
@@ -492,7 +492,7 @@ public static class GameBackend
     public static void GetLastRoomRequest()
     {
         GetLastRoomRequest request = new GetLastRoomRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_GET_LAST_ROOM, request);
+        networkLayer.Send(CommandID.GET_LAST_ROOM_REQUEST, request);
     }
 
     static void OnGetLastRoomAnswer(GetLastRoomAnswer answer)
@@ -513,8 +513,8 @@ public static class GameBackend
         if (!string.IsNullOrEmpty(inviteCode)) request.inviteCode = inviteCode;
 
         // Entering a room waits up to 10 seconds for the reply on the _ANOTHER id.
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_ENTER_ROOM, request,
-            (int) CommandID.CMD_FIGHT_ROOM_ENTER_ROOM_ANOTHER, 10f);
+        networkLayer.Send(CommandID.ENTER_ROOM_REQUEST, request,
+            (int) CommandID.ENTER_ROOM_ANSWER, 10f);
     }
 
     static void OnEnterRoomAnswer(EnterRoomAnswer answer)
@@ -568,8 +568,8 @@ public static class GameBackend
         request.moldType = (int) moldType;
         // Quick entry uses the normal enter-room reply id, so it is handled by OnEnterRoomAnswer
         // like a regular entry.
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_QUIK_ENTER_ROOM, request,
-            (int) CommandID.CMD_FIGHT_ROOM_ENTER_ROOM_ANOTHER);
+        networkLayer.Send(CommandID.QUIK_ENTER_ROOM_REQUEST, request,
+            (int) CommandID.ENTER_ROOM_ANSWER);
     }
 
     public static void ExitRoomRequest()
@@ -578,7 +578,7 @@ public static class GameBackend
         // The send time is recorded so the round trip can be logged when the exit reply arrives.
         ss = System.DateTime.UtcNow;
         // Exiting waits up to 10 seconds for the reply on the _ANOTHER id.
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_EXIT_ROOM, request, (int) CommandID.CMD_FIGHT_ROOM_EXIT_ROOM_ANOTHER,10f);
+        networkLayer.Send(CommandID.EXIT_ROOM_REQUEST, request, (int) CommandID.EXIT_ROOM_ANSWER,10f);
     }
 
     public static Action<ExitRoomAnswer> exitRoomAnswerEvent;
@@ -612,7 +612,7 @@ public static class GameBackend
         // jobs must not be null, because AddRange throws on a null argument.
         request.jobs.AddRange(jobs);
         request.moldType = (int)moldType;
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_CREATE_ROOM, request);
+        networkLayer.Send(CommandID.CREATE_ROOM_REQUEST, request);
     }
 
     static void OnCreateRoomAnswer(CreateRoomAnswer answer)
@@ -628,7 +628,7 @@ public static class GameBackend
     {
         GetRoomsByIdsRequest request = new GetRoomsByIdsRequest();
         request.ids.AddRange(ids);
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_GET_ROOMS_BYIDS, request);
+        networkLayer.Send(CommandID.GET_ROOMS_BY_IDS_REQUEST, request);
     }
 
     static void OnGetRoomsByIdsAnswer(GetRoomsByIdsAnswer answer)
@@ -643,7 +643,7 @@ public static class GameBackend
     {
         UpdateRoomsByIdsRequest request = new UpdateRoomsByIdsRequest();
         request.ids.AddRange(ids);
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_UPDATE_ROOMS_BYIDS, request);
+        networkLayer.Send(CommandID.UPDATE_ROOMS_BY_IDS_REQUEST, request);
     }
 
     static void UpdateRoomsByIdsAnswer(UpdateRoomsByIdsAnswer answer)
@@ -658,7 +658,7 @@ public static class GameBackend
     {
         GetRoomRequest request = new GetRoomRequest();
         request.roomId = roomID;
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_GET_ROOM, request);
+        networkLayer.Send(CommandID.GET_ROOM_REQUEST, request);
     }
 
     static void OnGetRoomAnswer(GetRoomAnswer answer)
@@ -674,7 +674,7 @@ public static class GameBackend
         int state = _readyState ? 1 : 0;
         ChangeReadyRequest request = new ChangeReadyRequest();
         request.readyState = state;
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_CHANGE_READY, request);
+        networkLayer.Send(CommandID.CHANGE_READY_REQUEST, request);
     }
 
     public static Action<ChangeReadyNotify> changeReadyNotifyEvent;
@@ -689,7 +689,7 @@ public static class GameBackend
     public static void SitRequest()
     {
         SitRequest request = new SitRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_SIT, request);
+        networkLayer.Send(CommandID.SIT_REQUEST, request);
     }
 
     public static Action<SitNotify> SitNotifyEvent;
@@ -704,7 +704,7 @@ public static class GameBackend
     public static void LeaveSitRequest()
     {
         LeaveSitRequest request = new LeaveSitRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_LEAVE_SIT, request);
+        networkLayer.Send(CommandID.LEAVE_SIT_REQUEST, request);
     }
 
     public static Action<LeaveSitNotify> leaveSitNotifyEvent;
@@ -740,7 +740,7 @@ public static class GameBackend
     public static void ShiftsMICRequest()
     {
         ShiftsMICRequest request = new ShiftsMICRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_SHIFTS_MIC, request);
+        networkLayer.Send(CommandID.SHIFTS_MIC_REQUEST, request);
     }
 
     public static Action<ShiftsMICAnswer> shiftsMICAnswerEvent;
@@ -755,7 +755,7 @@ public static class GameBackend
     public static void GetShiftsMICRequest()
     {
         GetShiftsMICRequest request = new GetShiftsMICRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_GET_SHIFTS_MIC, request);
+        networkLayer.Send(CommandID.GET_SHIFTS_MIC_REQUEST, request);
     }
 
     public static Action<GetShiftsMICAnswer> getShiftsMICAnswerEvent;
@@ -769,7 +769,7 @@ public static class GameBackend
     public static void GetSpectatorRequest()
     {
         GetSpectatorRequest request = new GetSpectatorRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_GET_SPECTATOR, request);
+        networkLayer.Send(CommandID.GET_SPECTATOR_REQUEST, request);
     }
 
     public static Action<GetSpectatorAnswer> getSpectatorAnswerEvent;
@@ -827,7 +827,7 @@ public static class GameBackend
     public static void PlayerEndSpeakRequest()
     {
         PlayerEndSpeakRequest request = new PlayerEndSpeakRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_PLAYER_END_SPEAK, request);
+        networkLayer.Send(CommandID.PLAYER_END_SPEAK_REQUEST, request);
     }
 
     public static Action<PlayerEndSpeakNotify> playerEndSpeakNotifyEvent;
@@ -844,7 +844,7 @@ public static class GameBackend
         PlayerExecRequest request = new PlayerExecRequest();
         request.objs = objs;
         request.type = (int) type;
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_PLAYER_EXEC, request);
+        networkLayer.Send(CommandID.PLAYER_EXEC_REQUEST, request);
     }
 
     public static Action<PlayerExecAnswer> playerExecAnswerEvent;
@@ -892,7 +892,7 @@ public static class GameBackend
     public static void GetRoomInfoRequest()
     {
         GetRoomInfoRequest request = new GetRoomInfoRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_GET_ROOM_INFO, request);
+        networkLayer.Send(CommandID.GET_ROOM_INFO_REQUEST, request);
     }
 
     static void OnGetRoomInfoAnswer(GetRoomInfoAnswer answer)
@@ -913,14 +913,14 @@ public static class GameBackend
     public static void GetNowProcessInfoRequest()
     {
         GetNowProcessInfoRequest request = new GetNowProcessInfoRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_GET_NOW_PROCESS_INFO, request);
+        networkLayer.Send(CommandID.GET_NOW_PROCESS_INFO_REQUEST, request);
     }
 
     //玩家切换到后台
     public static void PlayerInBackgroundRequest()
     {
         PlayerInBackgroundRequest request = new PlayerInBackgroundRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_PLAYER_IN_BACKGROUND, request);
+        networkLayer.Send(CommandID.PLAYER_IN_BACKGROUND_REQUEST, request);
     }
 
     public static Action<PlayerInBackgroundNotify> playerInBackgroundNotifyEvent;
@@ -943,7 +943,7 @@ public static class GameBackend
         PlayerSendMessageRequest request = new PlayerSendMessageRequest();
         request.message = message;
         request.extend = ext;
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_PLAYER_SEND_MESSAGE, request);
+        networkLayer.Send(CommandID.PLAYER_SEND_MESSAGE_REQUEST, request);
     }
 
     public static Action<PlayerSendMessageNotify> playerSendMessageNotifyEvent;
@@ -961,7 +961,7 @@ public static class GameBackend
         RecordIdentityRequest request = new RecordIdentityRequest();
         request.uid = uid;
         request.val = val;
-        networkLayer.Send(CommandID.CMD_FIGHT_RECORD_IDENTITY, request);
+        networkLayer.Send(CommandID.RECORD_IDENTITY_REQUEST, request);
     }
 
     static void OnRecordIdentityAnswer(RecordIdentityAnswer answer)
@@ -981,7 +981,7 @@ public static class GameBackend
     public static void MatchingRoomRequest()
     {
         MatchingRoomRequest request = new MatchingRoomRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_MATCHING_ROOM, request);
+        networkLayer.Send(CommandID.MATCHING_ROOM_REQUEST, request);
     }
 
     static void OnMatchingRoomNotify(MatchingRoomNotify notify)
@@ -996,7 +996,7 @@ public static class GameBackend
     {
         MatchingStateChangeRequest request = new MatchingStateChangeRequest();
         request.matchState = matchState;
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_MATCHING_STATE_CHANGE, request);
+        networkLayer.Send(CommandID.MATCHING_STATE_CHANGE_REQUEST, request);
     }
 
     static void OnMatchingStateChangeNotify(MatchingStateChangeNotify notify)
@@ -1107,7 +1107,7 @@ public static class GameBackend
         // network failure.
         networkLayer.raiseDisconnectEvent = false;
         WorldLogoutRequest request = new WorldLogoutRequest();
-        networkLayer.Send(CommandID.CMD_WORLD_WORLD_LOGOUT, request);
+        networkLayer.Send(CommandID.WORLD_LOGOUT_REQUEST, request);
     }
 
     public static event Action<string> logoutWorldEvent;
@@ -1170,7 +1170,7 @@ public static class GameBackend
         ClientSettingSaveRequest request = new ClientSettingSaveRequest();
         request.clientSetting = clientSettings;
 
-        networkLayer.Send(CommandID.CMD_WORLD_CLIENT_SETTING_SAVE, request);
+        networkLayer.Send(CommandID.CLIENT_SETTING_SAVE_REQUEST, request);
     }
 
     private static void OnClientSettingSaveAnswer(ClientSettingSaveAnswer answer)
@@ -1305,7 +1305,7 @@ public static class GameBackend
         PlayerBuyItemRequest request = new PlayerBuyItemRequest();
         request.goods.AddRange(buys);
         // The buy reply arrives on the _ANOTHER id.
-        networkLayer.Send(CommandID.CMD_WORLD_BUY_ITEM, request, (int) CommandID.CMD_WORLD_BUY_ITEM_ANOTHER);
+        networkLayer.Send(CommandID.PLAYER_BUY_ITEM_REQUEST, request, (int) CommandID.PLAYER_BUY_ITEM_ANSWER);
     }
 
     public static Action<PlayerBuyItemAnswer> playerBuyItemAnswerEvent;
@@ -1320,7 +1320,7 @@ public static class GameBackend
     {
         PlayerChangeEquipRequest request = new PlayerChangeEquipRequest();
         request.equip = equip;
-        networkLayer.Send(CommandID.CMD_WORLD_CHANGE_EQUIP, request);
+        networkLayer.Send(CommandID.PLAYER_CHANGE_EQUIP_REQUEST, request);
     }
 
     public static Action<PlayerChangeEquipAnswer> playerChangeEquipAnswerEvent;
@@ -1358,7 +1358,7 @@ public static class GameBackend
     public static void PlayerRecycleItemRequest()
     {
         PlayerRecycleItemRequest request = new PlayerRecycleItemRequest();
-        networkLayer.Send(CommandID.CMD_WORLD_RECYCLE_ITEM, request);
+        networkLayer.Send(CommandID.PLAYER_RECYCLE_ITEM_REQUEST, request);
     }
 
     public static Action<PlayerRecycleItemAnswer> playerRecycleItemAnswerEvent;
@@ -1373,7 +1373,7 @@ public static class GameBackend
     {
         PlayerRecycleSingleItemRequest request = new PlayerRecycleSingleItemRequest();
         request.pid = pid;
-        networkLayer.Send(CommandID.CMD_WORLD_RECYCLE_SINGLE_ITEM, request);
+        networkLayer.Send(CommandID.PLAYER_RECYCLE_SINGLE_ITEM_REQUEST, request);
     }
 
     public static Action<PlayerRecycleSingleItemAnswer> PlayerRecycleSingleItemAnswerEvent;
@@ -1396,35 +1396,35 @@ public static class GameBackend
     /// </summary>
     static void OnPlayerModifyAttribAnswer(PlayerModifyAttribAnswer answer)
     {
-        if (answer.type == AttribType.ID_GOLD)
+        if (answer.type == AttribType.GOLD)
         {
             DataPool.Instance.localPlayer.gold = (int) answer.data;
             if (updateMoneyEvent != null)
                 updateMoneyEvent();
         }
-        else if (answer.type == AttribType.ID_MONEY)
+        else if (answer.type == AttribType.MONEY)
         {
             DataPool.Instance.localPlayer.money = (int) answer.data;
             if (updateMoneyEvent != null)
                 updateMoneyEvent();
         }
-        else if (answer.type == AttribType.ID_VIP_LEVEL)
+        else if (answer.type == AttribType.VIPLEVEL)
         {
             DataPool.Instance.localPlayer.vipLevel = (int) answer.data;
             if (updateVipEvent != null)
                 updateVipEvent();
         }
-        else if (answer.type == AttribType.ID_RECHARGE_NUM)
+        else if (answer.type == AttribType.RECHARGENUM)
         {
             DataPool.Instance.localPlayer.rechargeNum = (int) answer.data;
             if (updateRechargeEvent != null)
                 updateRechargeEvent();
         }
-        else if (answer.type == AttribType.ID_GOLD_WE)
+        else if (answer.type == AttribType.GOLD_W_E)
         {
             DataPool.Instance.localPlayer.goldWE = (int) answer.data;
         }
-        else if (answer.type == AttribType.ID_SEASON_SCORE)//段位
+        else if (answer.type == AttribType.SEASON_S)//段位
         {
             // The previous season score is kept and passed to listeners so they can compare old
             // and new rank.
@@ -1433,15 +1433,15 @@ public static class GameBackend
             if (updateDanScoreEvent != null)
                 updateDanScoreEvent(prevDan);
         }
-        else if (answer.type == AttribType.ID_LIVENESS) //活跃值
+        else if (answer.type == AttribType.LIVENESS) //活跃值
         {
             DataPool.Instance.localPlayer.liveness = (int)answer.data;
         }
-        else if(answer.type == AttribType.ID_WALLET) //玩家的钱包
+        else if(answer.type == AttribType.WALLET) //玩家的钱包
         {
             DataPool.Instance.localPlayer.wallet = (int)answer.data;
         }
-        else if (answer.type == AttribType.ID_PHOTO_SIZE) //个人头像
+        else if (answer.type == AttribType.PHOTOSIZE) //个人头像
         {
             DataPool.Instance.localPlayer.photoSize = (int)answer.data;
         }
@@ -1451,7 +1451,7 @@ public static class GameBackend
     {
         PlayerModifyNameRequest request = new PlayerModifyNameRequest();
         request.name = name;
-        networkLayer.Send(CommandID.CMD_WORLD_MODIFY_NAME, request);
+        networkLayer.Send(CommandID.PLAYER_MODIFY_NAME_REQUEST, request);
     }
 
     public static Action<PlayerModifyNameAnswer> PlayerModifyNameAnswerEvent;
@@ -1475,7 +1475,7 @@ public static class GameBackend
         request.birthday = birthday;
         request.province = province;
         request.signature = signature;
-        networkLayer.Send(CommandID.CMD_WORLD_EDIT_INFORMATION, request);
+        networkLayer.Send(CommandID.PLAYER_EDIT_INFORMATION_REQUEST, request);
     }
 
     public static Action<PlayerEditInformationAnswer> playerEditInformationAnswerEvent;
@@ -1501,14 +1501,14 @@ public static class GameBackend
     {
         PlayerChangeMyPhotoStateRequst request = new PlayerChangeMyPhotoStateRequst();
         request.photoSize = phonesize;
-        networkLayer.Send(CommandID.CMD_WORLD_CHANGE_MY_PHOTO_STATE, request);
+        networkLayer.Send(CommandID.PLAYER_CHANGE_MY_PHOTO_STATE_REQUST, request);
     }
 
     public static void PlayerPersonalDetailsRequst(int uid)
     {
         PlayerPersonalDetailsRequst request = new PlayerPersonalDetailsRequst();
         request.uid = uid;
-        networkLayer.Send(CommandID.CMD_WORLD_PERSONAL_DETAILS, request);
+        networkLayer.Send(CommandID.PLAYER_PERSONAL_DETAILS_REQUST, request);
     }
 
     public static Action<PlayerPersonalDetailsAnswer> playerPersonalDetailsAnswerEvent;
@@ -1525,7 +1525,7 @@ public static class GameBackend
         request.amount = amount;
         request.realName = realName;
         request.alipayCcount = alipayCcount;
-        networkLayer.Send(CommandID.CMD_WORLD_WITHDRAW_DEPOSIT, request);
+        networkLayer.Send(CommandID.PLAYER_WITHDRAW_DEPOSIT_REQUST, request);
     }
 
     public static Action<PlayerWithdrawDepositAnswer> playerWithdrawDepositAnswerEvent;
@@ -1546,7 +1546,7 @@ public static class GameBackend
     public static void GetReportListRequest()
     {
         GetReportListRequest request = new GetReportListRequest();
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_GET_REPORT_LIST, request);
+        networkLayer.Send(CommandID.GET_REPORT_LIST_REQUEST, request);
     }
 
     public static Action<GetReportListAnswer> getReportListAnswerEvent;
@@ -1561,7 +1561,7 @@ public static class GameBackend
     {
         GetDetailReportRequest request = new GetDetailReportRequest();
         request.id = id;
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_GET_DETAIL_REPORT, request);
+        networkLayer.Send(CommandID.GET_DETAIL_REPORT_REQUEST, request);
     }
 
     public static Action<GetDetailReportAnswer> getDetailReportAnswerEvent;
@@ -1636,38 +1636,38 @@ public static class GameBackend
     {
         ApplyFriendRequst request = new ApplyFriendRequst();
         request.uid = uid;
-        networkLayer.Send(CommandID.CMD_WORLD_APPLY_FRIEND, request);
+        networkLayer.Send(CommandID.APPLY_FRIEND_REQUST, request);
     }
 
     static void OnApplyFriendAnswer(ApplyFriendAnswer answer)
     {
         // Each known result shows its own prompt. Other values show nothing, and there is no event
         // for this reply.
-        if (answer.type == ApplyFriendType.ID_SUCCESS)
+        if (answer.type == ApplyFriendType.S_FOR_APPLY)
         {
             MessageBox.Prompt(L10N.Localize("成功发送申请"), 3.0f);
         }
-        else if (answer.type == ApplyFriendType.ID_NOT_EXIST)
+        else if (answer.type == ApplyFriendType.F_BY_NO_ONE)
         {
             MessageBox.Prompt(L10N.Localize("不存在该玩家"), 3.0f);
         }
 
-        if (answer.type == ApplyFriendType.ID_MY_FULL)
+        if (answer.type == ApplyFriendType.F_BY_SELF_FULL)
         {
             MessageBox.Prompt(L10N.Localize("己方的好友已满"), 3.0f);
         }
 
-        if (answer.type == ApplyFriendType.ID_TARGET_FULL)
+        if (answer.type == ApplyFriendType.F_BY_OTHER_FULL)
         {
             MessageBox.Prompt(L10N.Localize("对方好友已满"), 3.0f);
         }
 
-        if (answer.type == ApplyFriendType.ID_REPEAT)
+        if (answer.type == ApplyFriendType.F_BY_IN_APPLY)
         {
             MessageBox.Prompt(L10N.Localize("该玩家已经在你的申请列表中"), 3.0f);
         }
 
-        if (answer.type == ApplyFriendType.ID_LIMIT)
+        if (answer.type == ApplyFriendType.F_BY_SET_LIMIT)
         {
             MessageBox.Prompt(L10N.Localize("该玩家设置了限制加好友"), 3.0f);
         }
@@ -1678,7 +1678,7 @@ public static class GameBackend
         HandleApplyFriendRequst request = new HandleApplyFriendRequst();
         request.agree = agree;
         request.id = id;
-        networkLayer.Send(CommandID.CMD_WORLD_HANDLE_APPLY_FRIEND, request);
+        networkLayer.Send(CommandID.HANDLE_APPLY_FRIEND_REQUST, request);
     }
 
     static void OnHandleApplyFriendAnswer(HandleApplyFriendAnswer answer)
@@ -1702,7 +1702,7 @@ public static class GameBackend
     {
         DeleteFriendRequst request = new DeleteFriendRequst();
         request.uid = uid;
-        networkLayer.Send(CommandID.CMD_WORLD_DELETE_FRIEND, request);
+        networkLayer.Send(CommandID.DELETE_FRIEND_REQUST, request);
     }
 
     static void OnDeleteFriendAnswer(DeleteFriendAnswer answer)
@@ -1755,22 +1755,22 @@ public static class GameBackend
         {
             switch (notify.type)
             {
-                case FriendAttribType.ID_EQUIPS:
+                case FriendAttribType.F_EQUIP:
                     clientdData.equips = notify.equips;
                     break;
-                case FriendAttribType.ID_ROOM_ID:
+                case FriendAttribType.F_ROOM_ID:
                     clientdData.roomId = notify.value;
                     break;
-                case FriendAttribType.ID_VIP_LEVEL:
+                case FriendAttribType.F_VIPLEVEL:
                     clientdData.vipLevel = notify.value;
                     break;
-                case FriendAttribType.ID_SEASON_SCORE:
+                case FriendAttribType.F_SEASON_S:
                     clientdData.seasonScore = notify.value;
                     break;
-                case FriendAttribType.ID_NAME:
+                case FriendAttribType.F_NAME:
                     clientdData.name = notify.valueStr;
                     break;
-                case FriendAttribType.ID_PHOTO_SIZE:
+                case FriendAttribType.F_PHOTO:
                     clientdData.photoSize = notify.value;
                     break;
             }
@@ -1784,7 +1784,7 @@ public static class GameBackend
     {
         InviteFriendToRoomRequst request = new InviteFriendToRoomRequst();
         request.uid = uid;
-        networkLayer.Send(CommandID.CMD_WORLD_INVITE_FRIEND_TO_ROOM, request);
+        networkLayer.Send(CommandID.INVITE_FRIEND_TO_ROOM_REQUST, request);
     }
 
     public static Action<InviteFriendToRoomAnswer> inviteFriendToRoomAnswerEvent;
@@ -1808,8 +1808,8 @@ public static class GameBackend
         PlayerExchangeGiftBagRequst request = new PlayerExchangeGiftBagRequst();
         request.code = code;
         // Gift codes wait up to 30 seconds for the reply on the _ANOTHER id.
-        networkLayer.Send(CommandID.CMD_WORLD_PLAYER_EXCHANGE_GIFTBAG, request,
-            (int) CommandID.CMD_WORLD_PLAYER_EXCHANGE_GIFTBAG_ANOTHER, 30f);
+        networkLayer.Send(CommandID.PLAYER_EXCHANGE_GIFT_BAG_REQUST, request,
+            (int) CommandID.PLAYER_EXCHANGE_GIFT_BAG_ANSWER, 30f);
     }
 
     public static event Action<PlayerExchangeGiftBagAnswer> playerExchangeGiftBagAnswerEvent;
@@ -1848,7 +1848,7 @@ public static class GameBackend
     {
         VipKickingPlayerRequest request = new VipKickingPlayerRequest();
         request.kickUid = kickUid;
-        networkLayer.Send(CommandID.CMD_FIGHT_ROOM_VIP_KICK_PLAYER, request);
+        networkLayer.Send(CommandID.VIP_KICKING_PLAYER_REQUEST, request);
     }
 
     public static Action<VipKickingPlayerAnswer> vipKickingPlayerAnswerEvent;
@@ -1902,7 +1902,7 @@ public static class GameBackend
     public static void GetMailListRequest()
     {
         GetMailListRequest request = new GetMailListRequest();
-        networkLayer.Send(CommandID.CMD_WORLD_GET_MAIL_LIST, request);
+        networkLayer.Send(CommandID.GET_MAIL_LIST_REQUEST, request);
     }
 
     public static Action<GetMailListAnswer> getMailListAnswerEvent;
@@ -1917,7 +1917,7 @@ public static class GameBackend
     {
         ReadMailRequest request = new ReadMailRequest();
         request.mailId = mailID;
-        networkLayer.Send(CommandID.CMD_WORLD_READ_MAIL, request);
+        networkLayer.Send(CommandID.READ_MAIL_REQUEST, request);
     }
 
     public static Action<ReadMailAnswer> readMailAnswerEvent;
@@ -1932,7 +1932,7 @@ public static class GameBackend
     {
         GetMailItemRequest request = new GetMailItemRequest();
         request.mailId = mailId;
-        networkLayer.Send(CommandID.CMD_WORLD_GET_MAIL_ITEM, request);
+        networkLayer.Send(CommandID.GET_MAIL_ITEM_REQUEST, request);
     }
 
     public static Action<GetMailItemAnswer> getMailItemAnswerEvent;
@@ -1947,7 +1947,7 @@ public static class GameBackend
     {
         DeleteMailRequest request = new DeleteMailRequest();
         request.mailId.AddRange(mailIds);
-        networkLayer.Send(CommandID.CMD_WORLD_DELETE_MAIL, request);
+        networkLayer.Send(CommandID.DELETE_MAIL_REQUEST, request);
     }
 
     public static Action<DeleteMailAnswer> deleteMailAnswerEvent;
@@ -1966,7 +1966,7 @@ public static class GameBackend
     public static void PlayerCheckFinishPayRequest()
     {
         PlayerCheckFinishPayRequest request = new PlayerCheckFinishPayRequest();
-        networkLayer.Send(CommandID.CMD_WORLD_CHECK_PLAYER_FINISH_PAY, request);
+        networkLayer.Send(CommandID.PLAYER_CHECK_FINISH_PAY_REQUEST, request);
     }
 
     public static Action<NewMsgTypeCountNotify> newMsgTypeCountNotifyEvent;
@@ -1985,7 +1985,7 @@ public static class GameBackend
         request.id = id;
         request.type = type;
         request.page = page;
-        networkLayer.Send(CommandID.CMD_WORLD_GET_RANK_BYPAGE, request);
+        networkLayer.Send(CommandID.GET_RANK_BY_PAGE_REQUEST, request);
     }
 
     public static Action<GetRankByPageAnswer> getRankByPageAnswerEvent;
@@ -2017,7 +2017,7 @@ public static class GameBackend
         request.taskId = taskId;
         // This request is sent under the _ANSWER command id, which is also the id its reply is
         // registered on.
-        networkLayer.Send(CommandID.CMD_WORLD_PLAYER_FINISH_TASK_ANSWER, request);
+        networkLayer.Send(CommandID.PLAYER_FINISH_TASK_REQUST, request);
     }
 
     public static Action<PlayerFinishTaskAnswer> playerFinishTaskAnswerEvent;
@@ -2050,7 +2050,7 @@ public static class GameBackend
             request.address = address;
         }
 
-        networkLayer.Send(CommandID.CMD_WORLD_PLAYER_GET_COMPETITION_AWARD, request);
+        networkLayer.Send(CommandID.PLAYER_GET_COMPETITION_AWARD_REQUST, request);
     }
 
     public static Action<PlayerGetCompetitionAwardAnswer> playerGetCompetitionAwardAnswerEvent;
@@ -2072,7 +2072,7 @@ public static class GameBackend
     {
         PlayerSendAllServerMsgRequest request = new PlayerSendAllServerMsgRequest();
         request.msg = msg;
-        networkLayer.Send(CommandID.CMD_WORLD_PALYER_SEND_ALL_SERVER_MSG, request);
+        networkLayer.Send(CommandID.PLAYER_SEND_ALL_SERVER_MSG_REQUEST, request);
     }
 
     public static Action<PlayerSendAllServerMsgAnswer> playerSendAllServerMsgAnswerEvent;
@@ -2092,7 +2092,7 @@ public static class GameBackend
     {
         PlayerClientOperateRequst request = new PlayerClientOperateRequst();
         request.operateType = operateType;
-        networkLayer.Send(CommandID.CMD_WORLD_PLAYER_CLIENT_OPERATE, request);
+        networkLayer.Send(CommandID.PLAYER_CLIENT_OPERATE_REQUST, request);
     }
 
     //请求绑定第三方账号
@@ -2101,7 +2101,7 @@ public static class GameBackend
         PlayerboundAcountRequst request = new PlayerboundAcountRequst();
         request.boundParm = boundParm;
         request.type = type;
-        networkLayer.Send(CommandID.CMD_WORLD_PLAYER_BOUND_ACOUNT, request);
+        networkLayer.Send(CommandID.PLAYER_BOUND_ACOUNT_REQUST, request);
     }
 
     public static Action<PlayerboundAcountAnswer> PlayerboundAcountAnswerEvent;

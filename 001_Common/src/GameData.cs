@@ -218,7 +218,7 @@ public class GameData {
                 if (ok)
                 {
                     var prefab = (asset.Asset as AssetBundle).LoadAsset<GameObject>(iconArray[1]);
-                    GameObject pic = prefab.CreatePrefabSetZero(parent);
+                    GameObject pic = StaticFuntion.CreatePrefabSetZero(prefab, parent);
                     pic.transform.localPosition = Vector3.zero;
                     if (sortOrder != -1)
                     {

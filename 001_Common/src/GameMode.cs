@@ -65,7 +65,7 @@ public abstract class GameMode : MonoBehaviour
         }
     }
 
-    public virtual void SetBackgroundMusicVolume(float volume, bool destroy)
+    public virtual void SetBackgroundMusicVolume(float volume, bool destroy = false)
     {
         if (currentBackgroundMusic != null)
         {

@@ -105,7 +105,7 @@ public class GameReplayUI : UIBase {
 		});
 		// 创建玩家item
 		for (int i = 0; i < info.player.Count; i++) {
-			Transform openItem = Comp_item.gameObject.CreatePrefabSetZero(Comp_grid).transform;
+			Transform openItem = StaticFuntion.CreatePrefabSetZero(Comp_item.gameObject, Comp_grid).transform;
 			openItem.Find("Lbl_sitNum").SetText(string.Format("{0}号", info.player[i].num));
 			// The local player's name is shown in green.
 			if(DataPool.Instance.IsSelf(info.player[i].uid)) {

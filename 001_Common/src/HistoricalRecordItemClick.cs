@@ -1,5 +1,4 @@
 using UnityEngine;
-using PriteNor;
 using protocol.v2;
 using UnityEngine.EventSystems;
 
@@ -35,7 +34,7 @@ public class HistoricalRecordItemClick : MonoBehaviour {
     public void SetData(GameBaseReportInfo gameBaseReportInfo)
     {
         id = gameBaseReportInfo.id;
-        if (gameBaseReportInfo.moldType == MoldType.Qualifying)
+        if (gameBaseReportInfo.moldType == MoldType.RANK)
             Img_qualifying.gameObject.SetActive(true);
         else
             Img_qualifying.gameObject.SetActive(false);

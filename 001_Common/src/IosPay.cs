@@ -1,5 +1,4 @@
 using UnityEngine;
-using PriteNorGenerate;
 
 /// <summary>
 /// App Store purchase; the store must be initialised before buying, so the buy runs in the Init

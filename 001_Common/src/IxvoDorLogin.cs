@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using PriteNor;
-using PriteNorGenerate;
 
 /// <summary>
 /// Login adapter for the IxvoDor channel, whose validation token comes in through args[0].
@@ -37,5 +35,8 @@ public class IxvoDorLogin : LoginBase {
 
     public void Logout(bool netReconnect, Action<bool> callback) {
         GameMode.currentMode.ExitAccount(netReconnect);
+    }
+
+    public void LogoutResp(bool success) {
     }
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using SimpleJSON;
-using PriteNorGenerate;
 
 /// <summary>
 /// IxvoDor payment goes straight to its SDK, with no request to the game server first.

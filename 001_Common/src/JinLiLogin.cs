@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using PriteNor;
-using PriteNorGenerate;
 
 /// <summary>
 /// Login adapter for the JinLi channel; the SDK reports back through LoginResp, and
@@ -37,5 +35,8 @@ public class JinLiLogin : LoginBase {
 
     public void Logout(bool netReconnect, Action<bool> callback) {
         GameMode.currentMode.ExitAccount(netReconnect);
+    }
+
+    public void LogoutResp(bool success) {
     }
 }

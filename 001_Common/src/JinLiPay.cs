@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using SimpleJSON;
 using System;
-using PriteNorGenerate;
 
 /// <summary>
 /// Gets a JinLi order from the game server and passes the reply to the JinLi SDK.

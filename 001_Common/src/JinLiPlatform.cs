@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using PriteNor;
-using PriteNorGenerate;
 
 /// <summary>
 /// Platform for the JinLi build: it starts logged out and hands login work to the active login
@@ -77,5 +76,21 @@ public class JinLiPlatform : IPlatform {
 
     public void Pay(int amount, string desc, string callbackExt, string callbackUrl, PayPlatformName payPlatformName) {
         PlatformManager.GetPayBasePlatform(payPlatformName).Pay(amount, desc, callbackExt, callbackUrl);
+    }
+
+    public void Exit() {
+        MessageBox.MsgBox(L10N.Localize("是否退出游戏"), null, true, delegate(bool sure) {
+            if (sure) {
+                GameBackend.RequestLogoutWorld();
+                Application.Quit();
+            }
+        });
+    }
+
+    public void InitResp(string ext) {
+    }
+
+    public void LogoutResp(bool success) {
+        PlatformManager.LoginBase.LogoutResp(success);
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Rendering;
-using PriteNor;
 using protocol.v2;
 
 public class LogonMode : GameMode
@@ -97,7 +95,7 @@ public class LogonMode : GameMode
             Debug.Log("Platform Is In Authencitating......");
             return;
         }
-        if (PlatformManager.PlatformName == PlatformName.Local )
+        if (PlatformManager.PlatformName == PlatformNameEnum.Local )
         {
             LoginUI.ShowUI(autoLogin);
         }

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using protocol.v2;
-using qk.shouyou.sdk;
 using PriteNor;
 
 /// <summary>
@@ -170,7 +169,7 @@ public class MainUI : UIBase
 
         // Ranked play is gated by a config entry. With no Ranked entry, the lock image and tip are
         // left as they are.
-        SystemSettingConfig.EnterRoomConfig.EnterRoomData data = ConfigManager.SystemSettingConfig.enterRoomConfig.GetEnterRoomDataByMoldType(MoldType.Ranked);
+        SystemSettingConfig.EnterRoomConfig.EnterRoomData data = ConfigManager.SystemSettingConfig.enterRoomConfig.GetEnterRoomDataByMoldType(MoldType.RANK);
         if (data != null)
         {
             // needUnlock is true when the unlock condition is met. The lock image is then hidden,
@@ -530,7 +529,7 @@ public class MainUI : UIBase
 
     void OnBtn_roomListClick(UnityEngine.EventSystems.PointerEventData obj)
     {
-        RoomListUI.ShowUI(MoldType.friend);
+        RoomListUI.ShowUI(MoldType.LIST_6_N);
     }
 
     void OnBtn_quickJoinClick(UnityEngine.EventSystems.PointerEventData obj)
@@ -595,7 +594,7 @@ public class MainUI : UIBase
             MobLinkManager.GetInstance().roomid = -1;
         }
     }
-    static public void ShowUI(protocol.v2.MoldType moldType = MoldType.Nomal)
+    static public void ShowUI(protocol.v2.MoldType moldType = MoldType.LIST_6_N)
     {
         // This callback lets the world mode reopen the lobby later with a chosen MoldType.
         GameMode.currentMode.GetWorldMode().openLastUIEvent = (x) =>

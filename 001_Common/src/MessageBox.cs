@@ -58,7 +58,7 @@ public class MessageBox
     /// <param name="msgEvent">响应按键操作</param>
     /// <param name="destroyTime">保存时间</param>
     /// <param name="boxType">消息框的类型</param>
-    public static void MsgBox(string text, string title, bool LookOrDo = false, MsgSelectHandler msgEvent = null, float destroyTime = 0, BoxType boxType = BoxType.Normal)
+    public static void MsgBox(string text, string title = null, bool LookOrDo = false, MsgSelectHandler msgEvent = null, float destroyTime = 0, BoxType boxType = BoxType.Normal)
     {
         // A box type is added here and not removed in this class, so a second box of the same type
         // stays hidden until some other code clears the list.

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using AssetPipeline;
 
 
 public class MessageBox_C : MonoBehaviour

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Tactics.DB;
 using DG.Tweening;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using PriteNor;
 using System;
-using PriteNorGenerate;
 
 /// <summary>
 /// Default platform, which starts logged in with empty strings; login and logout go through
@@ -45,6 +44,10 @@ public class NormalPlatfrom : IPlatform {
 		get { return _channelID; }
 	}
 
+	public string ProductCode {
+		get { return null; }
+	}
+
     private string _extParameter;
     public string ExtParameter {
         get {
@@ -74,6 +77,9 @@ public class NormalPlatfrom : IPlatform {
 
 	public void Init(Action<bool> callback) {
 		callback(true);
+	}
+
+	public void InitResp(string ext) {
 	}
 
 	public void Login(Action<bool> callback) {

@@ -13,4 +13,6 @@ public class ObjectManager : MonoBehaviour
     //OnEnable 和 OnDisable 可以用来存储和移除物理实例，这样在场景中就能获得当前可用的物理了
     void OnEnable() { instances.Add(this); }
     void OnDisable() { instances.Remove(this); }
+
+    public static T Load<T>(string path) where T : Object { return Resources.Load<T>(path); }
 }

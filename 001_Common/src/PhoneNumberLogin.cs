@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using PriteNor;
-using PriteNorGenerate;
 
 /// <summary>
 /// Login adapter for the phone number channel, where the login form gathers the credentials.
@@ -41,5 +39,8 @@ public class PhoneNumberLogin : LoginBase {
 
     public void Logout(bool netReconnect, Action<bool> callback) {
         GameMode.currentMode.ExitAccount(netReconnect);
+    }
+
+    public void LogoutResp(bool success) {
     }
 }

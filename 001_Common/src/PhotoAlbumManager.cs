@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using SimpleJSON;
-using protocol.game;
-using TCPManager = TCPNetworkManager;
 using UnityEngine;
 using PriteNor;
 using System.IO;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using PriteNor;
-using PriteNorGenerate;
 
 /// <summary>
 /// Static registry for the active platform, the login adapter and the cached payment providers.

@@ -202,7 +202,7 @@ public class PollResultsUI : UIBase
 
         foreach (KeyValuePair<int, List<int>> keyValue in voteDic)
         {
-            GameObject itemObj = Comp_item.gameObject.CreatePrefabSetZero(Comp_grid);
+            GameObject itemObj = StaticFuntion.CreatePrefabSetZero(Comp_item.gameObject, Comp_grid);
             // Leading rows move to the top of the grid, ahead of the other rows.
             if (uids.Contains(keyValue.Key))
             {
@@ -213,7 +213,7 @@ public class PollResultsUI : UIBase
             Transform policePlayer = null;
             foreach (int uid in keyValue.Value)
             {
-                GameObject voteObj = itemObj.FindChild("Lbl_votedPlayer").CreatePrefabSetZero(itemObj.transform.Find("grid").transform);
+                GameObject voteObj = StaticFuntion.CreatePrefabSetZero(itemObj.FindChild("Lbl_votedPlayer"), itemObj.transform.Find("grid").transform);
                 if (roomUI.policeId == uid)
                 {
                     policePlayer = voteObj.transform;
@@ -239,13 +239,13 @@ public class PollResultsUI : UIBase
         // Abstentions get their own row, added only when at least one player abstained.
         if (discardVoteList.Count > 0)
         {
-            GameObject itemObj = Comp_item.gameObject.CreatePrefabSetZero(Comp_grid);
+            GameObject itemObj = StaticFuntion.CreatePrefabSetZero(Comp_item.gameObject, Comp_grid);
             itemObj.SetActive(true);
             itemObj.transform.Find("Lbl_wasVoted").SetText(L10N.Localize("弃票"));
             Transform policePlayer = null;
             foreach (int uid in discardVoteList)
             {
-                GameObject voteObj = itemObj.FindChild("Lbl_votedPlayer").CreatePrefabSetZero(itemObj.transform.Find("grid").transform);
+                GameObject voteObj = StaticFuntion.CreatePrefabSetZero(itemObj.FindChild("Lbl_votedPlayer"), itemObj.transform.Find("grid").transform);
                 if (roomUI.policeId == uid)
                 {
                     policePlayer = voteObj.transform;

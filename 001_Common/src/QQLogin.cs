@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using PriteNor;
-using PriteNorGenerate;
 
 /// <summary>
 /// Login adapter for the QQ channel that reuses the openkey and openid saved in PlayerPrefs when
@@ -55,5 +53,8 @@ public class QQLogin : LoginBase {
 
     public void Logout(bool netReconnect, Action<bool> callback) {
         GameMode.currentMode.ExitAccount(netReconnect);
+    }
+
+    public void LogoutResp(bool success) {
     }
 }

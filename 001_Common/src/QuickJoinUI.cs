@@ -103,9 +103,9 @@ public class QuickJoinUI : UIBase
     {
         // The backend request goes out only when the local world mode allows entering or creating
         // a room of this type; a false result sends nothing.
-        if (GameMode.currentMode.GetWorldMode().EnterOrCreateRoom(MoldType.SIXTYPE))
+        if (GameMode.currentMode.GetWorldMode().EnterOrCreateRoom(MoldType.LIST_6_N))
         {
-            GameBackend.QuikEnterRoomRequest(MoldType.SIXTYPE);
+            GameBackend.QuikEnterRoomRequest(MoldType.LIST_6_N);
         }
     }
     /// <summary>
@@ -114,9 +114,9 @@ public class QuickJoinUI : UIBase
     /// <param name="obj"></param>
     private void OnBtn_nineNoviceClick(PointerEventData obj)
     {
-        if (GameMode.currentMode.GetWorldMode().EnterOrCreateRoom(MoldType.NINETYPE))
+        if (GameMode.currentMode.GetWorldMode().EnterOrCreateRoom(MoldType.LIST_9_Q))
         {
-            GameBackend.QuikEnterRoomRequest(MoldType.NINETYPE);
+            GameBackend.QuikEnterRoomRequest(MoldType.LIST_9_Q);
         }
     }
     /// <summary>
@@ -125,9 +125,9 @@ public class QuickJoinUI : UIBase
     /// <param name="obj"></param>
     private void OnBtn_twelveStandardClick(PointerEventData obj)
     {
-        if (GameMode.currentMode.GetWorldMode().EnterOrCreateRoom(MoldType.TWELVETYPE))
+        if (GameMode.currentMode.GetWorldMode().EnterOrCreateRoom(MoldType.LIST_12_C))
         {
-            GameBackend.QuikEnterRoomRequest(MoldType.TWELVETYPE);
+            GameBackend.QuikEnterRoomRequest(MoldType.LIST_12_C);
         }
     }
     /// <summary>
@@ -138,9 +138,9 @@ public class QuickJoinUI : UIBase
     {
         // Uses TWELVEHARD rather than a second twelve-player standard type, which is what
         // separates this button from the one above.
-        if (GameMode.currentMode.GetWorldMode().EnterOrCreateRoom(MoldType.TWELVEHARD))
+        if (GameMode.currentMode.GetWorldMode().EnterOrCreateRoom(MoldType.LIST_12_H))
         {
-            GameBackend.QuikEnterRoomRequest(MoldType.TWELVEHARD);
+            GameBackend.QuikEnterRoomRequest(MoldType.LIST_12_H);
         }
     }
     #endregion

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using Msg.ClientMessage;
 using PriteNor;
 
 /// <summary>

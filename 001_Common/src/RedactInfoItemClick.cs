@@ -1,5 +1,4 @@
 using UnityEngine;
-using Msg.ClientMessage;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;

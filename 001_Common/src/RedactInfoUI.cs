@@ -283,6 +283,12 @@ public partial class RedactInfoUI : UIBase
         Btn_ScrollViewchoose.SetActive(false);
         Btn_rotate.SetActive(false);
     }
+    //旋转待截取的图片 90 度
+    void OnBtn_rotateClick(UnityEngine.EventSystems.PointerEventData obj)
+    {
+        target = new Vector3(0, 0, target.z - 90); ischange = !ischange;
+        Content.rectTransform.localRotation = Quaternion.Euler(target);
+    }
     void message(string str)
     {
         string path = "file://" + Application.persistentDataPath + "/" + str;

@@ -4,8 +4,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using PriteNor;
-using PriteNor.Logger;
-using PriteNor.Protobuf;
 using protocol.v2;
 using Object = UnityEngine.Object;
 
@@ -153,19 +151,19 @@ public class RoomListUI : UIBase
     /// </summary>
     private void RefreshData()
     {
-        if (moldType == MoldType._6Novice)
+        if (moldType == MoldType.LIST_6_N)
         {
             OnBtn_sixNoviceClick(null);
         }
-        else if (moldType == MoldType._9Novice)
+        else if (moldType == MoldType.LIST_9_Q)
         {
             OnBtn_nineNoviceClick(null);
         }
-        else if (moldType == MoldType._12standard)
+        else if (moldType == MoldType.LIST_12_C)
         {
             OnBtn_twelveStandardClick(null);
         }
-        else if (moldType == MoldType._12superior)
+        else if (moldType == MoldType.LIST_12_H)
         {
             OnBtn_twelveSuperiorClick(null);
         }
@@ -174,26 +172,26 @@ public class RoomListUI : UIBase
 
     private void OnBtn_twelveSuperiorClick(PointerEventData obj)
     {
-        moldType = MoldType._12superior;
+        moldType = MoldType.LIST_12_H;
         firstRequeatRoomData = true;
         GameBackend.GetRoomsRequest(1, moldType);
     }
 
     private void OnBtn_twelveStandardClick(PointerEventData obj)
     {
-        moldType = MoldType._12standard;
+        moldType = MoldType.LIST_12_C;
         firstRequeatRoomData = true;
         GameBackend.GetRoomsRequest(1, moldType);
     }
     private void OnBtn_nineNoviceClick(PointerEventData obj)
     {
-        moldType = MoldType._9Novice;
+        moldType = MoldType.LIST_9_Q;
         firstRequeatRoomData = true;
         GameBackend.GetRoomsRequest(1, moldType);
     }
     private void OnBtn_sixNoviceClick(PointerEventData obj)
     {
-        moldType = MoldType._6Novice;
+        moldType = MoldType.LIST_6_N;
         firstRequeatRoomData = true;
         GameBackend.GetRoomsRequest(1, moldType);
     }
@@ -202,7 +200,7 @@ public class RoomListUI : UIBase
     
     void OnBtn_backClick(PointerEventData obj)
     {
-        MainUI.ShowUI(MoldType._6Novice);
+        MainUI.ShowUI(MoldType.LIST_6_N);
     }
     //显示搜索界面
     private void OnBtn_SearchRoomClick(PointerEventData obj)

@@ -528,7 +528,7 @@ public class RoomUI : UIBase
             NumberDic.Add(info.Key,info.Value);
         }
 
-        if (obj.info.moldType == MoldType.Qualifying)
+        if (obj.info.moldType == MoldType.RANK)
         {
             CancleAllState();
             SettlementUIForQualifyingUI.ShowUI(this,obj,NumberDic);
@@ -615,7 +615,7 @@ public class RoomUI : UIBase
         WorldMode.roomID = obj.room.baseInfo.roomId;
         // A qualifying room whose game has already ended at least once is left at once instead of
         // shown.
-        if (obj.room.baseInfo.moldType == MoldType.Qualifying)
+        if (obj.room.baseInfo.moldType == MoldType.RANK)
         {
             if (obj.room.endGameTimes >= 1)
             {
@@ -676,7 +676,7 @@ public class RoomUI : UIBase
         }
         else if (room.baseInfo.roomType == 12)
         {
-            if (room.baseInfo.moldType == MoldType.Advanced)
+            if (room.baseInfo.moldType == MoldType.LIST_12_H)
             {
                 textContnet += string.Format("【{0}】<color=#cbff80>{1}</color>\n", L10N.Localize("12人高配"), L10N.Localize("暗牌·屠边·有警长"));
             }
@@ -946,7 +946,7 @@ public class RoomUI : UIBase
         {
             ShowJobUI.ShowUI(myJob, (Transform trans) =>
             {
-                if (roomInfo.baseInfo.moldType == MoldType.Qualifying)
+                if (roomInfo.baseInfo.moldType == MoldType.RANK)
                 {
                     AddCreditsUI.ShowUI(trans);
                 }
@@ -2751,7 +2751,7 @@ public class RoomUI : UIBase
         BulletScreenManager.SetPlayerStateForBulletScreen(BulletScreenManager.PlayerStateForBulletScreen.GameStart); 
         TransformExtension.SetActive(this.Comp_waitingbuttonUI, false);
         TransformExtension.SetActive(this.Comp_inTheGameButton, true);
-        TransformExtension.SetActive(this.Btn_spectator, roomInfo.baseInfo.moldType == MoldType.Qualifying ? false : true);
+        TransformExtension.SetActive(this.Btn_spectator, roomInfo.baseInfo.moldType == MoldType.RANK ? false : true);
         TransformExtension.SetActive(this.Btn_more, false);
         TransformExtension.SetActive(this.Btn_notepad, true);
         TransformExtension.SetActive(this.Btn_tuiShui, false);
@@ -2997,7 +2997,7 @@ public class RoomUI : UIBase
     private void OnBeginGameNotifyEvent(BeginGameNotify obj)
     {
         PriteNor.GUIManager.Instance.CleanAllChildUI(this.transform.name);
-        if (roomInfo.baseInfo.moldType == MoldType.Qualifying)
+        if (roomInfo.baseInfo.moldType == MoldType.RANK)
         {
             LoadingIndicator.Hide(true);
         }
@@ -3279,7 +3279,7 @@ public class RoomUI : UIBase
         chatSendUI.SetData(this);
         if (roomInfo.baseInfo.process != 0)
         {
-            if (roomInfo.baseInfo.moldType == MoldType.Qualifying)
+            if (roomInfo.baseInfo.moldType == MoldType.RANK)
             {
                 LoadingIndicator.Hide(true);
             }
@@ -3287,7 +3287,7 @@ public class RoomUI : UIBase
         }
         else
         {
-            if (roomInfo.baseInfo.moldType == MoldType.Qualifying)
+            if (roomInfo.baseInfo.moldType == MoldType.RANK)
             {
                 LoadingIndicator.Show(0, 0);
             }
@@ -3305,7 +3305,7 @@ public class RoomUI : UIBase
     /// </summary>
     private void UpdateUI()
     {
-        if (roomInfo.baseInfo.moldType == MoldType.Qualifying)
+        if (roomInfo.baseInfo.moldType == MoldType.RANK)
         {
             TransformExtension.SetText(Lbl_roomName, roomInfo.baseInfo.name);
         }

@@ -10,7 +10,6 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using SimpleJSON;
 using protocol.v2;
-using Stores;
 
 /// <summary>
 /// Settings screen. Toggle changes are written into DataPool.Instance.clientSetting right away and

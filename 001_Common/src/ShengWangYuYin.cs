@@ -4,8 +4,6 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using System;
 using agora_gaming_rtc;
-using agora_utilities;
-using protocol_v2;
 
 public class ShengWangYuYin : MonoBehaviour
 {
@@ -205,7 +203,7 @@ public class ShengWangYuYin : MonoBehaviour
     }
 
     //上麦  下麦
-    public void SetSetClientRole(bool micUp,System.Action<bool> _micUpEvent)
+    public void SetSetClientRole(bool micUp,System.Action<bool> _micUpEvent = null)
     {
         if (micUp)
         {

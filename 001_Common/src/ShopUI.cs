@@ -199,7 +199,7 @@ public class ShopUI : UIBase
     }
     void OnPlayerRecycleItemAnswerEvent(protocol.v2.PlayerRecycleItemAnswer obj)
     {
-        if (obj.state == protocol.v2.RecycleType.SUCCESSS)
+        if (obj.state == protocol.v2.RecycleType.RECYCLE_SUCCESS)
         {
             MessageBox.Prompt(L10N.Localize("回收成功"), 3f);
         }

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using protocol.v2;
 using DG.Tweening;
-using PriteNor;
 using System;
 using System.Collections;
 using UnityEngine.EventSystems;

@@ -53,7 +53,7 @@ public class Test3: MonoBehaviour
         }
         if (Input.GetKeyDown(KeyCode.T))
         {
-            SettlementUIForQualifyingUI.ShowUI();
+            SettlementUIForQualifyingUI.ShowUI(null, null, null);
         }
 
     }

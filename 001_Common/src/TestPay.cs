@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using SimpleJSON;
-using PriteNorGenerate;
 
 /// <summary>
 /// Direct recharge through the server without any store; the amount is sent unscaled, unlike the

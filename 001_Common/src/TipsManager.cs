@@ -16,7 +16,7 @@ public class TipsManager : MonoBehaviour
     /// Subclasses override this to choose which server notify type this badge follows. The default
     /// is Chat.
     /// </summary>
-    public virtual protocol.v2.MsgType GetMsgType { get { return protocol.v2.MsgType.Chat; } }
+    public virtual protocol.v2.MsgType GetMsgType { get { return protocol.v2.MsgType.NOT_READ_MAIL; } }
 
     void Awake()
     {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using protocol.v2;
-using PriteNor;
 using UnityEngine.EventSystems;
 
 /// <summary>

@@ -22,7 +22,7 @@ public class UiDepth : MonoBehaviour
     /// <param name="order">排序</param>
     /// <param name="type">0(设置UILabel),1(UI排序),2(World物体排序)</param>
     /// <param name="addGraphicRaycaster">根据需求 是否添加GraphicRaycaster</param>
-    public void SetDepth(int order, int type, bool addGraphicRaycaster)
+    public void SetDepth(int order, int type = 0, bool addGraphicRaycaster = true)
     {
         // Type 0 sets both the canvas and the renderers; any value other than 0, 1 or 2 does
         // nothing.

@@ -46,7 +46,7 @@ public class VieCardItemClick : MonoBehaviour
 
     private void OnPlayerExecAnswerEvent(protocol.v2.PlayerExecAnswer obj)
     {
-        if (obj.type == (int)PlayerExecType.QiangShenFen)
+        if (obj.type == (int)protocol.v2.PlayerExecType.QiangShenFen)
         {
             // The first field of ender, split on ':', holds the role id that the answer refers to.
             string[] ender = obj.ender.Split(':');

@@ -43,7 +43,7 @@ public class VieCardUI : UIBase
 
     private void OnPlayerExecAnswerEvent(protocol.v2.PlayerExecAnswer obj)
     {
-        if (obj.type == (int)PlayerExecType.QiangShenFen)
+        if (obj.type == (int)protocol.v2.PlayerExecType.QiangShenFen)
         {
             string[] ender = obj.ender.Split(':');
             if (obj.state == (int)PLResponse.Success)
@@ -67,7 +67,7 @@ public class VieCardUI : UIBase
         var data = ConfigManager.SystemSettingConfig.propConfConfig.GetPropDateByPropConfName(SystemSettingConfig.PropConfConfig.PropConfName.robIdentity);
         if (IDnum > 0)
         {
-              GameBackend.PlayerExecRequest(PlayerExecType.QiangShenFen, (int)job);
+              GameBackend.PlayerExecRequest(protocol.v2.PlayerExecType.QiangShenFen, (int)job);
             return;
         }
         else
@@ -89,7 +89,7 @@ public class VieCardUI : UIBase
                 }
             }
         }
-        GameBackend.PlayerExecRequest(PlayerExecType.QiangShenFen, (int)job);
+        GameBackend.PlayerExecRequest(protocol.v2.PlayerExecType.QiangShenFen, (int)job);
 
 
 

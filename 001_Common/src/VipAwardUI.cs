@@ -47,7 +47,7 @@ public class VipAwardUI : UIBase
         }
     }
 
-    public static void ShowUI(List<SystemSettingConfig.AwardsData> awardsDataList, string awardTime)
+    public static void ShowUI(List<SystemSettingConfig.AwardsData> awardsDataList, string awardTime = null)
     {
         GUIManager.Instance.LoadChildUI<VipAwardUI>("VipAwardUI", delegate (VipAwardUI script)
         {

@@ -3,10 +3,7 @@ using UnityEngine.EventSystems;
 using PriteNor;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using gorgonCore;
-using LuaFramework;
 using protocol.v2;
-using protocol;
 
 public class VipUI : UIBase
 {
@@ -128,7 +125,7 @@ public class VipUI : UIBase
             {
                 continue;
             }
-            GameObject obj = Comp_vipItem.gameObject.CreatePrefab(Comp_vipGrid);
+            GameObject obj = StaticFuntion.CreatePrefab(Comp_vipItem.gameObject, Comp_vipGrid);
             // The threshold shown is the configured num times 10, the same scale as the diamond
             // sprite count. Example: num 30 reads as 300.
             obj.transform.Find("Lbl_des").SetText(string.Format(L10N.Localize("充值金水满<color=#b565ff> {0} </color><color=#ffba01> VIP{1}</color>"), item.Value.num * 10, item.Value.level));
@@ -152,7 +149,7 @@ public class VipUI : UIBase
             {
                 continue;
             }
-            GameObject item = Comp_diamondItem.gameObject.CreatePrefab(Comp_diamondGrid);
+            GameObject item = StaticFuntion.CreatePrefab(Comp_diamondItem.gameObject, Comp_diamondGrid);
             ItemIconView.GetOrCreateIconView(item.transform.Find("Img_IconBox"), ConfigManager.StoreConfig.diamondList[i].itemInfo.icon, ItemIconView.IconSize.Native);
             string str = ConfigManager.StoreConfig.diamondList[i].dayPriceList[0].price.ToString();
             // Inserts a comma every three digits counting from the right; with j > 0 no leading
@@ -196,7 +193,7 @@ public class VipUI : UIBase
         }
         for (int i = 0; i < ConfigManager.StoreConfig.goldList.Count; i++)
         {
-            GameObject item = Comp_goldItem.gameObject.CreatePrefab(Comp_goldGrid);
+            GameObject item = StaticFuntion.CreatePrefab(Comp_goldItem.gameObject, Comp_goldGrid);
             ItemIconView.GetOrCreateIconView(item.transform.Find("Img_IconBox"), ConfigManager.StoreConfig.goldList[i].itemInfo.icon, ItemIconView.IconSize.Native);
             string str = ConfigManager.StoreConfig.goldList[i].dayPriceList[0].price.ToString();
             for (int j = str.Length - 3; j > 0; j -= 3)

@@ -1,5 +1,4 @@
 using UnityEngine;
-using PriteNor;
 
 public class VipawardItem : MonoBehaviour {
     private Transform Lbl_vipnum;

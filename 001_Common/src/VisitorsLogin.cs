@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using PriteNor;
-using PriteNorGenerate;
 
 /// <summary>
 /// Guest login: a locally generated ID stands in for the account and persists across launches.
@@ -30,5 +28,11 @@ public class VisitorsLogin : LoginBase {
 
     public void Logout(bool netReconnect, Action<bool> callback) {
         GameMode.currentMode.ExitAccount(netReconnect);
+    }
+
+    public void LoginResp(string token, string ChannelID, string productCode, string UserID) {
+    }
+
+    public void LogoutResp(bool success) {
     }
 }

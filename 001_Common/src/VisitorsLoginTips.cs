@@ -1,4 +1,3 @@
-using PriteNor;
 
 using UnityEngine;
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using PriteNor;
-using PriteNorGenerate;
 
 /// <summary>
 /// Login adapter for the WeChat channel; a stored refresh token skips the SDK login.
@@ -51,5 +49,8 @@ public class WeChatLogin : LoginBase {
 
     public void Logout(bool netReconnect, Action<bool> callback) {
         GameMode.currentMode.ExitAccount(netReconnect);
+    }
+
+    public void LogoutResp(bool success) {
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using SimpleJSON;
 using System;
-using PriteNorGenerate;
 
 /// <summary>
 /// Creates a WeChat prepay order on the game server, then opens WeChat payment with the returned

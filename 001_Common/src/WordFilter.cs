@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using protocol.game;
 using UnityEngine;
 
 /// <summary>

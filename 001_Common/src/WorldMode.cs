@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using protocol.v2;
-using PriteNor;
 
 /// <summary>
 /// Lobby game mode: plays the hall music, reacts to friend invites, reconnects to an unfinished
@@ -114,7 +113,7 @@ public class WorldMode : GameMode
         }
             
 
-        MainUI.ShowUI(MoldType.MOLD_TYPE_HOT);
+        MainUI.ShowUI(MoldType.LIST_6_N);
         InitData();
     }
 

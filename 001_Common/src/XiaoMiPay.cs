@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using SimpleJSON;
 using System;
-using PriteNorGenerate;
 
 /// <summary>
 /// Gets a XiaoMi order from the game server, then calls the SDK with the reply plus item and uid

@@ -1,4 +1,3 @@
-using PriteNor;
 using protocol.v2;
 using UnityEngine;
 using System.Security.Cryptography;
