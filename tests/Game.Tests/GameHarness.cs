@@ -1,0 +1,89 @@
+// Test helper: the engine stand-in on the shipped data, the server stand-in in-process with the test's rules,
+// and a Launcher as the first scene has it. Game statics live in the module the Launcher loads, so assert
+// through the screen (Screen/Has) and what Server received.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+public sealed class GameHarness : IDisposable
+{
+    public static readonly string Root = FindRoot();
+    public readonly StandIn Server = new StandIn();
+    public readonly StringWriter Log = new StringWriter();
+    readonly string temp = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+
+    // rulesJson: the server stand-in's rules (game frames and web paths; a web rule overrides the www file).
+    public GameHarness(string rulesJson = "{}", PlatformNameEnum platform = PlatformNameEnum.Test_Platform)
+    {
+        EngineHost.Reset();
+        string game = Path.Combine(Root, "001_Common");
+        EngineHost.DataPath = game;
+        EngineHost.StreamingAssetsPath = Path.Combine(game, "StreamingAssets");
+        EngineHost.ResourcesPath = Path.Combine(game, "Resources");
+        EngineHost.PersistentDataPath = Path.Combine(temp, "persistent");
+        EngineHost.TemporaryCachePath = Path.Combine(temp, "cache");
+        EngineHost.AndroidSettingsPath = Path.Combine(temp, "android.txt");
+        var log = TextWriter.Synchronized(Log);
+        EngineHost.Log = log;
+        Server.Log = log.WriteLine;
+        Server.Rules = Rules.Parse(rulesJson);
+        Server.Start(Settings.Load(Path.Combine(Root, "stubs", "GameServer", "settings.json")));
+        new GameObject("Launcher").AddComponent<Launcher>().platformNameEnum = platform;
+    }
+
+    static string FindRoot()
+    {
+        string dir = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(dir, "Game.sln"))) dir = Path.GetDirectoryName(dir);
+        return dir;
+    }
+
+    // Steps 1/30 s frames until cond holds, within `seconds` of game time; each frame first lets pending
+    // http requests finish (up to 1 s real time) and gives tcp threads a moment.
+    public void StepUntil(Func<bool> cond, float seconds = 30)
+    {
+        for (float t = 0; t < seconds; t += 1 / 30f)
+        {
+            var sw = Stopwatch.StartNew();
+            while (EngineHost.PendingWebRequests > 0 && sw.ElapsedMilliseconds < 1000) Thread.Sleep(2);
+            Thread.Sleep(2);
+            EngineHost.Step(1 / 30f);
+            if (cond()) return;
+        }
+        Assert.Fail("timed out; screen:\n" + Screen + "\nlog tail:\n" + Tail(3000));
+    }
+
+    public void Step(float seconds) { float end = Time.time + seconds; StepUntil(() => Time.time >= end, seconds + 1); }
+    public void WaitFor(string path, float seconds = 30) => StepUntil(() => Has(path), seconds);
+    public void Tap(string path) => EngineHost.Tap(path);
+    public void Type(string path, string text) => EngineHost.Type(path, text);
+    public string Screen => EngineHost.ScreenText();
+    public string Text(string path) => EngineHost.Resolve(path).GetComponent<UnityEngine.UI.Text>().text;
+    public string Tail(int chars) { var s = Log.ToString(); return s.Length > chars ? s.Substring(s.Length - chars) : s; }
+    public bool Has(string path)
+    {
+        try { EngineHost.Resolve(path); return true; } catch (InvalidOperationException) { return false; }
+    }
+
+    // The start (J01-J03 on the shipped data): accepts the asset download box and waits for LoginUI.
+    public void StartToLogin()
+    {
+        StepUntil(() => Has("LoginUI/Lbl_version") || Has("MessageBox(Clone)/Comp_Btn/OkButton"));
+        if (Has("LoginUI/Lbl_version")) return;
+        Assert.Contains("需要更新资源大小", Screen);
+        Tap("MessageBox(Clone)/Comp_Btn/OkButton");
+        WaitFor("LoginUI/Lbl_version");
+    }
+
+    public void Dispose()
+    {
+        Server.Stop();
+        EngineHost.Reset();
+        EngineHost.Log = Console.Out;
+        try { Directory.Delete(temp, true); } catch (IOException) { }
+    }
+}
