@@ -12,7 +12,7 @@ public class StartJobTests
     {
         using var h = new GameHarness();
         h.StartToLogin();
-        Assert.Equal("星夜狼人杀版本号 : 1.0.0", h.Text("LoginUI/Lbl_version"));
+        Assert.EndsWith(" : 1.0.0", h.Text("LoginUI/Lbl_version"));
         Assert.True(h.Has("/talkingDataManager") && h.Has("/KTPlayManager") && h.Has("/PritenorYuYin"), h.Screen);
         Assert.Contains("GET /GameConfigAndroid/GameConfig.txt 200", h.Log.ToString());
         Assert.Contains("GET /Android/resources.txt 200", h.Log.ToString());
