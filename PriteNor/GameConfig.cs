@@ -54,9 +54,6 @@ public static class GameConfig
             loginServerList = new List<LoginServerInfo>();
             foreach (JSONNode s in n["loginServerList"].AsArray) loginServerList.Add(new LoginServerInfo(s));
         }
-        // The current server is the recommended one, else the first; it is never null.
-        if (!loginServerList.Contains(loginServerInfo))
-            loginServerInfo = getServerInfoById(recommendServer) ?? (loginServerList.Count > 0 ? loginServerList[0] : new LoginServerInfo());
     }
 
     public static LoginServerInfo getServerInfoById(string id) => loginServerList.Find(s => s.Id == id);

@@ -181,7 +181,7 @@ public class AccountloginUI : UIBase
     {
         if (jsoncode == null)
         {
-            Closelast();
+            Closelast?.Invoke();
             LoadingIndicator.Hide(true);
             Comp_phonelogin.SetActive(true);
             MessageBox.Prompt(L10N.Localize("请检查网络是否连接"), 3f);

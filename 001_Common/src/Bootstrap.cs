@@ -145,6 +145,7 @@ public class Bootstrap : MonoBehaviour
         this.LoadAssetBundleManifest();
         this.InitShengWang();
         this.InitKtplay();
+        this.InitMobLinkSdk();
         this.InitShareSdk();
         this.InitPermissions();
         ChatMode.ChangeChatMode<PritenorYuYin>();

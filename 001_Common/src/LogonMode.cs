@@ -123,7 +123,7 @@ public class LogonMode : GameMode
         }
         else
         {
-            TryLoginRegionServer();
+            ServerListUI.ShowUI();
         }
     }
     IEnumerator ResetAuth()

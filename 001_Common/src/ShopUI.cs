@@ -482,7 +482,7 @@ public class ShopUI : UIBase
         // The outfit is first reset to the template's initial equips, which also empties the
         // clothing cart. After that each configured code is tried on. Codes with no store entry
         // are skipped.
-        RevertEquip(ConfigManager.SystemSettingConfig.templateRoleConfig.GetInitEquip(DataPool.Instance.LocalUID));
+        RevertEquip(ConfigManager.SystemSettingConfig.templateRoleConfig.GetInitEquip(DataPool.Instance.localPlayer.sex));
 
         for (int i = 0; i < randomDress.Count; i++)
         {

@@ -97,6 +97,9 @@ namespace GameServer
             foreach (var c in all) Write(c, frame);
         }
 
+        /// <summary>Drops every connected client (a lost link).</summary>
+        public void Disconnect() { lock (clients) foreach (var c in clients) c.Close(); }
+
         static void Run(Action loop) => new Thread(() => loop()) { IsBackground = true }.Start();
 
         // ---- game TCP ----

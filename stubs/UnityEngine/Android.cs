@@ -3,8 +3,8 @@
 // SDK services. Sign-in calls answer on the next frame through SendMessage to the game's manager object,
 // with the account from EngineHost.AndroidSettingsPath ("key=value" lines):
 //   account=<answer to every sign-in>, or per call: JinLiLogin=, XiaoMiLogin=, WeChatSdkLogin=,
-//   IxvoDorLogin=<token,userid>; isQQClientInstalled=true|false, isWeixinInstalled=true|false,
-//   GetChannelId=, getPackageName=.
+//   IxvoDorLogin=<token,userid>, ShareSdkQQLogin=<token,openid>; isQQClientInstalled=true|false,
+//   isWeixinInstalled=true|false, GetChannelId=, getPackageName=.
 // Without an account a sign-in answers cancelled (JinLi, XiaoMi) or not at all. Pay calls always answer unpaid.
 using System;
 using System.Collections.Generic;
@@ -29,6 +29,7 @@ namespace UnityEngine
                 case "JinLiLogin": Answer("JinLiManager", account != null ? "JinLiLoginSuccessResp" : "JinLiLoginCancelResp", account ?? ""); break;
                 case "XiaoMiLogin": Answer("XiaoMiManager", account != null ? "XiaoMiLoginSuccessResp" : "XiaoMiLoginCancelResp", account ?? ""); break;
                 case "WeChatSdkLogin": if (account != null) Answer("WeChat", "WeChatSdkLoginResp", account); break;
+                case "ShareSdkQQLogin": if (account != null) Answer("ShareSdkManager", "QQLoginResp", account); break;
                 case "IxvoDorLogin": if (account != null) Answer("IxvoDorManager", "IxvoDorLoginResp", account.Contains(",") ? account : account + "," + account); break;
                 case "JinLiPay": Answer("JinLiManager", "JinLiPayResp", "false"); break;
                 case "XiaoMiPay": Answer("XiaoMiManager", "XiaoMiPayResp", "false"); break;

@@ -237,7 +237,12 @@ namespace UnityEngine
             if (worldPositionStays) position = world;
         }
         public void DetachChildren() { foreach (var k in kids.ToArray()) k.SetParent(null); }
-        public Transform GetChild(int i) => kids[i];
+        // On a placeholder, a missing child index is made (as placeholders), as Find does.
+        public Transform GetChild(int i)
+        {
+            while (go.IsPlaceholder && kids.Count <= i) Find("Child" + kids.Count);
+            return kids[i];
+        }
         public int GetSiblingIndex() => up == null ? EngineHost.roots.IndexOf(go) : up.kids.IndexOf(this);
         public void SetSiblingIndex(int i)
         {

@@ -18,7 +18,7 @@ public class FrameworkTests
         Assert.Equal("http://h/Android/", GameConfig.PlatformResURL);
         Assert.Equal(new[] { "gui/" }, GameConfig.forceDownloadPathes);
         Assert.Equal(9000, GameConfig.loginServerList[0].loadBalancingList[0].Port);
-        Assert.Equal("S2", GameConfig.loginServerInfo.Name);
+        Assert.Equal("S2", GameConfig.getServerInfoById("2").Name);
         Assert.Equal("", GameConfig.noticUrl);
         Assert.Equal("", GameConfig.loginServerInfo.photoUploadUrl);
         Assert.Empty(GameConfig.loginServerInfo.loadBalancingList);
@@ -26,7 +26,6 @@ public class FrameworkTests
         GameConfig.Init(SimpleJSON.JSON.Parse("{\"noticUrl\":\"http://n\",\"redefineResourceUrl\":true}"));
         Assert.Equal("http://n", GameConfig.noticUrl);
         Assert.Equal("1.0.0", GameConfig.version);
-        Assert.Equal("2", GameConfig.loginServerInfo.Id);
         Assert.True(GameConfig.redefineResourceUrl);
         GameConfig.Init(SimpleJSON.JSON.Parse("{}"));
         Assert.False(GameConfig.redefineResourceUrl);

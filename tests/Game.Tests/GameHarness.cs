@@ -79,6 +79,27 @@ public sealed class GameHarness : IDisposable
         WaitFor("LoginUI/Lbl_version");
     }
 
+    // The lobby rules: login, world login (role 1) and enter world as "tester", with a clientSetting that skips
+    // the first-visit pop-ups. LobbyGame is the "game" list, so a test can add rules: "{\"game\":[" + LobbyGame + ",{...}]}".
+    public const string LobbyGame = @"{""command"":""LOGIN_REQUEST"",""type"":""LoginRequest"",""replies"":[{""command"":""LOGIN_ANSWER"",""type"":""LoginAnswer"",
+  ""body"":{""state"":0,""sessionId"":""session-1"",""gameUser"":""tester"",""worldInfo"":{""worldSid"":""1"",""ip"":""127.0.0.1"",""port"":7701}}}]},
+ {""command"":""WORLD_LOGIN_REQUEST"",""type"":""WorldLoginRequest"",""replies"":[{""command"":""WORLD_LOGIN_ANSWER"",""type"":""WorldLoginAnswer"",""body"":{""state"":0,""roleId"":1,""nowSid"":""1""}}]},
+ {""command"":""ENTER_WORLD_REQUEST"",""replies"":[{""command"":""ENTER_WORLD_ANSWER"",""type"":""EnterWorldAnswer"",""body"":{""isWaiting"":false,
+  ""clientSetting"":""{\""isOpenDeblockingQualifyingUI\"":1,\""openAnswerQuestionUI\"":2}"",
+  ""player"":{""uid"":1,""name"":""tester"",""sex"":1,""portrait"":""1111"",""gold"":1000,""money"":100,""serverId"":""1"",""vipLevel"":0,""issueSecretKey"":""key""}}}]}";
+    public const string Lobby = "{\"game\":[" + LobbyGame + "]}";
+
+    // J04 from the start: the name into LoginUI, OK, the server list's Enter, then MainUI.
+    public void LoginToLobby(string name = "tester")
+    {
+        StartToLogin();
+        Type("UserNameInputField", name);
+        Tap("LoginUI/OKButton");
+        WaitFor("ServerListUI/Cmp_SelectServer/Btn_EnterGame");
+        Tap("ServerListUI/Cmp_SelectServer/Btn_EnterGame");
+        WaitFor("MainUI/Comp_topUI/Lbl_name");
+    }
+
     public void Dispose()
     {
         Server.Stop();
