@@ -96,6 +96,7 @@ public sealed class GameHarness : IDisposable
         Type("UserNameInputField", name);
         Tap("LoginUI/OKButton");
         WaitFor("ServerListUI/Cmp_SelectServer/Btn_EnterGame");
+        Step(0.1f); // the list fills its server details a frame after it shows
         Tap("ServerListUI/Cmp_SelectServer/Btn_EnterGame");
         WaitFor("MainUI/Comp_topUI/Lbl_name");
     }
