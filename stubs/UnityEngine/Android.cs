@@ -5,7 +5,8 @@
 //   account=<answer to every sign-in>, or per call: JinLiLogin=, XiaoMiLogin=, WeChatSdkLogin=,
 //   IxvoDorLogin=<token,userid>, ShareSdkQQLogin=<token,openid>; isQQClientInstalled=true|false,
 //   isWeixinInstalled=true|false, GetChannelId=, getPackageName=.
-// Without an account a sign-in answers cancelled (JinLi, XiaoMi) or not at all. Pay calls always answer unpaid.
+// Without an account a sign-in answers cancelled (JinLi, XiaoMi) or not at all. Pay calls answer unpaid ("false");
+// only a test sets the switch AndroidJavaObject.Paid (EngineHost.Reset clears it) to have them answer paid ("true").
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,6 +16,7 @@ namespace UnityEngine
     public class AndroidJavaObject
     {
         internal readonly string className;
+        public static bool Paid;
         internal AndroidJavaObject(string className) { this.className = className; }
 
         public void Call(string methodName, params object[] args) => Call<object>(methodName, args);
@@ -31,11 +33,11 @@ namespace UnityEngine
                 case "WeChatSdkLogin": if (account != null) Answer("WeChat", "WeChatSdkLoginResp", account); break;
                 case "ShareSdkQQLogin": if (account != null) Answer("ShareSdkManager", "QQLoginResp", account); break;
                 case "IxvoDorLogin": if (account != null) Answer("IxvoDorManager", "IxvoDorLoginResp", account.Contains(",") ? account : account + "," + account); break;
-                case "JinLiPay": Answer("JinLiManager", "JinLiPayResp", "false"); break;
-                case "XiaoMiPay": Answer("XiaoMiManager", "XiaoMiPayResp", "false"); break;
-                case "WeChatPay": Answer("WeChat", "WeChatSdkPayResp", "false"); break;
-                case "Alipay": Answer("AlipayManager", "AlipaySdkPayResp", "false"); break;
-                case "IxvoDorPay": Answer("IxvoDorManager", "IxvoDorPayResp", "false"); break;
+                case "JinLiPay": Answer("JinLiManager", "JinLiPayResp", Paid ? "true" : "false"); break;
+                case "XiaoMiPay": Answer("XiaoMiManager", "XiaoMiPayResp", Paid ? "true" : "false"); break;
+                case "WeChatPay": Answer("WeChat", "WeChatSdkPayResp", Paid ? "true" : "false"); break;
+                case "Alipay": Answer("AlipayManager", "AlipaySdkPayResp", Paid ? "true" : "false"); break;
+                case "IxvoDorPay": Answer("IxvoDorManager", "IxvoDorPayResp", Paid ? "true" : "false"); break;
                 case "isQQClientInstalled":
                 case "isWeixinInstalled": return (ReturnType)(object)(Get(methodName, "true") == "true");
                 case "GetChannelId": return (ReturnType)(object)Get(methodName, "");

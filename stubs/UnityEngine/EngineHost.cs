@@ -50,6 +50,7 @@ namespace UnityEngine
             EventSystem.current = null;
             frame = 0; Time.time = Time.deltaTime = Time.realtimeSinceStartup = 0;
             QuitRequested = false;
+            AndroidJavaObject.Paid = false;
         }
 
         // One frame: queued answers, Start, Update, coroutines, LateUpdate, end-of-frame coroutines, destroys.
