@@ -115,9 +115,6 @@ public class QualifyingWaitingUI : UIBase
     {
         GameBackend.matchingStateChangeNotifyEvent += OnMatchingStateChangeNotifyEvent;
         GameBackend.reMatchingRoomNotifyEvent += OnReMatchingRoomNotifyEvent;
-        // This runs after SetData has built the seats, so players who confirmed before this screen
-        // opened are filled in from QualifyingUI's list.
-        SetPlyerInfo(qualifyingUI.readyPlayerList);
     }
 
     protected override void OnRemoveListener()
@@ -274,6 +271,8 @@ public class QualifyingWaitingUI : UIBase
         roomType(ConfigManager.SystemSettingConfig.rankSeasonConfig);
         SetRole(ConfigManager.SystemSettingConfig.rankSeasonConfig);
         CreatePlayerUI();
+        // Players who confirmed before this screen opened are filled in from QualifyingUI's list.
+        SetPlyerInfo(qualifyingUI.readyPlayerList);
 
         // Seconds remaining until the confirm deadline stored by QualifyingUI, so this counter
         // shows the same deadline as the lobby's.

@@ -205,7 +205,7 @@ public class WorldMode : GameMode
                 return;
             }
             else {
-                if (DataPool.Instance.clientSetting["currentSeason"] != ConfigManager.SystemSettingConfig.rankSeasonConfig.nowSeasonKey)
+                if ((string)DataPool.Instance.clientSetting["currentSeason"] != ConfigManager.SystemSettingConfig.rankSeasonConfig.nowSeasonKey)
                 {
                     DataPool.Instance.clientSetting["currentSeason"] = ConfigManager.SystemSettingConfig.rankSeasonConfig.nowSeasonKey;
                     GameBackend.RequestSaveClientSettings(DataPool.Instance.clientSetting.ToString());
