@@ -166,6 +166,6 @@ public class MailUI : UIBase {
     }
 
     public static void ShowUI() {
-        GUIManager.Instance.LoadUI<MailUI>("MailUI");
+        GUIManager.Instance.LoadUI<MailUI>("MailUI", null, true);
     }
 }
