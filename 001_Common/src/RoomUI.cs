@@ -47,6 +47,7 @@ public class RoomUI : UIBase
     private Transform Btn_ready;
     private Transform Btn_cancelReady;
     private Transform Btn_sequence;
+    private Transform Btn_chatContent;
     private Transform Btn_goSeat;
     private Transform Btn_leaveSeat;
     private Transform Btn_spectator;
@@ -208,6 +209,7 @@ public class RoomUI : UIBase
         this.comp_middleContentPanel = base.transform.Find("Comp_middleContentPanel").gameObject.AddComponent<Comp_middleContentPanel>();
         this.Comp_chat = base.transform.Find("Comp_chat");
         chatSendUI = Comp_chat.GetOrAdd<ChatSendUI>();
+        this.Btn_chatContent = Comp_chat.Find("Btn_chatContent");
         atlasCollection = base.transform.GetComponent<AtlasCollection>();
     }
 
@@ -246,6 +248,8 @@ public class RoomUI : UIBase
         this.Btn_closeNotepad.GetOrAdd<uEventListener>().PointerClicked += this.OnBtn_closeNotepadClick;
         this.Btn_notpadMask.GetOrAdd<uEventListener>().PointerClicked += this.OnBtn_notpadMaskClick;
         this.Btn_cancelFriendInvite.GetOrAdd<uEventListener>().PointerClicked += this.OnBtn_moreClick;
+        this.Btn_sequence.GetOrAdd<uEventListener>().PointerClicked += this.OnBtn_sequenceClick;
+        this.Btn_chatContent.GetOrAdd<uEventListener>().PointerClicked += this.OnBtn_chatContentClick;
         GameMode.cleanAllDataEvent += OnCleanDataEvent;
         GameBackend.exitRoomAnswerEvent += OnExitRoomAnswerEvent;
         ShengWangYuYin.shengWangOnError += OnShengWangOnError;
@@ -312,6 +316,8 @@ public class RoomUI : UIBase
         this.Btn_closeNotepad.GetOrAdd<uEventListener>().PointerClicked -= this.OnBtn_closeNotepadClick;
         this.Btn_notpadMask.GetOrAdd<uEventListener>().PointerClicked -= this.OnBtn_notpadMaskClick;
         this.Btn_cancelFriendInvite.GetOrAdd<uEventListener>().PointerClicked -= this.OnBtn_moreClick;
+        this.Btn_sequence.GetOrAdd<uEventListener>().PointerClicked -= this.OnBtn_sequenceClick;
+        this.Btn_chatContent.GetOrAdd<uEventListener>().PointerClicked -= this.OnBtn_chatContentClick;
         GameMode.cleanAllDataEvent -= OnCleanDataEvent;
         GameBackend.getRoomInfoAnswerEvent -= OnGetRoomInfoAnswerEvent;
         GameBackend.exitRoomAnswerEvent -= OnExitRoomAnswerEvent;
