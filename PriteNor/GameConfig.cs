@@ -7,6 +7,8 @@ public static class GameConfig
     public static string version = "", PlatformResURL = "", resourceUrl = "", ResourceListURL = "", versionCheckUrl = "",
         releaseNotesUrl = "", noticUrl = "", recommendServer = "", sendregistercode = "", verifyregistercode = "",
         sendregisterinfo = "", sendmodifycode = "", verifymodifycode = "", sendmodifyinfo = "", login = "";
+    // The map geocoder's host (LocationInfo); GameConfig.txt points it at this machine.
+    public static string mapApiUrl = "http://api.map.baidu.com";
     public static bool openGuestLogin, redefineResourceUrl;
     public static List<string> forceDownloadPathes = new List<string>();
     public static List<LoginServerInfo> loginServerList = new List<LoginServerInfo>();
@@ -42,6 +44,7 @@ public static class GameConfig
         verifymodifycode = Str(n, "verifymodifycode", verifymodifycode);
         sendmodifyinfo = Str(n, "sendmodifyinfo", sendmodifyinfo);
         login = Str(n, "login", login);
+        mapApiUrl = Str(n, "mapApiUrl", mapApiUrl);
         if (n["openGuestLogin"] != null) openGuestLogin = n["openGuestLogin"].AsBool;
         redefineResourceUrl = n["redefineResourceUrl"].AsBool;
         if (n["forceDownloadPathes"] != null)

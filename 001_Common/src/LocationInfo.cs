@@ -46,7 +46,7 @@ public class LocationInfo : MonoBehaviour {
     }
 
 	IEnumerator BaidGetLocation(float lat,float lon){
-		string baidurl = "http://api.map.baidu.com/geocoder?location=" + lat + "," + lon + "&output=json&key=" + ak;
+		string baidurl = GameConfig.mapApiUrl + "/geocoder?location=" + lat + "," + lon + "&output=json&key=" + ak;
 		WWW www = new WWW (baidurl);
 		yield return www;
 
