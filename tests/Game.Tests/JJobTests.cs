@@ -157,6 +157,7 @@ public class JJobTests
         h.Type(chat + "Comp_keybordPanel/Input_chatData", "你是badword吗");
         h.Tap(chat + "Comp_keybordPanel/Btn_send");
         h.StepUntil(() => Last<protocol.v2.PlayerSendMessageRequest>(h) != null, 2);
+        See(h, "Lbl_content \"你是***吗\"");
         h.Server.Push("PLAYER_SEND_MESSAGE_NOTIFY", "PlayerSendMessageNotify", @"{""sendId"":2,""message"":""我是好人""}");
         h.Server.Push("PLAYER_SEND_MESSAGE_NOTIFY", "PlayerSendMessageNotify", @"{""sendId"":2,""message"":""狼队悄悄话"",""extend"":""3,4""}");
         See(h, "Lbl_content \"我是好人\"");
