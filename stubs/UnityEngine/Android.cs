@@ -4,7 +4,7 @@
 // with the account from EngineHost.AndroidSettingsPath ("key=value" lines):
 //   account=<answer to every sign-in>, or per call: JinLiLogin=, XiaoMiLogin=, WeChatSdkLogin=,
 //   IxvoDorLogin=<token,userid>, ShareSdkQQLogin=<token,openid>; isQQClientInstalled=true|false,
-//   isWeixinInstalled=true|false, GetChannelId=, getPackageName=.
+//   isWeixinInstalled=true|false, GetChannelId=, getPackageName=; location=<lat>,<lon> (the GPS fix Input.location reports).
 // Without an account a sign-in answers cancelled (JinLi, XiaoMi) or not at all. Pay calls answer unpaid ("false");
 // only a test sets the switch AndroidJavaObject.Paid (EngineHost.Reset clears it) to have them answer paid ("true").
 using System;
@@ -59,7 +59,7 @@ namespace UnityEngine
             else Debug.LogWarning("android answer " + method + ": no object " + target);
         });
 
-        static Dictionary<string, string> Settings()
+        internal static Dictionary<string, string> Settings()
         {
             var d = new Dictionary<string, string>();
             if (File.Exists(EngineHost.AndroidSettingsPath))

@@ -164,17 +164,23 @@ namespace UnityEngine
     public struct LocationInfo
     {
         public float altitude => 0;
-        public float latitude => 0;
-        public float longitude => 0;
+        public float latitude, longitude;
     }
 
-    // There is no GPS here: starting the service fails.
+    // The phone's GPS: starting the service runs with the fix "location=<lat>,<lon>" from the phone stand-in's
+    // settings (EngineHost.AndroidSettingsPath); without that key it fails.
     public class LocationService
     {
-        public bool isEnabledByUser => false;
+        static string Fix => AndroidJavaObject.Settings().TryGetValue("location", out var v) ? v : null;
+        public bool isEnabledByUser => Fix != null;
         public LocationServiceStatus status { get; private set; }
-        public LocationInfo lastData => default;
-        public void Start(float desiredAccuracyInMeters, float updateDistanceInMeters) => status = LocationServiceStatus.Failed;
+        public LocationInfo lastData { get; private set; }
+        public void Start(float desiredAccuracyInMeters, float updateDistanceInMeters)
+        {
+            var f = Fix?.Split(',');
+            status = f == null ? LocationServiceStatus.Failed : LocationServiceStatus.Running;
+            if (f != null) lastData = new LocationInfo { latitude = float.Parse(f[0], System.Globalization.CultureInfo.InvariantCulture), longitude = float.Parse(f[1], System.Globalization.CultureInfo.InvariantCulture) };
+        }
         public void Stop() => status = LocationServiceStatus.Stopped;
     }
 

@@ -201,13 +201,16 @@ public class LJobTests
         const string r = "RedactInfoUI/", info = r + "Comp_content/content/Comp_persionInfo/", tip = r + "Comp_tooltip/";
         using var h = Lobby(R("PLAYER_MODIFY_NAME_REQUEST PlayerModifyNameRequest", "PLAYER_MODIFY_NAME_ANSWER", "PlayerModifyNameAnswer", @"{""isSuccess"":true,""name"":""新名""}") + ","
             + R("PLAYER_EDIT_INFORMATION_REQUEST PlayerEditInformationRequest", "PLAYER_EDIT_INFORMATION_ANSWER", "PlayerEditInformationAnswer",
-                @"{""state"":0,""birthday"":0,""province"":""深圳市|广东"",""signature"":""狼人杀""}"), "", Album);
+                @"{""state"":0,""birthday"":0,""province"":""深圳市|广东"",""signature"":""狼人杀""}"), "",
+            Album + @",{""path"":""/geocoder"",""body"":{""status"":""OK"",""result"":{""addressComponent"":{""province"":""浙江"",""city"":""杭州市""}}}}");
+        System.IO.File.WriteAllText(EngineHost.AndroidSettingsPath, "location=30.25,120.5"); // the phone's GPS fix: no place stored yet, so the geocoder names it
         h.Tap("MainUI/Comp_topUI/Btn_person");
         h.WaitFor("PersionalInfoUI/Comp_TopUI/Comp_Self/Btn_redact");
         h.StepUntil(() => h.Server.Posts.Count > 0, 2);
         h.Step(0.1f);
         h.Tap("PersionalInfoUI/Comp_TopUI/Comp_Self/Btn_redact");
         h.WaitFor(info + "Btn_name");
+        See(h, "地点为杭州市");
         h.Tap(info + "Btn_name");
         See(h, "拥有改名卡:0");
         h.Tap(tip + "Btn_confirm");
