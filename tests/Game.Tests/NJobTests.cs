@@ -173,11 +173,11 @@ public class NJobTests
     [Fact]
     public void J36_TasksFromPushedStatsVarsCountersAndChests()
     {
-        using var h = Lobby(Rules("\"gold\":1000,\"liveness\":30", Frame("PLAYER_FINISH_TASK_NOTIFY", "PlayerFinishTaskNotify", "{\"taskIds\":[1101]}")
+        using var h = Lobby(Rules("\"gold\":1000,\"liveness\":50", Frame("PLAYER_FINISH_TASK_NOTIFY", "PlayerFinishTaskNotify", "{\"taskIds\":[1101]}")
             + Frame("PLAYER_GAME_RONDA_DATA_NOTIFY", "PlayerGameRondaDataNotify", "{\"data\":{\"ronda\":1,\"winIdentity\":[{\"key\":1,\"value\":1}]}}"),
             Rule("PLAYER_FINISH_TASK_REQUST", "PlayerFinishTaskRequst", Frame("PLAYER_FINISH_TASK_ANSWER", "PlayerFinishTaskAnswer", "{\"isSuccess\":true,\"finishId\":1001}")
                 + Frame("SHOW_GAIN_NOTIFY", "ShowGainNotify", "{\"type\":1,\"item\":[{\"code\":\"gold\",\"count\":100}]}"))));
-        const string daily = "TaskUI/Comp_dailyActivityPanel/Comp_activitySchedule/ListView/grid", other = "TaskUI/Comp_taskPanel/ListView/grid";
+        const string daily = "TaskUI/Comp_dailyActivityPanel/Comp_activitySchedule/ListView/grid", other = "TaskUI/Comp_taskPanel/ListView/grid", top = "TaskUI/Comp_dailyActivityPanel/Comp_activitySchedule/";
         h.Step(1);
         h.Tap("Btn_task");
         h.WaitFor(daily);
@@ -208,6 +208,27 @@ public class NJobTests
         h.Step(0.1f);
         Assert.Contains("金币 1000/1000", h.Screen);
         Assert.Contains("VIP 0/1", h.Screen);
+        // The total label's starting number as the screen's prefab holds it (a placeholder view's is blank, so SetData stopped there).
+        var gm = UnityEngine.EngineHost.Resolve("TaskUI").transform.GetComponents<UnityEngine.MonoBehaviour>().First(c => c.GetType().Name == "TaskUI").GetType().Assembly.GetType("PriteNor.GUIManager");
+        var cache = (System.Collections.IDictionary)gm.GetField("uiPrefabCache", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(gm.GetProperty("Instance").GetValue(null));
+        ((UnityEngine.GameObject)cache["TaskUI"]).transform.Find(top.Substring(7) + "Lbl_activityTotalNum").GetComponent<UnityEngine.UI.Text>().text = "0";
+        h.Server.Push("SYSTEM_TIME_NOTIFY", "SystemTimeNotify", "{\"now\":1767261600000}"); // 10:00 UTC, 6 h before the 16:00 UTC reset
+        h.Tap("TaskUI/Comp_topUI/Btn_back");
+        h.Step(0.1f);
+        h.Tap("Btn_task");
+        h.Step(1.5f);
+        Assert.Equal("50", h.Text(top + "Lbl_activityTotalNum"));
+        Assert.Matches("^05:59:[45]\\d$", h.Text(top + "Lbl_endTime"));
+        Assert.True(h.Has(top + "Comp_grid/Child0/Img_finish"));
+        Assert.False(h.Has(top + "Comp_grid/Child0/baoxiang_BG"));
+        Assert.True(h.Has(top + "Comp_grid/Child1/baoxiang_BG"));
+        h.Tap(top + "Comp_grid/Child0");
+        h.StepUntil(() => h.Screen.Contains("MiniItemShowUI/Comp_item/Lbl_name \"金水\""));
+        h.Server.Rules.Game.Insert(0, GameServer.Rules.Parse("{\"game\":[" + Rule("PLAYER_FINISH_TASK_REQUST", "PlayerFinishTaskRequst", Frame("PLAYER_FINISH_TASK_ANSWER", "PlayerFinishTaskAnswer",
+            "{\"isSuccess\":true,\"finishId\":1102}") + Frame("SHOW_GAIN_NOTIFY", "ShowGainNotify", "{\"type\":1,\"item\":[{\"code\":\"rename_card\",\"count\":1}]}")).Substring(1) + "]}").Game[0]);
+        h.Tap(top + "Comp_grid/Child1");
+        Sent(h, "PLAYER_FINISH_TASK_REQUST", "{\"taskId\":1102}");
+        h.StepUntil(() => h.Has(top + "Comp_grid/Child1/Img_finish") && h.Screen.Contains("Lbl_name \"改名卡\""));
     }
 
     [Fact]
