@@ -4,6 +4,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using GameServer;
 using UnityEngine;
@@ -88,6 +89,15 @@ public sealed class GameHarness : IDisposable
   ""clientSetting"":""{\""isOpenDeblockingQualifyingUI\"":1,\""openAnswerQuestionUI\"":2}"",
   ""player"":{""uid"":1,""name"":""tester"",""sex"":1,""portrait"":""1111"",""gold"":1000,""money"":100,""serverId"":""1"",""vipLevel"":0,""issueSecretKey"":""key""}}}]}";
     public const string Lobby = "{\"game\":[" + LobbyGame + "]}";
+
+    // A rule: "REQUEST_COMMAND [RequestType]" -> reply frames (command, type, body)*.
+    public static string R(string req, params string[] replies)
+    {
+        var q = (req + " ").Split(' ');
+        var r = Enumerable.Range(0, replies.Length / 3).Select(i =>
+            $@"{{""command"":""{replies[3 * i]}"",""type"":""{replies[3 * i + 1]}"",""body"":{replies[3 * i + 2]}}}");
+        return $@"{{""command"":""{q[0]}"",""type"":""{q[1]}"",""replies"":[{string.Join(",", r)}]}}";
+    }
 
     // J04 from the start: the name into LoginUI, OK, the server list's Enter, then MainUI.
     public void LoginToLobby(string name = "tester")

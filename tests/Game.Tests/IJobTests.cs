@@ -6,20 +6,12 @@ using com.moblink.unity3d;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
+using static GameHarness;
 
 [Collection("Engine")]
 public class IJobTests
 {
     const string Ok = "MessageBox(Clone)/Comp_Btn/OkButton", Room = "RoomUI/Comp_topUI/Lbl_roomName";
-
-    // A rule: "REQUEST_COMMAND [RequestType]" -> reply frames (command, type, body)*.
-    static string R(string req, params string[] replies)
-    {
-        var q = (req + " ").Split(' ');
-        var r = Enumerable.Range(0, replies.Length / 3).Select(i =>
-            $@"{{""command"":""{replies[3 * i]}"",""type"":""{replies[3 * i + 1]}"",""body"":{replies[3 * i + 2]}}}");
-        return $@"{{""command"":""{q[0]}"",""type"":""{q[1]}"",""replies"":[{string.Join(",", r)}]}}";
-    }
 
     static GameServer.Rules Game(params string[] rules) => GameServer.Rules.Parse("{\"game\":[" + string.Join(",", rules) + "]}");
 

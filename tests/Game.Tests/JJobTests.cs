@@ -4,20 +4,12 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static GameHarness;
 
 [Collection("Engine")]
 public class JJobTests
 {
     const string Room = "RoomUI/Comp_topUI/Lbl_roomName", Seats = "RoomUI/Comp_listView/listViewLeft/Comp_gridLeft";
-
-    // A rule: "REQUEST_COMMAND [RequestType]" -> reply frames (command, type, body)*.
-    static string R(string req, params string[] replies)
-    {
-        var q = (req + " ").Split(' ');
-        var r = Enumerable.Range(0, replies.Length / 3).Select(i =>
-            $@"{{""command"":""{replies[3 * i]}"",""type"":""{replies[3 * i + 1]}"",""body"":{replies[3 * i + 2]}}}");
-        return $@"{{""command"":""{q[0]}"",""type"":""{q[1]}"",""replies"":[{string.Join(",", r)}]}}";
-    }
 
     // Room 77 "夜房", 9 players (seer, witch); tester (uid 1) on seat 1 (none if seat1 is 0), alice (uid 2, vip 1) on seat 2.
     static string RoomRules(int seat1) => R("QUIK_ENTER_ROOM_REQUEST QuikEnterRoomRequest", "ENTER_ROOM_ANSWER", "EnterRoomAnswer", @"{""state"":0,""roomId"":77}") + ","

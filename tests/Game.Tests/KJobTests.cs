@@ -5,20 +5,12 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
+using static GameHarness;
 
 [Collection("Engine")]
 public class KJobTests
 {
     const string Ok = "MessageBox(Clone)/Comp_Btn/OkButton";
-
-    // A rule: "REQUEST_COMMAND [RequestType]" -> reply frames (command, type, body)*.
-    static string R(string req, params string[] replies)
-    {
-        var q = (req + " ").Split(' ');
-        var r = Enumerable.Range(0, replies.Length / 3).Select(i =>
-            $@"{{""command"":""{replies[3 * i]}"",""type"":""{replies[3 * i + 1]}"",""body"":{replies[3 * i + 2]}}}");
-        return $@"{{""command"":""{q[0]}"",""type"":""{q[1]}"",""replies"":[{string.Join(",", r)}]}}";
-    }
 
     // The lobby as "tester" (uid 1) with the given gold, season score and client settings, before the harness's login rules.
     static GameHarness Lobby(string rules, int gold = 1000, int score = 0, string setting = @"{\""isOpenDeblockingQualifyingUI\"":1,\""openAnswerQuestionUI\"":2}")

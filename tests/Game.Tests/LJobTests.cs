@@ -3,20 +3,12 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static GameHarness;
 
 [Collection("Engine")]
 public class LJobTests
 {
     const string Ok = "MessageBox(Clone)/Comp_Btn/OkButton";
-
-    // A rule: "REQUEST_COMMAND [RequestType]" -> reply frames (command, type, body)*.
-    static string R(string req, params string[] replies)
-    {
-        var q = (req + " ").Split(' ');
-        var r = Enumerable.Range(0, replies.Length / 3).Select(i =>
-            $@"{{""command"":""{replies[3 * i]}"",""type"":""{replies[3 * i + 1]}"",""body"":{replies[3 * i + 2]}}}");
-        return $@"{{""command"":""{q[0]}"",""type"":""{q[1]}"",""replies"":[{string.Join(",", r)}]}}";
-    }
 
     // The lobby with the test's game rules first, the frames sent after entering the world (bag, game stats, friends) and web rules.
     static GameHarness Lobby(string game, string enter = "", string web = "", int money = 100)
