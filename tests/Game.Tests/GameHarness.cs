@@ -99,6 +99,21 @@ public sealed class GameHarness : IDisposable
         return $@"{{""command"":""{q[0]}"",""type"":""{q[1]}"",""replies"":[{string.Join(",", r)}]}}";
     }
 
+    public static void See(GameHarness h, string text, float seconds = 5) => h.StepUntil(() => h.Screen.Contains(text), seconds);
+
+    public static T Last<T>(GameHarness h) where T : class
+    {
+        lock (h.Server.Received) return h.Server.Received.Select(f => f.Message).OfType<T>().LastOrDefault();
+    }
+
+    // A finger taps row i of a list whose rows are copies under one name.
+    public static void TapRow(GameHarness h, string list, int i)
+    {
+        var row = EngineHost.Resolve(list).transform.GetChild(i);
+        row.name = "row" + i;
+        h.Tap(list + "/row" + i);
+    }
+
     // J04 from the start: the name into LoginUI, OK, the server list's Enter, then MainUI.
     public void LoginToLobby(string name = "tester")
     {

@@ -60,21 +60,6 @@ public class IJobTests
         h.StepUntil(() => h.Has(Room) && h.Text(Room) == "夜房(77)");
     }
 
-    static void See(GameHarness h, string text, float seconds = 5) => h.StepUntil(() => h.Screen.Contains(text), seconds);
-
-    static T Last<T>(GameHarness h) where T : class
-    {
-        lock (h.Server.Received) return h.Server.Received.Select(f => f.Message).OfType<T>().LastOrDefault();
-    }
-
-    // A finger taps row i of a list whose rows are copies under one name.
-    static void TapRow(GameHarness h, string list, int i)
-    {
-        var row = EngineHost.Resolve(list).transform.GetChild(i);
-        row.name = "row" + i;
-        h.Tap(list + "/row" + i);
-    }
-
     [Fact]
     public void J19_SeatReadySpectatorsAndExitWithMiddlePanelTexts()
     {

@@ -34,21 +34,6 @@ public class JJobTests
         return h;
     }
 
-    static void See(GameHarness h, string text, float seconds = 5) => h.StepUntil(() => h.Screen.Contains(text), seconds);
-
-    static T Last<T>(GameHarness h) where T : class
-    {
-        lock (h.Server.Received) return h.Server.Received.Select(f => f.Message).OfType<T>().LastOrDefault();
-    }
-
-    // A finger taps row i of a list whose rows are copies under one name.
-    static void TapRow(GameHarness h, string list, int i)
-    {
-        var row = EngineHost.Resolve(list).transform.GetChild(i);
-        row.name = "row" + i;
-        h.Tap(list + "/row" + i);
-    }
-
     // Seats 1 and 2 as rows row0/row1, their death marks hidden as the seat prefab holds them (a placeholder shows every child).
     static void Alive()
     {

@@ -23,13 +23,6 @@ public class LJobTests
         return h;
     }
 
-    static void See(GameHarness h, string text, float seconds = 5) => h.StepUntil(() => h.Screen.Contains(text), seconds);
-
-    static T Last<T>(GameHarness h) where T : class
-    {
-        lock (h.Server.Received) return h.Server.Received.Select(f => f.Message).OfType<T>().LastOrDefault();
-    }
-
     [Fact]
     public void J25_TrumpetChecksCostThenBulletLine()
     {
