@@ -4,7 +4,8 @@
 // with the account from EngineHost.AndroidSettingsPath ("key=value" lines):
 //   account=<answer to every sign-in>, or per call: JinLiLogin=, XiaoMiLogin=, WeChatSdkLogin=,
 //   IxvoDorLogin=<token,userid>, ShareSdkQQLogin=<token,openid>; isQQClientInstalled=true|false,
-//   isWeixinInstalled=true|false, GetChannelId=, getPackageName=; location=<lat>,<lon> (the GPS fix Input.location reports).
+//   isWeixinInstalled=true|false, GetChannelId=, getPackageName=; location=<lat>,<lon> (the GPS fix Input.location reports);
+//   photo=<file name in persistentDataPath> (the gallery's pick, sent to RedactInfoUI.message; without it no answer).
 // Without an account a sign-in answers cancelled (JinLi, XiaoMi) or not at all. Pay calls answer unpaid ("false");
 // only a test sets the switch AndroidJavaObject.Paid (EngineHost.Reset clears it) to have them answer paid ("true").
 using System;
@@ -38,6 +39,7 @@ namespace UnityEngine
                 case "WeChatPay": Answer("WeChat", "WeChatSdkPayResp", Paid ? "true" : "false"); break;
                 case "Alipay": Answer("AlipayManager", "AlipaySdkPayResp", Paid ? "true" : "false"); break;
                 case "IxvoDorPay": Answer("IxvoDorManager", "IxvoDorPayResp", Paid ? "true" : "false"); break;
+                case "TakePhoto": if (s.TryGetValue("photo", out var photo)) Answer("RedactInfoUI", "message", photo); break;
                 case "isQQClientInstalled":
                 case "isWeixinInstalled": return (ReturnType)(object)(Get(methodName, "true") == "true");
                 case "GetChannelId": return (ReturnType)(object)Get(methodName, "");

@@ -172,9 +172,16 @@ public class LJobTests
         h.Tap(Ok);
         h.StepUntil(() => Last<protocol.v2.DeleteFriendRequst>(h)?.uid == 2 && !h.Has("PersionalInfoUI"), 2);
 
+        // carol's album holds one photo: the photo tap opens it.
+        h.Server.Rules.Web.Insert(0, GameServer.Rules.Parse(@"{""web"":[{""path"":""/photo/"",""body"":{""state"":""SUCCESS"",""result"":{""imgs"":[{""id"":""5"",""uid"":4,""urlType"":""a"",""rootPath"":""p/5.jpg"",""isPass"":1}],""urlMapper"":{""a"":""http://127.0.0.1:7702/""}}}}]}").Web[0]);
+        int albums = h.Server.Posts.Count(x => x.Path == "/photo/");
         h.Tap("FriendUI/Comp_topContent/Comp_pageButton/Btn_applyFriend");
         h.Tap(Row(h, "FriendUI/ListView/grid", "carol"));
         h.WaitFor(p + "Comp_TopUI/Comp_other/Btn_applyFriend");
+        h.StepUntil(() => h.Server.Posts.Count(x => x.Path == "/photo/") > albums, 2);
+        h.Step(0.1f);
+        h.Tap(top + "Img_Photo");
+        h.WaitFor(p + "Comp_photo/Comp_Texture/grid/RawImageItem(Clone)");
         h.Tap(p + "Comp_TopUI/Comp_other/Btn_applyFriend");
         See(h, "该玩家已经在你的申请列表中");
         Assert.Equal(4, Last<protocol.v2.ApplyFriendRequst>(h).uid);
@@ -230,5 +237,26 @@ public class LJobTests
         var edit = Last<protocol.v2.PlayerEditInformationRequest>(h);
         Assert.Equal(("深圳市|广东", "狼人杀"), (edit.province, edit.signature));
         Assert.InRange(edit.birthday, 641520000, 644198400); // in May 1990
+
+        // Photos: an empty slot opens the phone's gallery, its pick is cropped and uploaded, the answer's photo fills the slot, and delete posts its id.
+        const string slots = r + "Comp_content/content/Comp_uploadTexture";
+        System.IO.File.WriteAllBytes(Application.persistentDataPath + "/pick.png", new byte[] { 1, 2, 3 });
+        System.IO.File.WriteAllText(EngineHost.AndroidSettingsPath, "photo=pick.png");
+        h.Server.Rules.Web.AddRange(GameServer.Rules.Parse(@"{""web"":[{""path"":""/photo/upload"",""body"":{""state"":""SUCCESS"",""result"":{""imgs"":[{""id"":""7"",""uid"":1,""urlType"":""a"",""rootPath"":""p/7.jpg"",""isPass"":0}],""urlMapper"":{""a"":""http://127.0.0.1:7702/""}}}},{""path"":""/photo/delete"",""body"":""ok""}]}").Web);
+        // The placeholder view lacks the prefab's photo slots: give it two and let the screen bind them as on opening.
+        var ui = EngineHost.Resolve("RedactInfoUI").transform.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == "RedactInfoUI");
+        EngineHost.Resolve(slots).transform.GetChild(1);
+        ui.SendMessage("SetScript", ui.GetType().GetField("TextureInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ui), SendMessageOptions.RequireReceiver);
+        EngineHost.Platform = RuntimePlatform.Android;
+        try { h.Tap(slots + "/Child0"); h.StepUntil(() => EngineHost.Resolve(r + "Comp_ScrollView/Viewport/Content").GetComponent<UnityEngine.UI.RawImage>().texture != null, 2); }
+        finally { EngineHost.Platform = RuntimePlatform.LinuxPlayer; }
+        h.Tap(r + "Btn_choose");
+        h.StepUntil(() => h.Has(slots + "/Child0/Img_shenhe") && !h.Has(slots + "/Child0/Img_notpass"), 5);
+        var up = h.Server.Posts.Last(x => x.Path == "/photo/upload");
+        Assert.Equal(("1", "<file 0 bytes>"), (up.Fields["uid"], up.Fields["file"]));
+        h.Tap(slots + "/Child0");
+        h.Tap(r + "Comp_Photo/Btn_deleteTexture");
+        h.StepUntil(() => !h.Has(slots + "/Child0/Img_shenhe"), 5);
+        Assert.Contains("\"id\":\"7\"", h.Server.Posts.Last(x => x.Path == "/photo/delete").Body);
     }
 }
