@@ -107,6 +107,7 @@ namespace PriteNor
                 else if (texture) a.Asset = www.texture;
                 else { CacheToFile(cache, www.bytes); file = cache; }
             }
+            else yield return null; // the app's own files load in a later frame too, as the engine's loads do
             if (file != null && !texture)
             {
                 try { a.Asset = AssetBundle.LoadFromFile(file); }

@@ -59,8 +59,10 @@ public sealed class GameHarness : IDisposable
     }
 
     public void Step(float seconds) { float end = Time.time + seconds; StepUntil(() => Time.time >= end, seconds + 1); }
-    public void WaitFor(string path, float seconds = 30) => StepUntil(() => Has(path), seconds);
-    public void Tap(string path) => EngineHost.Tap(path);
+    // A screen shown in a frame starts (fills its texts) in the next one.
+    public void WaitFor(string path, float seconds = 30) { StepUntil(() => Has(path), seconds); StepUntil(() => true, 1); }
+    // Screens load a frame or more after they are asked for, as a finger waits for them.
+    public void Tap(string path) { if (!Has(path)) WaitFor(path, 5); EngineHost.Tap(path); }
     public void Type(string path, string text) => EngineHost.Type(path, text);
     public string Screen => EngineHost.ScreenText();
     public string Text(string path) => EngineHost.Resolve(path).GetComponent<UnityEngine.UI.Text>().text;

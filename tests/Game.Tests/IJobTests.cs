@@ -181,6 +181,7 @@ public class IJobTests
     // them (a placeholder view has none, so the screen could never pick a kind).
     static void Kinds(GameHarness h)
     {
+        h.StepUntil(() => h.Has("RoomListUI/ScrollRect/scrollRectGrid"));
         var grid = EngineHost.Resolve("RoomListUI/ScrollRect/scrollRectGrid").transform;
         var listener = EngineHost.Resolve("RoomListUI/Comp_topUI/Btn_back").transform.GetComponents<MonoBehaviour>().First(c => c.GetType().Name == "uEventListener").GetType();
         for (int i = 0; i < 4; i++)

@@ -236,7 +236,7 @@ public class JJobTests
             if (phase != 12) continue;
             h.Server.Push("PLAYER_EXEC_NOTIFY", "PlayerExecNotify", @"{""uid"":2,""type"":13}");
             See(h, "2号玩家当选警长");
-            Assert.Equal("警长当选公示", h.Text("PublicityUI/Comp_titleTips/Lbl_title"));
+            See(h, "PublicityUI/Comp_titleTips/Lbl_title \"警长当选公示\"");
         }
 
         h.Server.Push("WILL_END_GAME_NOTIFY", "WillEndGameNotify", "{}");

@@ -106,8 +106,10 @@ public class KJobTests
             Assert.False(h.Has("QualifyingUI"));
         }
         using var g = Lobby(Notify(1) + "," + R("MATCHING_STATE_CHANGE_REQUEST MatchingStateChangeRequest"), setting: @"{\""openAnswerQuestionUI\"":2}");
-        // Unlocked: the first lobby visit records that the unlock notice was shown.
+        // Unlocked: the first lobby visit shows the unlock notice over the lobby and records that it was shown.
         g.StepUntil(() => Sent<protocol.v2.ClientSettingSaveRequest>(g).Any(r => r.clientSetting.Contains("\"isOpenDeblockingQualifyingUI\":1")));
+        g.Tap("MainUI/DeblockingQualifyingUI/Btn_sure");
+        g.StepUntil(() => !g.Has("DeblockingQualifyingUI"), 1);
         g.Tap("Comp_BottonUI/Btn_qualifying");
         g.WaitFor(Ready + "/Btn_start");
         g.Tap(Ready + "/Btn_start");

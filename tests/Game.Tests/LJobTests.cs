@@ -47,7 +47,7 @@ public class LJobTests
         h.Server.Push("PLAYER_MODIFY_ATTRIB", "PlayerModifyAttribAnswer", @"{""type"":""MONEY"",""data"":100}");
         h.Step(0.1f);
         h.Tap(t + "Btn_send"); // the box's "don't ask again" was ticked
-        h.WaitFor("BulletScreenUI");
+        h.StepUntil(() => h.Has("BulletScreenUI")); // its banner slot, as the prefab holds it, before the first line
         EngineHost.Resolve("BulletScreenUI/grid").transform.GetChild(0);
         See(h, "tester：<color=#e70012>大家好</color>");
         Assert.Equal("<color=#e70012>大家好</color>", Last<protocol.v2.PlayerSendAllServerMsgRequest>(h).msg);
