@@ -112,7 +112,7 @@ public class GJobTests
         h.StepUntil(() => h.Screen.Contains("欢迎光临杜斯特瓦德"), 20);
         h.StepUntil(() => h.Screen.Contains("不知，客人如何称呼"), 60);
         h.StepUntil(() => !h.Has("CreateCharacterUI/Comp_dialog"), 20);
-        Assert.Matches("^(快乐的|勇敢的|沉默的)(狼人|猎人|村民)$", Field(h, Input));
+        Assert.Matches("^(快乐的|勇敢的|沉默的)(狼人|猎人|村民)$", h.Input(Input));
         foreach (var (name, text) in new[] { ("脏话", "角色名不合法"), ("一二三四五六七八九", "角色名超出了长度") })
         {
             h.Type(Input, name);
@@ -134,13 +134,6 @@ public class GJobTests
         Assert.Equal("小红", h.Text(Name));
     }
 
-    static GameHarness InLobby()
-    {
-        var h = new GameHarness(GameHarness.Lobby);
-        h.LoginToLobby();
-        return h;
-    }
-
     // Back at the login: the server list again (auto re-login), Enter, MainUI.
     static void LogsInAgain(GameHarness h)
     {
@@ -153,7 +146,7 @@ public class GJobTests
     [Fact]
     public void J13_HeartbeatEchoKeepsTheLinkAndADroppedLinkReconnects()
     {
-        using var h = InLobby();
+        using var h = GameHarness.InLobby();
         Thread.Sleep(5000);
         h.Step(1);
         Assert.DoesNotContain("waitTimes", h.Log.ToString());
@@ -172,7 +165,7 @@ public class GJobTests
     [InlineData(2, "有玩家使用你的账号,点击重新连接")]
     public void J13_WorldLogoutNotifyShowsItsBox(int reason, string text)
     {
-        using var h = InLobby();
+        using var h = GameHarness.InLobby();
         h.Server.Push("WORLD_LOGOUT_NOTIFY", "WorldLogoutNotify", @"{""reason"":" + reason + "}");
         h.WaitFor(Box, 5);
         Assert.Contains(text, h.Screen);
@@ -185,7 +178,7 @@ public class GJobTests
     [Fact]
     public void J14_SettingLogsOutToLoginAndTheBackKeyAsksToQuit()
     {
-        using var h = InLobby();
+        using var h = GameHarness.InLobby();
         h.Tap("MainUI/.../Btn_setting");
         h.WaitFor("SettingUI/.../Btn_backAccount");
         h.Tap("SettingUI/.../Btn_backAccount");
@@ -201,5 +194,4 @@ public class GJobTests
         Assert.True(EngineHost.QuitRequested);
     }
 
-    static string Field(GameHarness h, string path) => EngineHost.Resolve(path).GetComponent<UnityEngine.UI.InputField>().text;
 }

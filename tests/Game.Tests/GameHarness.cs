@@ -66,6 +66,7 @@ public sealed class GameHarness : IDisposable
     public void Type(string path, string text) => EngineHost.Type(path, text);
     public string Screen => EngineHost.ScreenText();
     public string Text(string path) => EngineHost.Resolve(path).GetComponent<UnityEngine.UI.Text>().text;
+    public string Input(string path) => EngineHost.Resolve(path).GetComponent<UnityEngine.UI.InputField>().text;
     public string Tail(int chars) { var s = Log.ToString(); return s.Length > chars ? s.Substring(s.Length - chars) : s; }
     public bool Has(string path)
     {
@@ -123,9 +124,16 @@ public sealed class GameHarness : IDisposable
         Type("UserNameInputField", name);
         Tap("LoginUI/OKButton");
         WaitFor("ServerListUI/Cmp_SelectServer/Btn_EnterGame");
-        Step(0.1f); // the list fills its server details a frame after it shows
         Tap("ServerListUI/Cmp_SelectServer/Btn_EnterGame");
         WaitFor("MainUI/Comp_topUI/Lbl_name");
+    }
+
+    // A harness on these rules, logged in to the lobby.
+    public static GameHarness InLobby(string rules = Lobby)
+    {
+        var h = new GameHarness(rules);
+        h.LoginToLobby();
+        return h;
     }
 
     public void Dispose()

@@ -28,7 +28,7 @@ public class HJobTests
         h.WaitFor("MainUI/Comp_topUI/Lbl_name");
     }
 
-    static void Shows(GameHarness h, string text) => h.StepUntil(() => h.Screen.Contains(text), 10);
+    static void Shows(GameHarness h, string text) => GameHarness.See(h, text, 10);
 
     // The phone stand-in's settings, "key=value" lines separated by '|'.
     static void Android(string lines)
@@ -46,7 +46,14 @@ public class HJobTests
             return m == null ? null : m.user + " " + m.ssoType;
         }
     }
-    static string Input(string path) => EngineHost.Resolve(path).GetComponent<UnityEngine.UI.InputField>().text;
+    // The phone form's code and both passwords, then OK.
+    static void Submit(GameHarness h, string code, string pw, string sure)
+    {
+        h.Type(F + "Input_code", code);
+        h.Type(F + "Input_Password", pw);
+        h.Type(F + "Input_surePassword", sure);
+        h.Tap(F + "OKButton");
+    }
     static string Posted(GameHarness h, string path) { lock (h.Server.Posts) return h.Server.Posts.FindLast(p => p.Path == path)?.Body; }
 
     // Quits the app (h is disposed) and starts it again with the same saved PlayerPrefs; other stored files are fresh.
@@ -84,7 +91,7 @@ public class HJobTests
             h.Type(Acc + "Input_password", pw);
             h.Tap(Acc + "Btn_login");
             Assert.Equal(hint, h.Text(Acc + "Input_password/Lbl_hintpassword"));
-            Assert.Equal("", Input(Acc + "Input_password"));
+            Assert.Equal("", h.Input(Acc + "Input_password"));
         }
         Assert.Null(Posted(h, "/phone/login"));
         h.Type(Acc + "Input_password", "abc123");
@@ -127,10 +134,7 @@ public class HJobTests
         foreach (var (code, sure, label, hint) in new[] { ("12345", "abc123", "Input_code/Lbl_hintcode", "*验证码为6位字符"),
             ("123456", "abc124", "Input_surePassword/Lbl_hintsurePassword", "两次密码输入不一致") })
         {
-            h.Type(F + "Input_code", code);
-            h.Type(F + "Input_Password", "abc123");
-            h.Type(F + "Input_surePassword", sure);
-            h.Tap(F + "OKButton");
+            Submit(h, code, "abc123", sure);
             Assert.Equal(hint, h.Text(F + label));
         }
         Assert.Null(Posted(h, "/phone/verifyregistercode"));
@@ -155,21 +159,15 @@ public class HJobTests
         h.Type(F + "Input_phone", "13800000003");
         h.Tap(F + "Input_phone/Btn_getcode");
         Shows(h, "发送成功");
-        h.Type(F + "Input_code", "654321");
-        h.Type(F + "Input_Password", "xyz789");
-        h.Type(F + "Input_surePassword", "xyz789");
-        h.Tap(F + "OKButton");
+        Submit(h, "654321", "xyz789", "xyz789");
         Shows(h, "验证码过期");
-        Assert.Equal("", Input(F + "Input_code"));
+        Assert.Equal("", h.Input(F + "Input_code"));
         h.Server.Rules = GameServer.Rules.Parse(Rules());
-        h.Type(F + "Input_code", "654321");
-        h.Type(F + "Input_Password", "xyz789");
-        h.Type(F + "Input_surePassword", "xyz789");
-        h.Tap(F + "OKButton");
+        Submit(h, "654321", "xyz789", "xyz789");
         Shows(h, "修改密码成功");
         Assert.False(h.Has(F + "OKButton"));
-        Assert.Equal("13800000003", Input(Acc + "Input_account"));
-        Assert.Equal("xyz789", Input(Acc + "Input_password"));
+        Assert.Equal("13800000003", h.Input(Acc + "Input_account"));
+        Assert.Equal("xyz789", h.Input(Acc + "Input_password"));
         Assert.Equal(@"{""phone"":""13800000003"",""code"":""654321""}", Posted(h, "/phone/verifymodifycode"));
         Assert.Equal(@"{""id"":""8"",""pw"":""xyz789"",""phone"":""13800000003""}", Posted(h, "/phone/sendmodifyinfo"));
     }
@@ -266,7 +264,7 @@ public class HJobTests
         using var h3 = Restart(h2, Rules(web: @"{""path"":""/phone/login"",""body"":{""state"":""密码错误""}}"));
         h3.Tap(Last + "Btn_loginGame");
         Shows(h3, "自动登录失效，请重新登录");
-        Assert.Equal("", Input(Acc + "Input_account") + Input(Acc + "Input_password"));
+        Assert.Equal("", h3.Input(Acc + "Input_account") + h3.Input(Acc + "Input_password"));
         Assert.True(h3.Has(Acc + "Btn_login"));
     }
 
@@ -312,10 +310,7 @@ public class HJobTests
         h.Type(F + "Input_phone", "13800000004");
         h.Tap(F + "Input_phone/Btn_getcode");
         Shows(h, "发送成功");
-        h.Type(F + "Input_code", "123456");
-        h.Type(F + "Input_Password", "abc123");
-        h.Type(F + "Input_surePassword", "abc123");
-        h.Tap(F + "OKButton");
+        Submit(h, "123456", "abc123", "abc123");
         Shows(h, prompt);
         Assert.Equal(state != 0, h.Has("SettingUI/Comp_backgroundUi/Btn_bindphoto"));
         Assert.Equal(state != 0, h.Has("AccountloginUI"));

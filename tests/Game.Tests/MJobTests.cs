@@ -7,6 +7,7 @@ using protocol.v2;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
+using static GameHarness;
 
 [Collection("Engine")]
 public class MJobTests
@@ -14,19 +15,9 @@ public class MJobTests
     // The lobby rules plus "game" rules (each ",{...}") and "web" rules.
     static string Rules(string game = "", string web = "") => "{\"game\":[" + GameHarness.LobbyGame + game + "],\"web\":[" + web + "]}";
     // A request command answered by one frame.
-    static string On(string cmd, string req, string reply, string type, string body) =>
-        $$""",{"command":"{{cmd}}","type":"{{req}}","replies":[{"command":"{{reply}}","type":"{{type}}","body":{{body}}}]}""";
+    static string On(string cmd, string req, string reply, string type, string body) => "," + R(cmd + " " + req, reply, type, body);
 
     static readonly string Save = On("CLIENT_SETTING_SAVE_REQUEST", "ClientSettingSaveRequest", "CLIENT_SETTING_SAVE_ANSWER", "ClientSettingSaveAnswer", """{"isSuccess":true}""");
-
-    static GameHarness Lobby(string rules)
-    {
-        var h = new GameHarness(rules);
-        h.LoginToLobby();
-        return h;
-    }
-
-    static void See(GameHarness h, string text) => h.StepUntil(() => h.Screen.Contains(text), 5);
 
     static T[] Sent<T>(GameHarness h, string cmd)
     {
@@ -45,7 +36,7 @@ public class MJobTests
     [Fact]
     public void J29_SettingsTogglesAreSavedOnceWhenChanged()
     {
-        using var h = Lobby(Rules(Save));
+        using var h = InLobby(Rules(Save));
         h.Tap("Comp_BottonUI/Btn_setting");
         h.WaitFor("SettingUI/Comp_botton/Lbl_qq");
         Assert.Equal("10000", h.Text("SettingUI/Comp_botton/Lbl_qq"));
@@ -78,7 +69,7 @@ public class MJobTests
     [Fact]
     public void J30_FeedbackIsPostedSignedAndItsAnswerShown()
     {
-        using var h = Lobby(Rules(web: """{"path":"/issue","body":"0"}"""));
+        using var h = InLobby(Rules(web: """{"path":"/issue","body":"0"}"""));
         h.Tap("Comp_BottonUI/Btn_setting");
         h.WaitFor("SettingUI/Comp_botton/Btn_submit");
         h.Tap("SettingUI/Comp_botton/Btn_submit");
@@ -102,7 +93,7 @@ public class MJobTests
     {
         // The gift code panel shows only where guest login is closed (remote config entry for 1.0.0).
         const string noGuest = """{"path":"/GameConfigAndroid/GameConfig.txt","body":{"1.0.0":{"openGuestLogin":false}}}""";
-        using var h = Lobby(Rules(web: noGuest));
+        using var h = InLobby(Rules(web: noGuest));
         h.Tap("Comp_BottonUI/Btn_setting");
         h.WaitFor("SettingUI/Comp_middle/Btn_getGift");
         h.Tap("Btn_getGift");
@@ -130,7 +121,7 @@ public class MJobTests
     [Fact]
     public void J42_DeliveryAddressIsCheckedThenSavedToClientSettings()
     {
-        using var h = Lobby(Rules(Save));
+        using var h = InLobby(Rules(Save));
         h.Tap("Comp_BottonUI/Btn_setting");
         h.WaitFor("SettingUI/Comp_site/Btn_site");
         h.Tap("Btn_site");
@@ -159,7 +150,7 @@ public class MJobTests
     [Fact]
     public void J44_PushesShowMarqueeRewardsWalletAndAlerts()
     {
-        using var h = Lobby(Rules());
+        using var h = InLobby(Rules());
         h.Server.Push("MARQUEE_INFO_NOTIFY", "MarqueeInfoNotify", """{"marquee":"今晚八点维护","level":1}""");
         h.StepUntil(() => h.Has("Comp_systemMsg/Lbl_systemMsg") && h.Text("Comp_systemMsg/Lbl_systemMsg") == "系统消息：今晚八点维护", 5);
         // A gain with a code "HYD_1" shows nothing.
@@ -190,7 +181,7 @@ public class MJobTests
     [Fact]
     public void J46_KtPlayOpensTheCommunityAndLiveIsNotOpen()
     {
-        using var h = Lobby(Rules());
+        using var h = InLobby(Rules());
         h.Tap("Btn_KtPlayer");
         h.Step(0.1f);
         Assert.Contains("KTPlay.Show", h.Log.ToString());
@@ -209,7 +200,7 @@ public class MJobTests
              {"command":"GET_MAIL_LIST_ANSWER","type":"GetMailListAnswer","body":{"size":2,"mials":[{"head":{"id":"m1","receiptTime":0},
                "content":{"theme":"公告","content":"欢迎","sender":"客服","item":[]}}]}}]}
             """;
-        using var h = Lobby(Rules(list + On("READ_MAIL_REQUEST", "ReadMailRequest", "READ_MAIL_ANSWER", "ReadMailAnswer", """{"mailId":"m1"}""")
+        using var h = InLobby(Rules(list + On("READ_MAIL_REQUEST", "ReadMailRequest", "READ_MAIL_ANSWER", "ReadMailAnswer", """{"mailId":"m1"}""")
             + On("GET_MAIL_ITEM_REQUEST", "GetMailItemRequest", "GET_MAIL_ITEM_ANSWER", "GetMailItemAnswer", """{"mailId":"m2","isSuccess":true}""")
             + On("DELETE_MAIL_REQUEST", "DeleteMailRequest", "DELETE_MAIL_ANSWER", "DeleteMailAnswer", """{"mailId":["m2","m1"]}""")));
         const string grid = "MailUI/ListView/grid";
@@ -265,7 +256,7 @@ public class MJobTests
             {"baseInfo":[{"id":"r1","name":"六人局","win":true,"jobs":[1,6],"roomType":6,"time":100},
              {"id":"r2","name":"排位","win":false,"jobs":[1],"roomType":9,"time":200,"moldType":"RANK"}]}
             """;
-        using var h = Lobby(Rules(On("GET_REPORT_LIST_REQUEST", "GetReportListRequest", "GET_REPORT_LIST_ANSWER", "GetReportListAnswer", list)
+        using var h = InLobby(Rules(On("GET_REPORT_LIST_REQUEST", "GetReportListRequest", "GET_REPORT_LIST_ANSWER", "GetReportListAnswer", list)
             + On("GET_DETAIL_REPORT_REQUEST", "GetDetailReportRequest", "GET_DETAIL_REPORT_ANSWER", "GetDetailReportAnswer", Report)));
         h.Tap("Comp_topUI/Btn_person");
         h.WaitFor("PersionalInfoUI/.../Btn_historyRecord");
@@ -314,7 +305,7 @@ public class MJobTests
     [Fact]
     public void J38_CourseListsAndFirstTimeGuidesShowOnce()
     {
-        using var h = Lobby(Rules(Save));
+        using var h = InLobby(Rules(Save));
         h.Tap("Comp_BottonUI/Btn_course");
         h.WaitFor("CourseUI/Comp_topContent/Toggle2");
         h.Tap("CourseUI/Comp_topContent/Toggle2");
@@ -344,7 +335,7 @@ public class MJobTests
     public void J45_ShareToWeChatFromRoomSettlementAndGuideInRoom()
     {
         const string room = """{"room":{"baseInfo":{"roomId":7,"name":"tester的房间","isShow":true,"roomType":6},"sitNumMap":[{"key":1,"value":1}],"sitReayMap":[]}}""";
-        using var h = Lobby(Rules(Save + On("QUIK_ENTER_ROOM_REQUEST", "QuikEnterRoomRequest", "ENTER_ROOM_ANSWER", "EnterRoomAnswer", """{"state":0,"roomId":7}""")
+        using var h = InLobby(Rules(Save + On("QUIK_ENTER_ROOM_REQUEST", "QuikEnterRoomRequest", "ENTER_ROOM_ANSWER", "EnterRoomAnswer", """{"state":0,"roomId":7}""")
             + On("GET_ROOM_INFO_REQUEST", "GetRoomInfoRequest", "GET_ROOM_INFO_ANSWER", "GetRoomInfoAnswer", room)
             + """,{"command":"PLAYER_CLIENT_OPERATE_REQUST","type":"PlayerClientOperateRequst"}"""));
         // The game stats a server pushes after entering the world; the room reads them for the own seat.

@@ -23,13 +23,6 @@ public class NJobTests
     static string Attrib(string type, int value) => Frame("PLAYER_MODIFY_ATTRIB", "PlayerModifyAttribAnswer", $"{{\"type\":\"{type}\",\"data\":{value}}}");
     static string Bag(string items) => Frame("UPDATE_REPOSITORY_NOTIFY", "UpdateRepositoryNotify", "{\"repository\":[" + items + "]}");
 
-    static GameHarness Lobby(string rules)
-    {
-        var h = new GameHarness(rules);
-        h.LoginToLobby();
-        return h;
-    }
-
     // Taps the object holding the text `label` under `root` (or its `child`): rows are clones with one name.
     static void TapBy(GameHarness h, string root, string label, string child = null)
     {
@@ -53,7 +46,7 @@ public class NJobTests
     {
         const string grid = "ShopUI/Comp_bottonUI/ListView/ListView/grid";
         const string equips = "{\"equipMap\":[{\"key\":10,\"value\":\"face_f\"},{\"key\":60,\"value\":\"hair_f_2\"}]}";
-        using var h = Lobby(Rules("\"sex\":0,\"gold\":1000,\"money\":100,\"equips\":" + equips.Replace("hair_f_2", "hair_f_1"),
+        using var h = GameHarness.InLobby(Rules("\"sex\":0,\"gold\":1000,\"money\":100,\"equips\":" + equips.Replace("hair_f_2", "hair_f_1"),
             Bag("{\"pid\":\"p1\",\"code\":\"face_f\",\"count\":1},{\"pid\":\"p2\",\"code\":\"hair_f_1\",\"count\":2}"),
             Rule("PLAYER_BUY_ITEM_REQUEST", "PlayerBuyItemRequest", Frame("PLAYER_BUY_ITEM_ANSWER", "PlayerBuyItemAnswer", "{\"isSuccess\":true}")
                 + Bag("{\"pid\":\"p3\",\"code\":\"hair_f_2\",\"count\":1},{\"pid\":\"p4\",\"code\":\"trumpet\",\"count\":2}") + Attrib("MONEY", 20))
@@ -104,7 +97,7 @@ public class NJobTests
     public void J34_BagRecycleShortageAndUnsavedLeave()
     {
         const string grid = "ShopUI/Comp_bottonUI/ListView/ListView/grid";
-        using var h = Lobby(Rules("\"sex\":0,\"gold\":1000,\"equips\":{\"equipMap\":[{\"key\":10,\"value\":\"face_f\"},{\"key\":60,\"value\":\"hair_f_1\"}]}",
+        using var h = GameHarness.InLobby(Rules("\"sex\":0,\"gold\":1000,\"equips\":{\"equipMap\":[{\"key\":10,\"value\":\"face_f\"},{\"key\":60,\"value\":\"hair_f_1\"}]}",
             Bag("{\"pid\":\"p1\",\"code\":\"face_f\",\"count\":1},{\"pid\":\"p2\",\"code\":\"hair_f_1\",\"count\":3},{\"pid\":\"p3\",\"code\":\"hair_f_2\",\"count\":1}"),
             Rule("PLAYER_RECYCLE_SINGLE_ITEM_REQUEST", "PlayerRecycleSingleItemRequest", Frame("PLAYER_RECYCLE_SINGLE_ITEM_ANSWER", "PlayerRecycleSingleItemAnswer", "{\"exchangeG\":80}")
                 + Bag("{\"pid\":\"p2\",\"code\":\"hair_f_1\",\"count\":1}") + Attrib("GOLD", 1080))));
@@ -136,7 +129,7 @@ public class NJobTests
     public void J35_RechargeUnpaidThenPaidGoldExchangeVipAndFirstRecharge()
     {
         const string grid = "VipUI/Comp_scroll/grid/";
-        using var h = Lobby(Rules("\"gold\":0,\"money\":5", "",
+        using var h = GameHarness.InLobby(Rules("\"gold\":0,\"money\":5", "",
             Rule("PLAYER_CHECK_FINISH_PAY_REQUEST", "PlayerCheckFinishPayRequest", Attrib("MONEY", 65) + Attrib("VIPLEVEL", 1) + Attrib("RECHARGENUM", 6))
             + Rule("PLAYER_BUY_ITEM_REQUEST", "PlayerBuyItemRequest", Frame("PLAYER_BUY_ITEM_ANSWER", "PlayerBuyItemAnswer", "{\"isSuccess\":true}") + Attrib("MONEY", 55) + Attrib("GOLD", 1000)),
             web: "{\"path\":\"/pay/outNetRecharge\",\"body\":\"FAIL\"}"));
@@ -173,7 +166,7 @@ public class NJobTests
     [Fact]
     public void J36_TasksFromPushedStatsVarsCountersAndChests()
     {
-        using var h = Lobby(Rules("\"gold\":1000,\"liveness\":50", Frame("PLAYER_FINISH_TASK_NOTIFY", "PlayerFinishTaskNotify", "{\"taskIds\":[1101]}")
+        using var h = GameHarness.InLobby(Rules("\"gold\":1000,\"liveness\":50", Frame("PLAYER_FINISH_TASK_NOTIFY", "PlayerFinishTaskNotify", "{\"taskIds\":[1101]}")
             + Frame("PLAYER_GAME_RONDA_DATA_NOTIFY", "PlayerGameRondaDataNotify", "{\"data\":{\"ronda\":1,\"winIdentity\":[{\"key\":1,\"value\":1}]}}"),
             Rule("PLAYER_FINISH_TASK_REQUST", "PlayerFinishTaskRequst", Frame("PLAYER_FINISH_TASK_ANSWER", "PlayerFinishTaskAnswer", "{\"isSuccess\":true,\"finishId\":1001}")
                 + Frame("SHOW_GAIN_NOTIFY", "ShowGainNotify", "{\"type\":1,\"item\":[{\"code\":\"gold\",\"count\":100}]}"))));
@@ -235,7 +228,7 @@ public class NJobTests
     public void J37_NoviceThenVeteranQuizProgressSavedAndAwards()
     {
         const string ui = "AnswerQuestionToAuthenticationUI/Comp_middle/", grid = ui + "grid";
-        using var h = Lobby(Rules("\"gold\":0", "", Rule("CLIENT_SETTING_SAVE_REQUEST", "ClientSettingSaveRequest", "")
+        using var h = GameHarness.InLobby(Rules("\"gold\":0", "", Rule("CLIENT_SETTING_SAVE_REQUEST", "ClientSettingSaveRequest", "")
             + Rule("PLAYER_FINISH_TASK_REQUST", "PlayerFinishTaskRequst", Frame("PLAYER_FINISH_TASK_ANSWER", "PlayerFinishTaskAnswer", "{\"isSuccess\":true}")), "{}"));
         Assert.Contains("您之前是狼人杀高配玩家吗", h.Screen);
         h.Tap(Ok);
@@ -286,7 +279,7 @@ public class NJobTests
         string Rules41(bool ok) => Rules("\"wallet\":5000", Bag("{\"pid\":\"f\",\"code\":\"frag\",\"count\":10}") + Frame("PLAYER_FINISH_TASK_NOTIFY", "PlayerFinishTaskNotify", "{}"), Rule("CLIENT_SETTING_SAVE_REQUEST", "ClientSettingSaveRequest", "")
             + Rule("PLAYER_WITHDRAW_DEPOSIT_REQUST", "PlayerWithdrawDepositRequst", (ok ? Attrib("WALLET", 0) : "") + Frame("PLAYER_WITHDRAW_DEPOSIT_ANSWER", "PlayerWithdrawDepositAnswer", "{\"isSuccess\":" + (ok ? "true" : "false") + "}"))
             + Rule("PLAYER_GET_COMPETITION_AWARD_REQUST", "PlayerGetCompetitionAwardRequst", Frame("PLAYER_GET_COMPETITION_AWARD_ANSWER", "PlayerGetCompetitionAwardAnswer", "{\"isSuccess\":true,\"taskId\":4001}")));
-        using var h = Lobby(Rules41(false));
+        using var h = GameHarness.InLobby(Rules41(false));
         h.Step(1);
         h.Tap("MainUI/Comp_topUI/Btn_person");
         h.WaitFor("Btn_entityaward");
