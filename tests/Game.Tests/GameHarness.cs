@@ -102,6 +102,14 @@ public sealed class GameHarness : IDisposable
         return $@"{{""command"":""{q[0]}"",""type"":""{q[1]}"",""replies"":[{string.Join(",", r)}]}}";
     }
 
+    // The server stand-in's shipped rules (its settings' rules.json) with these game rules first.
+    public static string Shipped(string rules)
+    {
+        string shipped = File.ReadAllText(Path.Combine(Root, "stubs", "GameServer", "rules.json"));
+        int at = shipped.IndexOf('[') + 1;
+        return shipped.Substring(0, at) + rules + "," + shipped.Substring(at);
+    }
+
     public static void See(GameHarness h, string text, float seconds = 5) => h.StepUntil(() => h.Screen.Contains(text), seconds);
 
     public static T Last<T>(GameHarness h) where T : class

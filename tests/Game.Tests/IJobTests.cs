@@ -1,6 +1,5 @@
 // Jobs J15-J19 from the program's start: rejoin and room links, the room list, quick join, creating a room,
 // and the room's waiting phase; with the enter-room answers and the create form's checks they rest on.
-using System.IO;
 using System.Linq;
 using com.moblink.unity3d;
 using UnityEngine;
@@ -35,9 +34,7 @@ public class IJobTests
         string world = R("ENTER_WORLD_REQUEST", "ENTER_WORLD_ANSWER", "EnterWorldAnswer", @"{""clientSetting"":""{\""openAnswerQuestionUI\"":2}"",
 ""player"":{""uid"":1,""name"":""tester"",""gold"":1000,""money"":100,""equips"":{},""lastRoomId"":" + lastRoom + "}}",
             "PLAYER_GAME_RONDA_DATA_NOTIFY", "PlayerGameRondaDataNotify", @"{""data"":{}}");
-        string shipped = File.ReadAllText(Path.Combine(GameHarness.Root, "stubs/GameServer/rules.json"));
-        int at = shipped.IndexOf('[') + 1;
-        return shipped.Substring(0, at) + rules + "," + world + "," + shipped.Substring(at);
+        return Shipped(rules + "," + world);
     }
 
     // Signs in like LoginToLobby, but the lobby may go straight on into a room.

@@ -1,6 +1,5 @@
 // Jobs J20-J23 from the program's start: a game round as a server drives it, room chat and voice talk,
 // a seat's mini profile with a guessed identity, and the VIP kick.
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -23,9 +22,7 @@ public class JJobTests
         string world = R("ENTER_WORLD_REQUEST", "ENTER_WORLD_ANSWER", "EnterWorldAnswer", @"{""clientSetting"":""{\""openAnswerQuestionUI\"":2}"",
 ""player"":{""uid"":1,""name"":""tester"",""gold"":1000,""money"":100,""equips"":{},""vipLevel"":" + vip + "}}",
             "PLAYER_GAME_RONDA_DATA_NOTIFY", "PlayerGameRondaDataNotify", @"{""data"":{}}");
-        string shipped = File.ReadAllText(Path.Combine(GameHarness.Root, "stubs/GameServer/rules.json"));
-        int at = shipped.IndexOf('[') + 1;
-        var h = new GameHarness(shipped.Substring(0, at) + rules + (rules == "" ? "" : ",") + RoomRules(seat1) + "," + world + "," + shipped.Substring(at));
+        var h = new GameHarness(Shipped((rules == "" ? "" : rules + ",") + RoomRules(seat1) + "," + world));
         h.LoginToLobby();
         h.Tap("MainUI/Comp_BottonUI/Btn_quickJoin");
         h.Tap("QuickJoinUI/Comp_beijing/Btn_nineNovice");
