@@ -1,5 +1,6 @@
-// The host's part: points the engine stand-in at the shipped data, puts a Launcher on a new GameObject as the
-// first scene does, and runs the player loop in real time; typed lines are touches, "screen" shows the display.
+// The host's part: points the engine stand-in at the shipped data, runs it as the Android phone the game is built
+// for, puts a Launcher on a new GameObject as the first scene does, and runs the player loop in real time; typed
+// lines are touches, "screen" shows the display.
 using System;
 using System.IO;
 using UnityEngine;
@@ -17,6 +18,7 @@ public static class Program
         EngineHost.PersistentDataPath = Path.Combine(Path.GetTempPath(), "game-example", "persistent");
         EngineHost.TemporaryCachePath = Path.Combine(Path.GetTempPath(), "game-example", "cache");
         EngineHost.Reset();
+        EngineHost.Platform = RuntimePlatform.Android;
         var launcher = new GameObject("Launcher").AddComponent<Launcher>();
         launcher.platformNameEnum = (PlatformNameEnum)(args.Length > 0 ? int.Parse(args[0]) : (int)PlatformNameEnum.Test_Platform);
         EngineHost.RunRealtime(() => true, Console.In, Console.Out);

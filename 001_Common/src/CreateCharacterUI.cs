@@ -131,9 +131,8 @@ public class CreateCharacterUI : UIBase
             request.name = UserNameInputField.text;
             request.portrait = "1111";
             request.registerPlatform = DataPool.Instance.GameChannel();
-            // The handler is added on every click and removed only when an answer arrives, so two
-            // clicks before the first answer leave it subscribed twice and the answer is handled
-            // twice.
+            // Removed before it is added, so however many clicks came first, one answer is handled once.
+            GameBackend.createRoleEvent -= GameBackend_createRoleEvent;
             GameBackend.createRoleEvent += GameBackend_createRoleEvent;
             GameBackend.RequestCreateRole(request);
 

@@ -126,8 +126,7 @@ public class PersionphotoInfo : MonoBehaviour
             customScrollRect.Start();
             customScrollRect.maxNum = jsonTexture.imgs.Count;
             customScrollRect.CenterChild(0);
-            // Set after CenterChild(0), so centring on the first item may not move the dot
-            // indicator.
+            // Set after CenterChild(0); the scroll reports the first item once it has settled.
             customScrollRect.onCenter = OnScrollRectCenter;
 
     }

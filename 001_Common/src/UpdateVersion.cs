@@ -55,8 +55,9 @@ public class UpdateVersion : UIBase
     }
     private void SkipButtonClicked(PointerEventData obj)
     {
-        // Skipping returns to the logon mode and re-authenticates.
-        GameMode.ChangeGameMode<LogonMode>().ReAuthenticate(false);
+        // Skipping closes the panel and goes on as a matching version does: the asset update, then the game.
+        Destroy(gameObject);
+        GameObject.Find("_Main").GetComponent<VersionCheck>().TryEnterMenuMode();
     }
     private void UpdateButtonClicked(PointerEventData obj)
     {

@@ -74,7 +74,7 @@ public class VersionCheck : MonoBehaviour
     /// Despite the name, this first runs the asset bundle update, and enters the game only when it
     /// completes.
     /// </summary>
-    private void TryEnterMenuMode()
+    public void TryEnterMenuMode()
     {
         GameObject prefebs = Resources.Load<GameObject>("prefabs/UpdateAssetBundleUI");
 
@@ -92,8 +92,7 @@ public class VersionCheck : MonoBehaviour
 
     void OpenUpdatePanel(bool force, string version)
     {
-        // Destroys this checker's own GameObject along with the loading screen before showing the
-        // panel.
+        // Removes the loading screen before showing the panel; this checker stays for a skip.
         DeactiveLoadingIndicator();
         Debugger.Log("on update Panel"+force);
         GameObject prefebs = Resources.Load<GameObject>("prefabs/UpdateVersion");
@@ -104,8 +103,6 @@ public class VersionCheck : MonoBehaviour
 
     void DeactiveLoadingIndicator()
     {
-        Destroy(gameObject);
-
         GameObject loadobj = GameObject.Find("/Background/Loading");
 
         if (loadobj)

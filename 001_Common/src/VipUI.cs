@@ -326,6 +326,6 @@ public class VipUI : UIBase
         GUIManager.Instance.LoadUI<VipUI>("VipUI", delegate (VipUI script)
         {
             script.SetData(isVIP);
-        });
+        }, true);
     }
 }

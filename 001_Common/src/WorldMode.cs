@@ -125,7 +125,6 @@ public class WorldMode : GameMode
     public override void OnEnable()
     {
         GameBackend.inviteFriendToRoomNotifyEvent += OninviteFriendToRoomNotifyEvent;
-        GameBackend.newApplyFreindInfoNotifyEvent += OnNewApplyFreindInfoNotifyEvent;
         GameBackend.logoutWorldEvent += OnLogoutWorldEvent;
         GameBackend.updateDanScoreEvent += OnUpdateDanScoreEvent;
         GameBackend.getLastRoomAnswerEvent += OnGetLastRoomAnswerEvent;
@@ -135,7 +134,6 @@ public class WorldMode : GameMode
     public override void OnDisable()
     {
         GameBackend.inviteFriendToRoomNotifyEvent -= OninviteFriendToRoomNotifyEvent;
-        GameBackend.newApplyFreindInfoNotifyEvent -= OnNewApplyFreindInfoNotifyEvent;
         GameBackend.logoutWorldEvent -= OnLogoutWorldEvent;
         GameBackend.updateDanScoreEvent -= OnUpdateDanScoreEvent;
         GameBackend.getLastRoomAnswerEvent -= OnGetLastRoomAnswerEvent;
@@ -231,9 +229,6 @@ public class WorldMode : GameMode
         }
     }
     
-    // A new friend application in the hall opens the application list.
-    private void OnNewApplyFreindInfoNotifyEvent(protocol.v2.NewApplyFreindInfoNotify obj) { if (gameState == GameState.InTheHall) ApplyForFriendUI.ShowUI(); }
-
     private void OninviteFriendToRoomNotifyEvent(protocol.v2.InviteFriendToRoomNotify obj)
     {
         // Invites that arrive outside the hall, or come from anyone who is not in the local friend

@@ -143,7 +143,8 @@ public class YiJiePlatform : PriteNor.IPlatform
 
     public void Logout(bool netReconnect, System.Action<bool> callback)
     {
-        PlatformManager.LoginBase.Logout(netReconnect, callback);
+        Logout(callback);
+        GameMode.currentMode.ExitAccount(netReconnect);
     }
 
     public void Pay(int amount, string desc, string callbackExt, string callbackUrl, PayPlatformName payPlatformName)

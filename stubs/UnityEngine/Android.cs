@@ -5,12 +5,16 @@
 //   account=<answer to every sign-in>, or per call: JinLiLogin=, XiaoMiLogin=, WeChatSdkLogin=,
 //   IxvoDorLogin=<token,userid>, ShareSdkQQLogin=<token,openid>; isQQClientInstalled=true|false,
 //   isWeixinInstalled=true|false, GetChannelId=, getPackageName=; location=<lat>,<lon> (the GPS fix Input.location reports);
-//   photo=<file name in persistentDataPath> (the gallery's pick, sent to RedactInfoUI.message; without it no answer).
+//   photo=<file name in persistentDataPath> (the gallery's pick, sent to RedactInfoUI.message; without it no answer);
+//   linkRoomId=<room id> (the shared room link the game was opened from; the MobLink stand-in delivers it).
 // Without an account a sign-in answers cancelled (JinLi, XiaoMi) or not at all. Pay calls answer unpaid ("false");
 // only a test sets the switch AndroidJavaObject.Paid (EngineHost.Reset clears it) to have them answer paid ("true").
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("Plugins")]
 
 namespace UnityEngine
 {

@@ -96,11 +96,50 @@ namespace UnityEngine
         // files come back as blank placeholders of the asked type (a missing TextAsset is null).
         internal static Object Load(string file, Type t, string name)
         {
+            if (file != null && Path.GetExtension(file) == ".view" && (t == typeof(Object) || t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t)))
+            {
+                var v = View(file, name);
+                return t == typeof(Object) || t == typeof(GameObject) ? v : v.GetOrAddOnPlaceholder(t);
+            }
             bool art = file != null && artExtensions.Contains(Path.GetExtension(file).ToLowerInvariant());
             if (file != null && !art && t.IsAssignableFrom(typeof(TextAsset))) return new TextAsset(File.ReadAllBytes(file)) { name = name };
             if (t == typeof(TextAsset)) return null;
             if (t == typeof(Object) && file != null && Path.GetExtension(file).ToLowerInvariant() is ".png" or ".jpg" or ".jpeg") t = typeof(Texture2D);
             return Placeholder(t, name);
+        }
+
+        // A view (<prefab name>.view in a bundle folder) is the plain text form of a prefab that is not shipped:
+        // it lists only what the game's code reads of it, one object a line, by its path below the prefab's
+        // root ("." is the root), parents before children, siblings in order; a parent not listed is made on
+        // the way. After the path, words:
+        //   hidden          the object starts inactive
+        //   content=<path>  its ScrollRect's content is the object at that path below it
+        //   materials=<n>   its MeshRenderer holds n blank materials
+        //   text=<text>     its Text starts with the rest of the line
+        // A line starting with '#' is a comment. Every object of a view is a placeholder, so a child or
+        // component that the view does not list is made blank when asked for, as for a prefab not shipped.
+        static GameObject View(string file, string name)
+        {
+            var root = new GameObject(name, true) { IsPlaceholder = true };
+            foreach (var raw in File.ReadAllLines(file))
+            {
+                string line = raw.Trim(), text = null;
+                if (line.Length == 0 || line[0] == '#') continue;
+                int at = line.IndexOf(" text=");
+                if (at >= 0) { text = line.Substring(at + 6); line = line.Substring(0, at); }
+                var words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                var g = words[0] == "." ? root : root.transform.Find(words[0]).go;
+                foreach (var w in words.Skip(1))
+                {
+                    string key = w.Split('=')[0], value = w.Substring(key.Length).TrimStart('=');
+                    if (key == "hidden") g.self = false;
+                    else if (key == "content") ((UI.ScrollRect)g.GetOrAddOnPlaceholder(typeof(UI.ScrollRect))).content = (RectTransform)g.transform.Find(value);
+                    else if (key == "materials") ((Renderer)g.GetOrAddOnPlaceholder(typeof(MeshRenderer))).materials = Enumerable.Range(0, int.Parse(value)).Select(i => new Material()).ToArray();
+                    else throw new FormatException(file + ": unknown word " + w);
+                }
+                if (text != null) ((UI.Text)g.GetOrAddOnPlaceholder(typeof(UI.Text))).text = text;
+            }
+            return root;
         }
 
         internal static Object Placeholder(Type t, string name)

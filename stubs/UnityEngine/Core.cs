@@ -138,7 +138,8 @@ namespace UnityEngine
         public T GetComponentInChildren<T>(bool includeInactive)
         {
             var all = GetComponentsInChildren<T>(includeInactive);
-            return all.Length > 0 ? all[0] : go.IsPlaceholder ? go.GetComponent<T>() : default;
+            // A placeholder stands for the engine's parts of a view, not for a game script in its children.
+            return all.Length > 0 ? all[0] : go.IsPlaceholder && typeof(T).Assembly == typeof(Component).Assembly ? go.GetComponent<T>() : default;
         }
         public T GetComponentInParent<T>()
         {

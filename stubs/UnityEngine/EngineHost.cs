@@ -94,8 +94,8 @@ namespace UnityEngine
         // Sends OnApplicationPause(paused) to every active behaviour, as the phone does on leaving/returning.
         public static void Pause(bool paused) { foreach (var mb in Behaviours()) Call(mb, "OnApplicationPause", paused); }
 
-        // Typed lines: "tap <path>", "type <path> <text>", "key <KeyCode>", "screen". A path with spaces
-        // is written in double quotes. Returns the text to print.
+        // Typed lines: "tap <path>", "type <path> <text>", "drag <path>", "key <KeyCode>", "pause", "resume",
+        // "screen". A path with spaces is written in double quotes. Returns the text to print.
         public static string Execute(string line)
         {
             try
@@ -108,11 +108,14 @@ namespace UnityEngine
                     case "screen": return ScreenText();
                     case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), rest, true)); return "key " + rest;
                     case "tap": return "tapped " + PathOf(Tap(Unquote(rest, out _)));
+                    case "drag": return "dragged " + PathOf(Drag(Unquote(rest, out _)));
+                    case "pause":
+                    case "resume": Pause(cmd == "pause"); return cmd + "d";
                     case "type":
                         string path = Unquote(rest, out string text);
                         return "typed into " + PathOf(Type(path, text));
                     case "": return "";
-                    default: return "unknown command: " + cmd + " (tap <path> | type <path> <text> | key <KeyCode> | screen)";
+                    default: return "unknown command: " + cmd + " (tap <path> | type <path> <text> | drag <path> | key <KeyCode> | pause | resume | screen)";
                 }
             }
             catch (Exception e) { return "error: " + e.Message; }
@@ -138,6 +141,19 @@ namespace UnityEngine
             ExecuteEvents.Run(pressed, ev, ExecuteEvents.pointerUpHandler);
             if (pressed != null && pressed == ExecuteEvents.Handler<IPointerClickHandler>(g))
                 ExecuteEvents.Run(pressed, ev, ExecuteEvents.pointerClickHandler);
+            return g;
+        }
+
+        // A finger's swipe that ends at the object: begin-drag, drag and end-drag, each to the nearest object
+        // up the hierarchy that handles it; pointerEnter is the object the swipe ends on.
+        public static GameObject Drag(string path)
+        {
+            var g = Resolve(path);
+            var ev = new PointerEventData(EventSystem.current) { pointerEnter = g, rawPointerPress = g, dragging = true };
+            ev.pointerDrag = ExecuteEvents.ExecuteHierarchy(g, ev, ExecuteEvents.beginDragHandler);
+            ExecuteEvents.ExecuteHierarchy(g, ev, ExecuteEvents.dragHandler);
+            ev.dragging = false;
+            ExecuteEvents.ExecuteHierarchy(g, ev, ExecuteEvents.endDragHandler);
             return g;
         }
 
@@ -173,11 +189,18 @@ namespace UnityEngine
             return sb.ToString();
         }
 
-        public static string PathOf(GameObject g) => g.transform.up == null ? g.name : PathOf(g.transform.up.go) + "/" + g.name;
+        // An object that shares its name with active siblings is written "name[n]", the n-th of them (from 1).
+        public static string PathOf(GameObject g)
+        {
+            var same = (g.transform.up == null ? roots : g.transform.up.kids.Select(k => k.go)).Where(x => x.name == g.name && x.activeInHierarchy).ToList();
+            string seg = same.Count > 1 ? g.name + "[" + (same.IndexOf(g) + 1) + "]" : g.name;
+            return g.transform.up == null ? seg : PathOf(g.transform.up.go) + "/" + seg;
+        }
 
         // Finds the active object at a hierarchy path "Root/Child/Grandchild". The path may also be only
         // the last segments ("Child/Grandchild", "Grandchild") when they name one object; "..." in a path
-        // stands for any number of segments ("LoginUI/.../LoginBtn"); a leading "/" anchors at a root.
+        // stands for any number of segments ("LoginUI/.../LoginBtn"); a leading "/" anchors at a root;
+        // "name[n]" picks the n-th of same-named siblings ("name[1]" a lone one too), and a plain "name" stands for any of them.
         public static GameObject Resolve(string path)
         {
             var pat = path.Trim().Split('/').ToList();
@@ -194,7 +217,7 @@ namespace UnityEngine
         {
             if (i == p.Count) return j == s.Length;
             if (p[i] == "...") return Match(p, i + 1, s, j) || (j < s.Length && Match(p, i, s, j + 1));
-            return j < s.Length && p[i] == s[j] && Match(p, i + 1, s, j + 1);
+            return j < s.Length && (p[i] == s[j] || p[i] == s[j] + "[1]" || s[j].EndsWith("]") && s[j].StartsWith(p[i] + "[")) && Match(p, i + 1, s, j + 1);
         }
 
         internal static IEnumerable<GameObject> ActiveObjects()

@@ -31,10 +31,11 @@ public class GJobTests
     {
         using var h = ToServerList(Servers + GameHarness.LobbyGame + "]}", name);
         Assert.Equal("关服", h.Text("Cmp_SubSelectServer/Lbl_ServerName"));
-        Assert.Equal("<color='#db1c41'>爆满</color>", h.Text("Cmp_ServerItem(Clone)/Lbl_ServerStatus"));
         h.Tap(Enter);
         h.Step(1);
         Assert.Empty(h.Server.Received);
+        h.Tap("Cmp_SubSelectServer");
+        Assert.Equal("<color='#db1c41'>爆满</color>", h.Text("Cmp_ServerItem(Clone)/Lbl_ServerStatus"));
         h.Tap("Cmp_ServerItem(Clone)");
         h.WaitFor(Name);
         Assert.Contains(@"recv LOGIN_REQUEST LoginRequest {""user"":""username=" + name + @""",""password"":"""",""ssoType"":""TEST""}", h.Log.ToString());
@@ -113,12 +114,6 @@ public class GJobTests
         h.StepUntil(() => h.Screen.Contains("不知，客人如何称呼"), 60);
         h.StepUntil(() => !h.Has("CreateCharacterUI/Comp_dialog"), 20);
         Assert.Matches("^(快乐的|勇敢的|沉默的)(狼人|猎人|村民)$", h.Input(Input));
-        foreach (var (name, text) in new[] { ("脏话", "角色名不合法"), ("一二三四五六七八九", "角色名超出了长度") })
-        {
-            h.Type(Input, name);
-            h.Tap(Ok);
-            h.StepUntil(() => h.Screen.Contains(text), 2);
-        }
         h.Type(Input, "小红");
         h.Tap("Girl");
         foreach (var (uid, text) in new[] { (-1, "角色名不合法"), (-2, "角色名重复"), (-3, "该账号存在角色"), (-100, "服务器内部错误"), (7, "祝你愉快") })
@@ -126,12 +121,22 @@ public class GJobTests
             h.Server.Rules = GameServer.Rules.Parse("{\"game\":[" + game + @",{""command"":""CREATE_ROLE_REQUEST"",""type"":""CreateRoleRequest"",
                 ""replies"":[{""command"":""CREATE_ROLE_ANSWER"",""type"":""CreateRoleAnswer"",""body"":{""uid"":" + uid + "}}]}]}");
             h.Step(3.5f);
+            // Before the accepted name, two names the client turns down itself: one answer is still handled once.
+            foreach (var (name, refused) in uid > 0 ? new[] { ("脏话", "角色名不合法"), ("一二三四五六七八九", "角色名超出了长度") } : new (string, string)[0])
+            {
+                h.Type(Input, name);
+                h.Tap(Ok);
+                h.StepUntil(() => h.Screen.Contains(refused), 2);
+                h.Type(Input, "小红");
+            }
             h.Tap(Ok);
             h.StepUntil(() => h.Screen.Contains(text), 5);
         }
         Assert.Contains(@"CreateRoleRequest {""name"":""小红"",""sex"":0,""portrait"":""1111"",""registerPlatform"":""test""", h.Log.ToString());
         h.WaitFor(Name, 10);
         Assert.Equal("小红", h.Text(Name));
+        h.Step(1);
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(h.Log.ToString(), "recv ENTER_WORLD_REQUEST"));
     }
 
     // Back at the login: the server list again (auto re-login), Enter, MainUI.
@@ -185,9 +190,8 @@ public class GJobTests
         h.WaitFor("LoginUI/Lbl_version", 5);
         h.StepUntil(() => h.Server.Received.Exists(f => f.Command == 263), 5);
         Assert.False(h.Has(Name) || h.Has(Enter));
-        EngineHost.Platform = RuntimePlatform.Android;
         EngineHost.Key(KeyCode.Escape);
-        try { h.WaitFor(Box, 5); } finally { EngineHost.Platform = RuntimePlatform.LinuxPlayer; }
+        h.WaitFor(Box, 5);
         Assert.Contains("是否退出游戏", h.Screen);
         h.Tap(Box);
         h.Step(0.5f);

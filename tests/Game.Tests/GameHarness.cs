@@ -27,7 +27,8 @@ public sealed class GameHarness : IDisposable
         EngineHost.ResourcesPath = Path.Combine(game, "Resources");
         EngineHost.PersistentDataPath = Path.Combine(temp, "persistent");
         EngineHost.TemporaryCachePath = Path.Combine(temp, "cache");
-        EngineHost.AndroidSettingsPath = Path.Combine(temp, "android.txt");
+        EngineHost.AndroidSettingsPath = Path.Combine(Directory.CreateDirectory(temp).FullName, "android.txt");
+        EngineHost.Platform = RuntimePlatform.Android;
         var log = TextWriter.Synchronized(Log);
         EngineHost.Log = log;
         Server.Log = log.WriteLine;
@@ -67,6 +68,13 @@ public sealed class GameHarness : IDisposable
     public string Screen => EngineHost.ScreenText();
     public string Text(string path) => EngineHost.Resolve(path).GetComponent<UnityEngine.UI.Text>().text;
     public string Input(string path) => EngineHost.Resolve(path).GetComponent<UnityEngine.UI.InputField>().text;
+    // The path of the active object under `under` that shows `text`, as the screen lists it.
+    public string Showing(string under, string text)
+    {
+        var line = Screen.Split('\n').FirstOrDefault(l => l.Contains(under + "/") && l.Contains(" \"" + text + "\""));
+        Assert.True(line != null, "nothing shows " + text + "\n" + Screen);
+        return line.Substring(0, line.IndexOf(" \""));
+    }
     public string Tail(int chars) { var s = Log.ToString(); return s.Length > chars ? s.Substring(s.Length - chars) : s; }
     public bool Has(string path)
     {
@@ -115,14 +123,6 @@ public sealed class GameHarness : IDisposable
     public static T Last<T>(GameHarness h) where T : class
     {
         lock (h.Server.Received) return h.Server.Received.Select(f => f.Message).OfType<T>().LastOrDefault();
-    }
-
-    // A finger taps row i of a list whose rows are copies under one name.
-    public static void TapRow(GameHarness h, string list, int i)
-    {
-        var row = EngineHost.Resolve(list).transform.GetChild(i);
-        row.name = "row" + i;
-        h.Tap(list + "/row" + i);
     }
 
     // J04 from the start: the name into LoginUI, OK, the server list's Enter, then MainUI.

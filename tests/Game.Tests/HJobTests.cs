@@ -14,6 +14,8 @@ public class HJobTests
  {""path"":""/phone/verifymodifycode"",""body"":{""state"":""OK"",""id"":""8""}},{""path"":""/phone/sendmodifyinfo"",""body"":""OK""}";
     const string Acc = "AccountloginUI/Comp_login/Comp_phonelogin/", F = "AccountloginUI/Comp_forgetPass/";
     const string Pick = "LoginUI/Comp_selectaccount/", Last = "LoginUI/Comp_lastlogin/";
+    // The remote config with guest login off, as WeChat and QQ sign-in need.
+    const string NoGuest = @"{""path"":""/GameConfigAndroid/GameConfig.txt"",""body"":{""1.0.0"":{""openGuestLogin"":false}}}," + Web;
 
     // The lobby rules with the phone web rules; game and web rules of a test go first (the first match answers).
     static string Rules(string game = "", string web = Web) => "{\"game\":[" + game + GameHarness.LobbyGame + "],\"web\":[" + web + "]}";
@@ -202,7 +204,7 @@ public class HJobTests
         "openkey=qq-key&openid=qq-id&pf=openmobile_android&userip=127.0.0.1 QQ", "openkey=qq-key&openid=qq-id&pf=openmobile_android&userip=127.0.0.1 QQ")]
     public void J08_WeChatAndQQSignInThroughThePhoneThenFromTheStoredToken(string button, string android, string ext, string user, string stored)
     {
-        using var h = new GameHarness(Rules(Login(ext)), PlatformNameEnum.Normal_Platfrom);
+        using var h = new GameHarness(Rules(Login(ext), NoGuest), PlatformNameEnum.Normal_Platfrom);
         Android(android);
         h.StartToLogin();
         h.Tap(Pick + button);
@@ -218,7 +220,7 @@ public class HJobTests
     [Fact]
     public void J08_EmptySdkAnswerOnlyLogsAndRefusedLoginForgetsTheToken()
     {
-        using var h = new GameHarness(Rules(Login("", 1)), PlatformNameEnum.Normal_Platfrom);
+        using var h = new GameHarness(Rules(Login("", 1), NoGuest), PlatformNameEnum.Normal_Platfrom);
         Android("ShareSdkQQLogin=");
         h.StartToLogin();
         h.Tap(Pick + "Btn_qqlogin");
@@ -241,7 +243,7 @@ public class HJobTests
     [InlineData(PlatformNameEnum.JinLi_Platfrom, "JinLiLogin=jl-token", "jl-token JINLI")]
     [InlineData(PlatformNameEnum.XiaoMi_Platfrom, "XiaoMiLogin=xm-token", "xm-token XIAOMI")]
     [InlineData(PlatformNameEnum.IxvoDor_Platform, "IxvoDorLogin=ix-token,ix-uid", "token=ix-token WSSDK")]
-    public void J09_EachChannelPlatformSignsInWithItsOwnValidation(PlatformNameEnum platform, string android, string user)
+    public void J09_EachChannelPlatformSignsInWithItsOwnValidationAndLogsOut(PlatformNameEnum platform, string android, string user)
     {
         using var h = new GameHarness(Rules(), platform);
         Android(android);
@@ -249,6 +251,10 @@ public class HJobTests
         h.Tap("LoginUI/OKButton");
         Enter(h);
         Assert.Equal(user, User(h));
+        h.Tap("MainUI/.../Btn_setting");
+        h.Tap("SettingUI/.../Btn_backAccount");
+        h.WaitFor("LoginUI/Lbl_version", 5);
+        Assert.False(h.Has("MainUI"));
     }
 
     [Fact]
@@ -271,12 +277,12 @@ public class HJobTests
     [Fact]
     public void J10_SwitchAccountClearsTheTokensAndShowsThePicker()
     {
-        using var h = new GameHarness(Rules(Login(@"{\""refresh_token\"":\""rt-1\""}")), PlatformNameEnum.Normal_Platfrom);
+        using var h = new GameHarness(Rules(Login(@"{\""refresh_token\"":\""rt-1\""}"), NoGuest), PlatformNameEnum.Normal_Platfrom);
         Android("WeChatSdkLogin=wx-code");
         h.StartToLogin();
         h.Tap(Pick + "Btn_weixinlogin");
         Enter(h);
-        using var h2 = Restart(h, Rules());
+        using var h2 = Restart(h, Rules(web: NoGuest));
         Android("WeChatSdkLogin=wx-code");
         h2.Tap(Last + "Btn_switchoveraccount");
         Assert.False(h2.Has(Last + "Btn_loginGame"));

@@ -3,7 +3,6 @@
 using System.Linq;
 using com.moblink.unity3d;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
 using static GameHarness;
 
@@ -133,16 +132,14 @@ public class IJobTests
     {
         using var h = new GameHarness(Rules(Enter(0, 88) + "," + Info("链接房") + ","
             + R("EXIT_ROOM_REQUEST", "EXIT_ROOM_ANSWER", "ExitRoomAnswer", @"{""state"":0}")));
-        h.StartToLogin();
-        var link = new MobLinkScene();
-        link.customParams["roomid"] = "88";
-        MobLink.RestoreScene(link);
+        System.IO.File.WriteAllText(EngineHost.AndroidSettingsPath, "linkRoomId=88"); // the phone opens the game from a shared room link
         SignIn(h);
         h.StepUntil(() => h.Has(Room) && h.Text(Room) == "链接房(77)");
         Assert.Equal(88, Last<protocol.v2.EnterRoomRequest>(h).roomId);
         h.Tap("Comp_topUI/Btn_back");
         h.Tap(Ok);
         h.WaitFor("MainUI/Comp_BottonUI/Btn_roomList");
+        var link = new MobLinkScene();
         link.customParams["roomid"] = "89";
         MobLink.RestoreScene(link);
         h.StepUntil(() => Last<protocol.v2.EnterRoomRequest>(h).roomId == 89, 2);
@@ -174,27 +171,12 @@ public class IJobTests
     static string GetRooms(string mold, params int[] ids) =>
         R("GET_ROOMS_REQUEST GetRoomsRequest", "GET_ROOMS_ANSWER", "GetRoomsAnswer", $@"{{""rooms"":[{Rooms(mold, "房", ids)}]}}");
 
-    // The kind carousel's four items as the screen's prefab holds them, numbered as RoomListUI.SetData numbers
-    // them (a placeholder view has none, so the screen could never pick a kind).
-    static void Kinds(GameHarness h)
-    {
-        h.StepUntil(() => h.Has("RoomListUI/ScrollRect/scrollRectGrid"));
-        var grid = EngineHost.Resolve("RoomListUI/ScrollRect/scrollRectGrid").transform;
-        var listener = EngineHost.Resolve("RoomListUI/Comp_topUI/Btn_back").transform.GetComponents<MonoBehaviour>().First(c => c.GetType().Name == "uEventListener").GetType();
-        for (int i = 0; i < 4; i++)
-        {
-            var item = new GameObject(new[] { "_6Novice", "_9Novice", "_12standard", "_12superior" }[i]);
-            item.transform.SetParent(grid);
-            listener.GetField("parameter").SetValue(typeof(GameObject).GetMethod("AddComponent", System.Type.EmptyTypes).MakeGenericMethod(listener).Invoke(item, null), i);
-        }
-    }
-
-    // A finger swipes the kind carousel until item i is centred.
-    static void Swipe(GameHarness h, int i, string rule)
+    // A finger swipes the kind carousel until the kind's item is centred; the list asks for that kind's rooms.
+    static void Swipe(GameHarness h, string kind, int mold, string rule)
     {
         h.Server.Rules.Game[0] = Game(rule).Game[0];
-        EngineHost.Resolve("RoomListUI/ScrollRect").transform.SendMessage("CenterChild", i, SendMessageOptions.DontRequireReceiver);
-        h.StepUntil(() => Last<protocol.v2.GetRoomsRequest>(h)?.moldType == i, 2);
+        EngineHost.Drag("RoomListUI/ScrollRect/scrollRectGrid/" + kind);
+        h.StepUntil(() => Last<protocol.v2.GetRoomsRequest>(h)?.moldType == mold, 2);
         h.Step(0.2f);
     }
 
@@ -208,29 +190,32 @@ public class IJobTests
                 @"{""rooms"":[{""roomId"":1,""isShow"":true,""process"":1,""sit"":[{""key"":1,""value"":1},{""key"":2,""value"":5},{""key"":3,""value"":6}]}],""ids"":[1]}") + "," + RoomRules));
         h.LoginToLobby();
         h.Tap("MainUI/Comp_BottonUI/Btn_roomList");
-        Kinds(h);
-        Swipe(h, 0, GetRooms("LIST_6_N", Enumerable.Range(1, 32).ToArray()));
-        h.StepUntil(() => h.Screen.Contains("\"新31\""));
+        // The list opens on the 6-player kind; a screen shows its first rows, and a drag at the list's end asks for the next rooms.
+        h.StepUntil(() => h.Screen.Contains("Lbl_HouseName \"房8\""));
         Assert.Equal(0, Last<protocol.v2.GetRoomsRequest>(h).moldType);
+        Assert.DoesNotContain("Lbl_HouseName \"房9\"", h.Screen);
+        Assert.Null(Last<protocol.v2.GetRoomsByIdsRequest>(h));
+        EngineHost.Drag(grid + "/item(Clone)[8]");
+        h.StepUntil(() => h.Screen.Contains("\"新31\""));
         Assert.Equal(new[] { 31, 32 }, Last<protocol.v2.GetRoomsByIdsRequest>(h).ids);
         Assert.Contains("Lbl_HouseName \"房30\"", h.Screen);
-        Assert.Contains("row1/Lbl_PlayerNum \"(1/6)\"", h.Screen.Replace("item(Clone)", "row1"));
+        Assert.Contains("item(Clone)[1]/Lbl_PlayerNum \"(1/6)\"", h.Screen);
 
         h.Step(10.5f);
         Assert.Equal(Enumerable.Range(1, 31), Last<protocol.v2.UpdateRoomsByIdsRequest>(h).ids.Take(31));
         h.StepUntil(() => h.Screen.Contains("Lbl_PlayerNum \"(3/6)\""), 2);
         // Pull-down refresh: a drag on the list that ends asks again.
         h.Server.Rules.Game[0] = Game(R("GET_ROOMS_REQUEST GetRoomsRequest", "GET_ROOMS_ANSWER", "GetRoomsAnswer", $@"{{""rooms"":[{Rooms("LIST_6_N", "拉", 5)}]}}")).Game[0];
-        ExecuteEvents.ExecuteHierarchy(EngineHost.Resolve("RoomListUI/Comp_middle/ListView"), new PointerEventData(EventSystem.current), ExecuteEvents.endDragHandler);
+        EngineHost.Drag("RoomListUI/Comp_middle/ListView");
         See(h, "Lbl_HouseName \"拉5\"", 2);
         Assert.DoesNotContain("\"房30\"", h.Screen);
 
-        Swipe(h, 3, GetRooms("LIST_12_H", 40));
-        TapRow(h, grid, 1);
+        Swipe(h, "_12superior", 3, GetRooms("LIST_12_H", 40));
+        h.Tap(grid + "/item(Clone)[1]");
         See(h, "VIP1解锁12人高阶场");
-        Swipe(h, 1, GetRooms("LIST_9_Q", 77, 2));
+        Swipe(h, "_9Novice", 1, GetRooms("LIST_9_Q", 77, 2));
         Assert.True(h.Has(grid + "/item(Clone)/Img_lock"), h.Screen);
-        TapRow(h, grid, 1);
+        h.Tap(grid + "/item(Clone)[1]");
         h.StepUntil(() => h.Has(Room) && h.Text(Room) == "夜房(77)");
         lock (h.Server.Received) Assert.Single(h.Server.Received.Select(f => f.Message).OfType<protocol.v2.EnterRoomRequest>());
     }
@@ -270,7 +255,7 @@ public class IJobTests
         h.Tap("RoomListUI/Comp_botton/Btn_CreateRoom");
         h.WaitFor(form + "Btn_create");
         Assert.Contains("Comp_InputRoomName [input \"tester的房间\"]", h.Screen);
-        Assert.Equal("(2/3)", h.Text(form + "Comp_chooseRole/Lbl_chooseRole"));
+        Assert.Equal("(2/2)", h.Text(form + "Comp_chooseRole/Lbl_chooseRole"));
         h.Tap(form + "Comp_chooseRole/Toggle_robber");
         See(h, "6人间无法使用盗贼身份");
         foreach (var (name, prompt) in new[] { ("", "名字不能为空"), ("一二三四五六七八九十壹", "房间名超出了长度") })
@@ -280,7 +265,8 @@ public class IJobTests
             See(h, prompt);
         }
         h.Type(form + "Comp_InputRoomName", "狼窝");
-        h.Tap(form + "Comp_playerNum/Toggle_9");
+        EngineHost.Drag(form + "Comp_playerNum/ScrollRect/scrollRectGrid/Format9");
+        h.StepUntil(() => h.Text(form + "Comp_chooseRole/Lbl_chooseRole") == "(3/3)", 1);
         h.Tap(form + "Comp_chooseRole/Toggle_guard");
         Assert.Equal("(4/3)", h.Text(form + "Comp_chooseRole/Lbl_chooseRole"));
         h.Tap(form + "Btn_create");

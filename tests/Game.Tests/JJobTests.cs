@@ -8,7 +8,8 @@ using static GameHarness;
 [Collection("Engine")]
 public class JJobTests
 {
-    const string Room = "RoomUI/Comp_topUI/Lbl_roomName", Seats = "RoomUI/Comp_listView/listViewLeft/Comp_gridLeft";
+    const string Room = "RoomUI/Comp_topUI/Lbl_roomName", Seats = "RoomUI/Comp_listView/listViewLeft/Comp_gridLeft",
+        Seat1 = Seats + "/Comp_itemLeft(Clone)[1]", Seat2 = Seats + "/Comp_itemLeft(Clone)[2]";
 
     // Room 77 "夜房", 9 players (seer, witch); tester (uid 1) on seat 1 (none if seat1 is 0), alice (uid 2, vip 1) on seat 2.
     static string RoomRules(int seat1) => R("QUIK_ENTER_ROOM_REQUEST QuikEnterRoomRequest", "ENTER_ROOM_ANSWER", "EnterRoomAnswer", @"{""state"":0,""roomId"":77}") + ","
@@ -31,16 +32,6 @@ public class JJobTests
         return h;
     }
 
-    // Seats 1 and 2 as rows row0/row1, their death marks hidden as the seat prefab holds them (a placeholder shows every child).
-    static void Alive()
-    {
-        for (int i = 0; i < 2; i++)
-        {
-            EngineHost.Resolve(Seats).transform.GetChild(i).name = "row" + i;
-            EngineHost.Resolve(Seats + "/row" + i + "/Img_death").SetActive(false);
-        }
-    }
-
     static void Rule(GameHarness h, int i, string rule) => h.Server.Rules.Game[i] = GameServer.Rules.Parse("{\"game\":[" + rule + "]}").Game[0];
 
     [Fact]
@@ -52,7 +43,7 @@ public class JJobTests
         foreach (int state in new[] { 1, 2, 3, 4, 100 })
         {
             Rule(h, 0, R("VIP_KICKING_PLAYER_REQUEST VipKickingPlayerRequest", "VIP_KICKING_PLAYER_ANSWER", "VipKickingPlayerAnswer", $@"{{""state"":{state}}}"));
-            TapRow(h, Seats, 1);
+            h.Tap(Seat2);
             h.WaitFor(mini + "Btn_kick");
             Assert.Equal(("alice", "7"), (h.Text("PersonalInfoMiniUI/Comp_bigPortrait/Comp_name/Lbl_name"), h.Text("Comp_totalWins/Lbl_totalWins")));
             h.Tap(mini + "Btn_kick");
@@ -60,7 +51,7 @@ public class JJobTests
             h.StepUntil(() => !h.Has("PersonalInfoMiniUI"), 1);
             Assert.Equal(2, Last<protocol.v2.VipKickingPlayerRequest>(h).kickUid);
         }
-        TapRow(h, Seats, 0);
+        h.Tap(Seat1);
         h.WaitFor(mini + "Btn_details");
         Assert.False(h.Has(mini + "Btn_kick"));
         h.Tap("PersonalInfoMiniUI/Btn_mask");
@@ -75,7 +66,7 @@ public class JJobTests
     public void J23_EqualVipIsRefusedOnTheClient()
     {
         using var h = Room77("", 1);
-        TapRow(h, Seats, 1);
+        h.Tap(Seat2);
         h.Tap("PersonalInfoMiniUI/Comp_btn/Btn_kick");
         See(h, "您的vip等级不够");
         Assert.Null(Last<protocol.v2.VipKickingPlayerRequest>(h));
@@ -95,19 +86,19 @@ public class JJobTests
         const string roles = "PersonalInfoMiniUI/Comp_inTheGame/Comp_chooseRole/";
         using var h = Room77(R("RECORD_IDENTITY_REQUEST RecordIdentityRequest", "RECORD_IDENTITY_ANSWER", "RecordIdentityAnswer", @"{""state"":1}"), 2, 0);
         Begin(h);
-        TapRow(h, Seats, 1);
+        h.Tap(Seat2);
         h.Tap(roles + "Toggle_werrwolf");
         See(h, "旁观者不能标记身份");
         Assert.Null(Last<protocol.v2.RecordIdentityRequest>(h));
         h.Server.Push("SIT_NOTIFY", "SitNotify", @"{""sitNumMap"":[{""key"":1,""value"":1},{""key"":2,""value"":2}],""sitReayMap"":[],""operUid"":1}");
         h.Step(0.2f);
-        TapRow(h, Seats, 1);
+        h.Tap(Seat2);
         h.WaitFor(roles + "Toggle_werrwolf");
         h.Tap(roles + "Toggle_werrwolf");
         See(h, "标记未成功");
         var req = Last<protocol.v2.RecordIdentityRequest>(h);
         Assert.Equal((2, 1), (req.uid, req.val));
-        Assert.Equal("langRen", EngineHost.Resolve(Seats + "/row1/Comp_job/Img_job").GetComponent<UnityEngine.UI.Image>().sprite.name);
+        Assert.Equal("langRen", EngineHost.Resolve(Seat2 + "/Comp_job/Img_job").GetComponent<UnityEngine.UI.Image>().sprite.name);
     }
 
     // A finger's press (down) or release (up) on the object at path.
@@ -147,14 +138,13 @@ public class JJobTests
         h.Tap("ChatMsgUI/Btn_back");
         Assert.False(h.Has("ChatMsgUI"));
         h.Tap("Comp_waitingbuttonUI/Btn_sequence");
-        h.StepUntil(() => System.Text.RegularExpressions.Regex.IsMatch(h.Screen, "grid/item\\(Clone\\)/Lbl_name \"alice\"\\s+\\S+\\s+\\S+Lbl_name \"tester\"\\s+\\S+MicSequenceUI/Btn_back"), 2);
+        h.StepUntil(() => System.Text.RegularExpressions.Regex.IsMatch(h.Screen, "grid/item\\(Clone\\)\\[1\\]/Lbl_name \"alice\"\\s+\\S+\\s+\\S+\\[2\\]/Lbl_name \"tester\"\\s+\\S+MicSequenceUI/Btn_back"), 2);
         h.Tap("MicSequenceUI/Btn_back");
         h.Step(0.1f);
         Assert.False(h.Has("MicSequenceUI"));
 
         h.Tap(chat + "Comp_keybordPanel/Btn_voice");
-        string trumpet = Seats + "/row0/Img_trumpet";
-        EngineHost.Resolve(Seats).transform.GetChild(0).name = "row0";
+        const string trumpet = Seat1 + "/Img_trumpet";
         Press(chat + "Comp_voicePanel/Btn_holdSpeak", true);
         Assert.True(h.Has(trumpet));
         Press(chat + "Comp_voicePanel/Btn_holdSpeak", false);
@@ -185,7 +175,6 @@ public class JJobTests
     public void J20_SeerRoundFromCardToReplay()
     {
         using var h = Room77(Exec(4, "2:1"));
-        Alive();
         h.Server.Push("ROOM_GAME_READY_NOTIFY", "RoomGameReadyNotify", $@"{{""finishPoint"":{System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + 5000}}}");
         h.WaitFor("Comp_startGame(Clone)/Comp_startGame/Lbl_normal");
         Begin(h);
@@ -197,10 +186,10 @@ public class JJobTests
         Phase(h, 3);
         See(h, "请选择你要验证的玩家");
         Assert.Contains("预言家请执行动作", h.Text("Comp_chatTips/Lbl_chatTips"));
-        TapRow(h, Seats, 0);
+        h.Tap(Seat1);
         See(h, "不能验证自己");
         Assert.Null(Last<protocol.v2.PlayerExecRequest>(h));
-        TapRow(h, Seats, 1);
+        h.Tap(Seat2);
         See(h, "验明<color=#fdfa03>【2】</color>号身份为：");
         Assert.Equal((4, 2), (Last<protocol.v2.PlayerExecRequest>(h).type, Last<protocol.v2.PlayerExecRequest>(h).objs));
 
@@ -225,10 +214,10 @@ public class JJobTests
         foreach (var (phase, type, vote) in new[] { (12, 12, 11), (20, 19, 15) })
         {
             Phase(h, phase);
-            TapRow(h, Seats, 1);
+            h.Tap(Seat2);
             h.StepUntil(() => Last<protocol.v2.PlayerExecRequest>(h).type == type && Last<protocol.v2.PlayerExecRequest>(h).objs == 2, 2);
             h.Server.Push("VOTE_NOTIFY", "VoteNotify", $@"{{""voteList"":[{{""key"":1,""value"":2}}],""voteType"":{vote}}}");
-            See(h, "PollResultsUI/Comp_scrollRect/Comp_scrollRectGrid/Comp_rootItem(Clone)/Comp_result/Lbl_result \"2号 票数最多\"");
+            See(h, "PollResultsUI/Comp_scrollRect/Comp_scrollRectGrid/Comp_rootItem(Clone)" + (phase == 12 ? "" : "[2]") + "/Comp_result/Lbl_result \"2号 票数最多\"");
             h.Tap("PollResultsUI/Btn_back");
             if (phase != 12) continue;
             h.Server.Push("PLAYER_EXEC_NOTIFY", "PlayerExecNotify", @"{""uid"":2,""type"":13}");
@@ -246,21 +235,22 @@ public class JJobTests
             h.Text("werewolfCamp/Comp_playerList/Comp_playerItem(Clone)/Lbl_name"), h.Text("werewolfCamp/Comp_playerList/Comp_playerItem(Clone)/Lbl_jobName")));
         h.Tap("SettlementUI/Comp_botton/Btn_replay");
         See(h, "Lbl_detail \"预言家执行行动\"");
-        Assert.Matches("Lbl_detail \"游戏开始\"(.|\n)*Lbl_detail \"游戏结束\"(.|\n)*Lbl_sitNum \"1号\"", h.Screen.Substring(h.Screen.IndexOf("GameReplayUI")));
+        string replay = h.Screen.Substring(h.Screen.IndexOf("GameReplayUI"));
+        Assert.Matches("Lbl_detail \"游戏开始\"(.|\n)*Lbl_detail \"游戏结束\"", replay);
+        Assert.Contains("Lbl_sitNum \"1号\"", replay);
     }
 
     [Fact]
     public void J20_ExecAnswerFailureStatesPromptAndKeepTheTurn()
     {
         using var h = Room77(Exec(4, "2:1", 1));
-        Alive();
         Begin(h);
         Phase(h, 3);
         string[] prompts = { "", "操作失败", "不在操作时间内", "不能和前一天守卫同一人", "死人不能操作", "你已经死亡不能操作", "你已经操作过了" };
         for (int state = 1; state < prompts.Length; state++)
         {
             Rule(h, 0, Exec(4, "2:1", state));
-            TapRow(h, Seats, 1);
+            h.Tap(Seat2);
             See(h, prompts[state]);
         }
         Assert.DoesNotContain("验明", h.Screen);

@@ -3,7 +3,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
 using static GameHarness;
 
@@ -67,9 +66,7 @@ public class KJobTests
         h.Server.Push("JOB_DATA_NOTIFY", "JobDataNotify", @"{""job"":3,""showEffect"":true}");
         h.WaitFor("AddCreditsUI/Comp_botton/Comp_horizontal");
         See(h, "\"加20分\"");
-        var bets = EngineHost.Resolve("AddCreditsUI/Comp_botton/Comp_horizontal").transform;
-        bets.GetChild(bets.childCount - 1).name = "bet20";
-        h.Tap("Comp_horizontal/bet20");
+        h.Tap(h.Showing("Comp_horizontal", "加20分"));
         See(h, "加码20分成功");
         var exec = Sent<protocol.v2.PlayerExecRequest>(h).Last();
         Assert.Equal((25, 20), (exec.type, exec.objs));
@@ -125,10 +122,10 @@ public class KJobTests
         g.Server.Rules.Game[0] = GameServer.Rules.Parse("{\"game\":[" + Notify(0) + "]}").Game[0];
         g.Tap(Ready + "/Btn_start");
         g.StepUntil(() => !g.Has(Ready));
-        EngineHost.Pause(true);
+        EngineHost.Execute("pause");
         g.StepUntil(() => Sent<protocol.v2.MatchingStateChangeRequest>(g).Length == 1);
         Assert.Equal(0, Sent<protocol.v2.MatchingStateChangeRequest>(g)[0].matchState);
-        EngineHost.Pause(false);
+        EngineHost.Execute("resume");
         g.Server.Push("MATCHING_SUCCESS_NOTIFY", "MatchingSuccessNotify", @"{""player"":[{""uid"":1,""name"":""tester""}],""mhTime"":" + Ms(10) + "}");
         g.Server.Push("MATCHING_STATE_CHANGE_NOTIFY", "MatchingStateChangeNotify", @"{""uid"":1,""matchState"":1}");
         g.WaitFor("QualifyingWaitingUI/listView/Comp_grid");
@@ -184,14 +181,10 @@ public class KJobTests
     static string Page(int page, string players) => R("GET_RANK_BY_PAGE_REQUEST GetRankByPageRequest", "GET_RANK_BY_PAGE_ANSWER", "GetRankByPageAnswer",
         $@"{{""id"":""r1"",""type"":1,""page"":{page},""players"":[{players}],""self"":{{""selfRank"":5}},""upTime"":{Ms(0)},""maxSize"":30}}");
 
-    // The ranking list's active rows (copies of its template) renamed row0, row1, ... so a path names them; their count.
-    static int Rows(GameHarness h, string list = "RankinglistUI/MultiScrollView")
-    {
-        var rows = EngineHost.Resolve(list).transform.Cast<Transform>()
-            .Where(t => t.gameObject.activeSelf && (t.name.EndsWith("(Clone)") || t.name.StartsWith("row"))).ToList();
-        for (int i = 0; i < rows.Count; i++) rows[i].name = "row" + i;
-        return rows.Count;
-    }
+    // The count of a list's shown rows (copies of its template); row n of the ranking list.
+    static int Rows(GameHarness h, string list = "RankinglistUI/MultiScrollView") =>
+        EngineHost.Resolve(list).transform.Cast<Transform>().Count(t => t.gameObject.activeSelf && t.name.EndsWith("(Clone)"));
+    static string Rank(int n) => "MultiScrollView/item(Clone)[" + n + "]";
 
     [Fact]
     public void J39_RankByDanPagesOwnRankFriendsAndProfile()
@@ -203,20 +196,19 @@ public class KJobTests
         h.StepUntil(() => h.Has("RankinglistUI/MultiScrollView") && Rows(h) == 2);
         var req = Sent<protocol.v2.GetRankByPageRequest>(h).Single();
         Assert.Equal(("", 1, 1), (req.id, req.type, req.page));
-        Assert.Equal("白银", h.Text("row0/Comp_dan/Lbl_dan"));
-        Assert.Equal("50", h.Text("row0/Comp_dan/Lbl_credits"));
-        Assert.Equal("1000039/1000099", h.Text("row1/Comp_dan/Lbl_credits"));
-        Assert.Equal("<color=#EAD382FF>cat</color>", h.Text("row1/Lbl_name"));
+        Assert.Equal("白银", h.Text(Rank(1) + "/Comp_dan/Lbl_dan"));
+        Assert.Equal("50", h.Text(Rank(1) + "/Comp_dan/Lbl_credits"));
+        Assert.Equal("1000039/1000099", h.Text(Rank(2) + "/Comp_dan/Lbl_credits"));
+        Assert.Equal("<color=#EAD382FF>cat</color>", h.Text(Rank(2) + "/Lbl_name"));
         Assert.Equal("5", h.Text("Comp_myRank/Comp_item/Lbl_num"));
         Assert.Equal("<color=#EAD382FF>tester</color>", h.Text("Comp_myRank/Comp_item/Lbl_name"));
         // Scrolling to the end asks for the next page until 20 a page passes the list's size.
         h.Server.Rules.Game[0] = GameServer.Rules.Parse("{\"game\":[" + Page(2, @"{""uid"":9,""name"":""dan"",""rankingVal"":-5}") + "]}").Game[0];
-        var list = EngineHost.Resolve("RankinglistUI/MultiScrollView");
-        ExecuteEvents.ExecuteHierarchy(list, new PointerEventData(EventSystem.current), ExecuteEvents.endDragHandler);
+        EngineHost.Drag("RankinglistUI/MultiScrollView");
         h.StepUntil(() => Rows(h) == 3);
         Assert.Equal(("r1", 2), (Sent<protocol.v2.GetRankByPageRequest>(h).Last().id, Sent<protocol.v2.GetRankByPageRequest>(h).Last().page));
-        Assert.Equal("<color=#EAD382FF>dan</color>", h.Text("row2/Lbl_name"));
-        ExecuteEvents.ExecuteHierarchy(list, new PointerEventData(EventSystem.current), ExecuteEvents.endDragHandler);
+        Assert.Equal("<color=#EAD382FF>dan</color>", h.Text(Rank(3) + "/Lbl_name"));
+        EngineHost.Drag("RankinglistUI/MultiScrollView");
         h.Step(0.3f);
         Assert.Equal(2, Sent<protocol.v2.GetRankByPageRequest>(h).Length);
         h.Tap("Btn_RankFriend");
@@ -230,11 +222,11 @@ public class KJobTests
         h.StepUntil(() => h.Has("RankinglistUI/MultiScrollView") && Rows(h) == 3);
         Assert.Single(Sent<protocol.v2.GetRankByPageRequest>(h).Where(r => r.page == 1)); // the cached list
         h.Tap("Btn_RankFriend");
-        h.StepUntil(() => !h.Has("Comp_friend/Lbl_noFriendTip") && Rows(h) == 3 && h.Text("row2/Lbl_name").Contains("ann"));
-        Assert.Equal("<color=#EAD382FF>ben</color>", h.Text("row0/Lbl_name"));
-        Assert.Equal("<color=#EAD382FF>tester</color>", h.Text("row1/Lbl_name"));
+        h.StepUntil(() => !h.Has("Comp_friend/Lbl_noFriendTip") && Rows(h) == 3 && h.Text(Rank(3) + "/Lbl_name").Contains("ann"));
+        Assert.Equal("<color=#EAD382FF>ben</color>", h.Text(Rank(1) + "/Lbl_name"));
+        Assert.Equal("<color=#EAD382FF>tester</color>", h.Text(Rank(2) + "/Lbl_name"));
         Assert.True(h.Has("Comp_myRank/Comp_item/Img_num") && !h.Has("Comp_myRank/Comp_item/Lbl_num"), h.Screen); // second: a medal
-        h.Tap("row0");
+        h.Tap(Rank(1));
         h.StepUntil(() => Sent<protocol.v2.PlayerPersonalDetailsRequst>(h).Any(r => r.uid == 4));
         Assert.True(h.Has("PersionalInfoUI"));
     }
@@ -244,7 +236,7 @@ public class KJobTests
     static void Detail(GameHarness h)
     {
         h.StepUntil(() => !h.Has("TournamentItemUI"));
-        h.Tap("TournamentUI/ListView/grid/row0");
+        h.Tap("TournamentUI/ListView/grid/item(Clone)[1]");
         h.StepUntil(() => h.Has("TournamentItemUI/Comp_roomTypeHor/Lbl_playerNum") && Rows(h, "Comp_award/Comp_verAward") == 2);
     }
 
@@ -263,30 +255,30 @@ public class KJobTests
         h.Step(1);
         h.Tap("Comp_Ranking/Btn_Ranking");
         h.StepUntil(() => h.Has("TournamentUI/ListView/grid") && Rows(h, "TournamentUI/ListView/grid") == 2);
-        Assert.True(h.Has("grid/row0/Btn_rank") && !h.Has("grid/row1/Btn_rank"), h.Screen);
+        Assert.True(h.Has("grid/item(Clone)[1]/Btn_rank") && !h.Has("grid/item(Clone)[2]/Btn_rank"), h.Screen);
         Detail(h);
         Assert.Equal("人数：9人", h.Text("TournamentItemUI/Comp_roomTypeHor/Lbl_playerNum"));
         Assert.Equal("周六、周日 20:00-22:00", h.Text("Comp_time/Lbl_timeContent"));
-        Assert.Equal("10/10", h.Text("Comp_verAward/row0/.../Lbl_process"));
-        h.Tap("Comp_verAward/row0/Btn_exchange");
-        h.WaitFor("Comp_verAward/row0/Btn_alreadyReceived");
+        Assert.Equal("10/10", h.Text("Comp_verAward/Comp_awardItem(Clone)[1]/.../Lbl_process"));
+        h.Tap("Comp_verAward/Comp_awardItem(Clone)[1]/Btn_exchange");
+        h.WaitFor("Comp_verAward/Comp_awardItem(Clone)[1]/Btn_alreadyReceived");
         Assert.Equal(4001, Sent<protocol.v2.PlayerFinishTaskRequst>(h).Single().taskId);
-        h.Tap("Comp_verAward/row0/Btn_alreadyReceived");
+        h.Tap("Comp_verAward/Comp_awardItem(Clone)[1]/Btn_alreadyReceived");
         See(h, "已兑换,不能再次领取");
         // One fragment left: the trumpets (2) are out of reach.
         h.Server.Push("UPDATE_REPOSITORY_NOTIFY", "UpdateRepositoryNotify", Bag(1));
         h.Step(1);
         h.Tap("TournamentItemUI/Comp_topUI/Btn_back");
         Detail(h);
-        Assert.Equal("1/2", h.Text("Comp_verAward/row1/.../Lbl_process"));
-        h.Tap("Comp_verAward/row1/Btn_notFinish");
+        Assert.Equal("1/2", h.Text("Comp_verAward/Comp_awardItem(Clone)[2]/.../Lbl_process"));
+        h.Tap("Comp_verAward/Comp_awardItem(Clone)[2]/Btn_notFinish");
         See(h, "未达到兑换要求");
         // Its ranking counts wins; then into a tournament room.
         h.Tap("TournamentItemUI/Comp_mainItem/Btn_rank");
         h.StepUntil(() => h.Has("RankinglistUI/MultiScrollView") && Rows(h) == 1);
         Assert.Equal(5, Sent<protocol.v2.GetRankByPageRequest>(h).Single().type);
         Assert.Equal("周末杯排行榜", h.Text("Comp_childTitle/Lbl_childTitle"));
-        Assert.Equal("6", h.Text("row0/Comp_winNum/Lbl_winNum"));
+        Assert.Equal("6", h.Text(Rank(1) + "/Comp_winNum/Lbl_winNum"));
         h.Tap("RankinglistUI/Comp_topUI/Btn_back");
         h.Tap("TournamentItemUI/Comp_detail/Btn_enterRoom");
         h.StepUntil(() => h.Has("RoomUI/Comp_topUI/Lbl_roomName") && h.Text("RoomUI/Comp_topUI/Lbl_roomName") == "周末杯(31)");

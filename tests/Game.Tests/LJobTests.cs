@@ -47,8 +47,6 @@ public class LJobTests
         h.Server.Push("PLAYER_MODIFY_ATTRIB", "PlayerModifyAttribAnswer", @"{""type"":""MONEY"",""data"":100}");
         h.Step(0.1f);
         h.Tap(t + "Btn_send"); // the box's "don't ask again" was ticked
-        h.StepUntil(() => h.Has("BulletScreenUI")); // its banner slot, as the prefab holds it, before the first line
-        EngineHost.Resolve("BulletScreenUI/grid").transform.GetChild(0);
         See(h, "tester：<color=#e70012>大家好</color>");
         Assert.Equal("<color=#e70012>大家好</color>", Last<protocol.v2.PlayerSendAllServerMsgRequest>(h).msg);
         Assert.False(h.Has("TrumpetUI"));
@@ -74,16 +72,8 @@ public class LJobTests
 {""uid"":2,""name"":""alice"",""online"":true,""roomId"":77,""wins"":5},{""uid"":3,""name"":""bob"",""online"":true},{""uid"":5,""name"":""dave""}]}},
 {""command"":""PLAYER_APPLY_FREIND_INFO_SYNC"",""type"":""PlayerApplyFreindInfoSync"",""body"":{""applys"":[{""id"":""a1"",""uid"":4,""name"":""carol""}]}}";
 
-    // The path of the list row that shows `name` (rows are clones under one name).
-    static string Row(GameHarness h, string list, string name)
-    {
-        var rows = EngineHost.Resolve(list).transform;
-        for (int i = 0; i < rows.childCount; i++)
-            if (rows.GetChild(i).gameObject.activeSelf && rows.GetChild(i).Find("Lbl_name")?.GetComponent<UnityEngine.UI.Text>()?.text == name)
-                return list + "/" + (rows.GetChild(i).name = "row_" + name);
-        Assert.Fail("no row " + name + "\n" + h.Screen);
-        return null;
-    }
+    // The path of the list row whose name label shows `name`.
+    static string Row(GameHarness h, string list, string name) => h.Showing(list, name).Replace("/Lbl_name", "");
 
     [Fact]
     public void J26_FriendListApplicationsFollowAndInvites()
@@ -93,12 +83,9 @@ public class LJobTests
             "REMOVE_APPLY_FREIND_INFO_NOTIFY", "RemoveApplyFreindInfoNotify", @"{""id"":""a1""}", "NEW_FREIND_INFO_NOTIFY", "NewFreindInfoNotify", @"{""friend"":{""uid"":4,""name"":""carol"",""online"":true}}") + ","
             + R("INVITE_FRIEND_TO_ROOM_REQUST InviteFriendToRoomRequst", "INVITE_FRIEND_TO_ROOM_ANSWER", "InviteFriendToRoomAnswer", @"{""type"":""I_F_BY_NOT_ONLINE""}"), Friends);
         h.Server.Push("NEW_APPLY_FREIND_INFO_NOTIFY", "NewApplyFreindInfoNotify", @"{""apply"":{""id"":""a2"",""uid"":6,""name"":""erin""}}");
-        h.WaitFor("MainUI/ApplyForFriendUI/Comp_topUI/Btn_back");
-        h.Tap("MainUI/ApplyForFriendUI/Comp_topUI/Btn_back");
-        h.StepUntil(() => !h.Has("ApplyForFriendUI"), 2);
         h.Tap("MainUI/Comp_BottonUI/Btn_Friends");
         h.StepUntil(() => h.Has("FriendUI/Comp_friend/Comp_friendNum/Lbl_friendNum") && h.Text("FriendUI/Comp_friend/Comp_friendNum/Lbl_friendNum") == "3/100");
-        Assert.True(h.Has(Row(h, list, "dave") + "/Comp_Buttons/Btn_offLine") && !h.Has("row_dave/Comp_Buttons/Btn_follow"));
+        Assert.True(h.Has(Row(h, list, "dave") + "/Comp_Buttons/Btn_offLine") && !h.Has(Row(h, list, "dave") + "/Comp_Buttons/Btn_follow"));
         h.Tap(Row(h, list, "alice") + "/Comp_Buttons/Btn_invite");
         See(h, "你不在房间中，无法邀请好友");
         Assert.Null(Last<protocol.v2.InviteFriendToRoomRequst>(h));
@@ -120,11 +107,11 @@ public class LJobTests
         Assert.Equal(77, Last<protocol.v2.EnterRoomRequest>(h).roomId);
         h.Tap("RoomUI/Comp_topUI/Btn_more");
         h.Tap("RoomUI/Comp_friendInvite/Comp_more/Img_more/Btn_friend");
-        See(h, "FriendUI/ListView/grid/item(Clone)/Lbl_name \"bob\"");
+        See(h, "Lbl_name \"bob\"");
         h.Tap(Row(h, list, "bob") + "/Comp_Buttons/Btn_invite");
         See(h, "邀请玩家不在线");
         Assert.Equal(3, Last<protocol.v2.InviteFriendToRoomRequst>(h).uid);
-        Assert.True(h.Has("row_bob/Comp_Buttons/Btn_invited"));
+        Assert.True(h.Has(Row(h, list, "bob") + "/Comp_Buttons/Btn_invited"));
         h.Tap("FriendUI/Comp_topUI/Btn_back");
 
         h.Server.Push("INVITE_FRIEND_TO_ROOM_NOTIFY", "InviteFriendToRoomNotify", @"{""fromUid"":3,""roomId"":88,""inviteCode"":""c88""}");
@@ -158,7 +145,7 @@ public class LJobTests
         h.StepUntil(() => !h.Has("PersionalInfoUI"), 2);
 
         h.Tap("MainUI/Comp_BottonUI/Btn_Friends");
-        See(h, "FriendUI/ListView/grid/item(Clone)/Lbl_name \"alice\"");
+        See(h, "Lbl_name \"alice\"");
         h.Tap(Row(h, "FriendUI/ListView/grid", "alice"));
         h.StepUntil(() => h.Has(top + "Img_name/Lbl_name") && h.Text(top + "Img_name/Lbl_name") == "alice");
         Assert.Equal(2, Last<protocol.v2.PlayerPersonalDetailsRequst>(h).uid);
@@ -171,6 +158,9 @@ public class LJobTests
         See(h, "是否删除该好友");
         h.Tap(Ok);
         h.StepUntil(() => Last<protocol.v2.DeleteFriendRequst>(h)?.uid == 2 && !h.Has("PersionalInfoUI"), 2);
+        See(h, "Lbl_friendNum \"2/100\"");
+        Assert.True(h.Has("FriendUI/ListView/grid/item(Clone)[2]") && !h.Has("FriendUI/ListView/grid/item(Clone)[3]"), h.Screen);
+        Assert.DoesNotContain("Lbl_name \"alice\"", h.Screen);
 
         // carol's album holds one photo: the photo tap opens it.
         h.Server.Rules.Web.Insert(0, GameServer.Rules.Parse(@"{""web"":[{""path"":""/photo/"",""body"":{""state"":""SUCCESS"",""result"":{""imgs"":[{""id"":""5"",""uid"":4,""urlType"":""a"",""rootPath"":""p/5.jpg"",""isPass"":1}],""urlMapper"":{""a"":""http://127.0.0.1:7702/""}}}}]}").Web[0]);
@@ -216,17 +206,22 @@ public class LJobTests
         h.StepUntil(() => h.Text("MainUI/Comp_topUI/Lbl_name") == "新名", 2);
 
         h.Tap(info + "Btn_birthday");
-        See(h, "ListView_year/year/Lbl_item(Clone)/Child0 \"1990年\"");
-        foreach (var (list, i) in new[] { ("year", 19), ("month", 4) })
-            EngineHost.Resolve(r + "Comp_birthday/ListView_birthday/ListView_" + list).transform.SendMessage("CenterChild", i, SendMessageOptions.DontRequireReceiver);
+        See(h, "Child0 \"1990年\"");
+        EngineHost.Drag(h.Showing("ListView_year", "1990年"));
+        EngineHost.Drag(h.Showing("ListView_month", "5月"));
         h.Step(0.1f);
         h.Tap(r + "Comp_birthday/Btn_accomplish");
         h.StepUntil(() => EngineHost.Resolve(info + "Btn_birthday").GetComponent<UnityEngine.UI.InputField>().text.StartsWith("1990.5."), 2);
+        // The place picker accepted as it opens keeps the place its wheels show (the geocoded place is not in the city data: the first one).
         h.Tap(info + "Btn_province");
-        See(h, "ListView_province/site/Lbl_item(Clone)/Child0 \"广东\"");
-        EngineHost.Resolve(r + "Comp_province/ListView_site/ListView_province").transform.SendMessage("CenterChild", 1, SendMessageOptions.DontRequireReceiver);
-        See(h, "ListView_city/citys/Lbl_item(Clone)/Child0 \"深圳市\"");
-        EngineHost.Resolve(r + "Comp_province/ListView_site/ListView_city").transform.SendMessage("CenterChild", 1, SendMessageOptions.DontRequireReceiver);
+        h.Step(0.1f);
+        h.Tap(r + "Comp_province/Btn_accomplish");
+        Assert.Equal("北京市", h.Input(info + "Btn_province"));
+        h.Tap(info + "Btn_province");
+        EngineHost.Drag(h.Showing("ListView_province", "广东"));
+        See(h, "Child0 \"深圳市\"");
+        EngineHost.Drag(h.Showing("ListView_city", "深圳市"));
+        h.Step(0.1f);
         h.Tap(r + "Comp_province/Btn_accomplish");
         h.Type(info + "Input_signature", new string('长', 47));
         h.Tap(r + "Comp_title/Btn_SaveInfo");
@@ -243,13 +238,8 @@ public class LJobTests
         System.IO.File.WriteAllBytes(Application.persistentDataPath + "/pick.png", new byte[] { 1, 2, 3 });
         System.IO.File.WriteAllText(EngineHost.AndroidSettingsPath, "photo=pick.png");
         h.Server.Rules.Web.AddRange(GameServer.Rules.Parse(@"{""web"":[{""path"":""/photo/upload"",""body"":{""state"":""SUCCESS"",""result"":{""imgs"":[{""id"":""7"",""uid"":1,""urlType"":""a"",""rootPath"":""p/7.jpg"",""isPass"":0}],""urlMapper"":{""a"":""http://127.0.0.1:7702/""}}}},{""path"":""/photo/delete"",""body"":""ok""}]}").Web);
-        // The placeholder view lacks the prefab's photo slots: give it two and let the screen bind them as on opening.
-        var ui = EngineHost.Resolve("RedactInfoUI").transform.GetComponents<MonoBehaviour>().First(m => m.GetType().Name == "RedactInfoUI");
-        EngineHost.Resolve(slots).transform.GetChild(1);
-        ui.SendMessage("SetScript", ui.GetType().GetField("TextureInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ui), SendMessageOptions.RequireReceiver);
-        EngineHost.Platform = RuntimePlatform.Android;
-        try { h.Tap(slots + "/Child0"); h.StepUntil(() => EngineHost.Resolve(r + "Comp_ScrollView/Viewport/Content").GetComponent<UnityEngine.UI.RawImage>().texture != null, 2); }
-        finally { EngineHost.Platform = RuntimePlatform.LinuxPlayer; }
+        h.Tap(slots + "/Child0");
+        h.StepUntil(() => h.Has(r + "Comp_ScrollView") && EngineHost.Resolve(r + "Comp_ScrollView/Viewport/Content").GetComponent<UnityEngine.UI.RawImage>().texture != null, 2);
         h.Tap(r + "Btn_choose");
         h.StepUntil(() => h.Has(slots + "/Child0/Img_shenhe") && !h.Has(slots + "/Child0/Img_notpass"), 5);
         var up = h.Server.Posts.Last(x => x.Path == "/photo/upload");

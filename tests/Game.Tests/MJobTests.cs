@@ -5,7 +5,6 @@ using System.Text;
 using GameServer;
 using protocol.v2;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
 using static GameHarness;
 
@@ -26,12 +25,8 @@ public class MJobTests
     }
 
     // Taps the part `sub` (or the row itself) of row i of the list at `grid`; rows have one name, so no path picks one.
-    static void TapRow(GameHarness h, string grid, int i, string sub = null)
-    {
-        var row = EngineHost.Resolve(grid).transform.GetChild(i + 1);
-        var g = (sub == null ? row : row.Find(sub)).gameObject;
-        ExecuteEvents.ExecuteHierarchy(g, new PointerEventData(EventSystem.current) { pointerPress = g }, ExecuteEvents.pointerClickHandler);
-    }
+    // Row n of a list (copies of its item template).
+    static string Row(string grid, int n) => grid + "/item(Clone)[" + n + "]";
 
     [Fact]
     public void J29_SettingsTogglesAreSavedOnceWhenChanged()
@@ -210,17 +205,17 @@ public class MJobTests
         h.Tap("Comp_BottonUI/Btn_mail");
         h.StepUntil(() => h.Screen.Contains("Lbl_theme \"赛季奖励\""), 5);
         Assert.False(h.Has("MailUI/Lbl_noMail"));
-        Assert.Equal("公告", EngineHost.Resolve(grid).transform.GetChild(1).Find("Lbl_theme").GetComponent<UnityEngine.UI.Text>().text);
-        Assert.Equal("1970年01月02日", EngineHost.Resolve(grid).transform.GetChild(2).Find("Lbl_receiptTime").GetComponent<UnityEngine.UI.Text>().text);
-        TapRow(h, grid, 0);
+        Assert.Equal("公告", h.Text(Row(grid, 1) + "/Lbl_theme"));
+        Assert.Equal("1970年01月02日", h.Text(Row(grid, 2) + "/Lbl_receiptTime"));
+        h.Tap(Row(grid, 1));
         h.WaitFor("MailItemUI/Lbl_theme");
         Assert.Equal(("公告", "欢迎", "1970年01月01日"), (h.Text("MailItemUI/Lbl_theme"), h.Text("MailItemUI/.../Lbl_content"), h.Text("MailItemUI/Lbl_receiptTime")));
         Assert.False(h.Has("MailItemUI/Comp_buttonGrid/Btn_receive"));
         h.StepUntil(() => Sent<ReadMailRequest>(h, "READ_MAIL_REQUEST").Length == 1, 5);
         h.Tap("MailItemUI/Comp_buttonGrid/Btn_back");
         // The read notice sorts below the unread mail.
-        h.StepUntil(() => EngineHost.Resolve(grid).transform.GetChild(1).Find("Lbl_theme").GetComponent<UnityEngine.UI.Text>().text == "赛季奖励", 5);
-        TapRow(h, grid, 0);
+        h.StepUntil(() => h.Text(Row(grid, 1) + "/Lbl_theme") == "赛季奖励", 5);
+        h.Tap(Row(grid, 1));
         h.WaitFor("MailItemUI/Comp_buttonGrid/Btn_receive");
         Assert.Contains("Lbl_num \"x2.50\"", h.Screen);
         h.Tap("MailItemUI/Comp_buttonGrid/Btn_receive");
@@ -262,14 +257,13 @@ public class MJobTests
         h.WaitFor("PersionalInfoUI/.../Btn_historyRecord");
         h.Tap("PersionalInfoUI/.../Btn_historyRecord");
         const string grid = "HistoricalRecordUI/ListView/grid";
-        h.StepUntil(() => h.Has(grid) && EngineHost.Resolve(grid).transform.childCount == 3, 5);
-        var rows = EngineHost.Resolve(grid).transform;
-        Assert.True(rows.GetChild(1).Find("Img_qualifying").gameObject.activeSelf && rows.GetChild(1).Find("Img_defeat").gameObject.activeSelf);
-        Assert.False(rows.GetChild(1).Find("Lbl_roomName").gameObject.activeSelf);
-        Assert.Equal("六人局", rows.GetChild(2).Find("Lbl_roomName").GetComponent<UnityEngine.UI.Text>().text);
-        Assert.True(rows.GetChild(2).Find("Img_vectory").gameObject.activeSelf);
-        Assert.Equal("1", rows.GetChild(2).Find("Comp_role/Img_role_10/Lbl_civilianNum").GetComponent<UnityEngine.UI.Text>().text);
-        TapRow(h, grid, 0, "Btn_replay");
+        h.StepUntil(() => h.Has(Row(grid, 2)), 5);
+        Assert.True(h.Has(Row(grid, 1) + "/Img_qualifying") && h.Has(Row(grid, 1) + "/Img_defeat"));
+        Assert.False(h.Has(Row(grid, 1) + "/Lbl_roomName"));
+        Assert.Equal("六人局", h.Text(Row(grid, 2) + "/Lbl_roomName"));
+        Assert.True(h.Has(Row(grid, 2) + "/Img_vectory"));
+        Assert.Equal("1", h.Text(Row(grid, 2) + "/Comp_role/Img_role_10/Lbl_civilianNum"));
+        h.Tap(Row(grid, 1) + "/Btn_replay");
         h.StepUntil(() => h.Screen.Contains("游戏结束"), 5);
         Assert.Equal("r2", Sent<GetDetailReportRequest>(h, "GET_DETAIL_REPORT_REQUEST").Single().id);
         string screen = h.Screen;
@@ -284,7 +278,7 @@ public class MJobTests
         h.Tap("GameReplayUI/Comp_down/Btn_back");
         // A report the server no longer holds.
         h.Server.Rules = GameServer.Rules.Parse(Rules(On("GET_DETAIL_REPORT_REQUEST", "GetDetailReportRequest", "GET_DETAIL_REPORT_ANSWER", "GetDetailReportAnswer", "{}")));
-        TapRow(h, grid, 1, "Btn_replay");
+        h.Tap(Row(grid, 2) + "/Btn_replay");
         See(h, "数据太久远，已经删除");
         Assert.False(h.Has("GameReplayUI"));
     }
@@ -311,8 +305,8 @@ public class MJobTests
         h.Tap("CourseUI/Comp_topContent/Toggle2");
         h.Tap("CourseUI/Comp_topContent/Toggle3");
         string screen = h.Screen;
-        Assert.Contains("ScrollViewMask2/ListView/grid/item(Clone)/head \"胜利条件\"", screen);
-        Assert.Contains("ScrollViewMask3/ListView/grid/item(Clone)/content \"预言家要尽早报出查验结果。\"", screen);
+        Assert.Contains("ScrollViewMask2/ListView/grid/item(Clone)[2]/head \"胜利条件\"", screen);
+        Assert.Contains("ScrollViewMask3/ListView/grid/item(Clone)[2]/content \"预言家要尽早报出查验结果。\"", screen);
         h.Tap("CourseUI/Comp_topUI/Btn_back");
         h.Tap("Comp_BottonUI/Btn_roomList");
         Assert.Equal(1, Guide(h, "Comp_mainUI_1", "Comp_mainUI_2")["guideStepMainUI"].AsInt);
@@ -327,8 +321,7 @@ public class MJobTests
         Assert.False(h.Has("GuideUI"));
         h.Tap("RoomListUI/Comp_topUI/Btn_back");
         h.Tap("Comp_topUI/Btn_Shop");
-        // Pages of the placeholder prefab start active, so the shop guide goes 1 then 2 (3 is already shown).
-        Assert.Equal(1, Guide(h, "Comp_shopUI_1", "Comp_shopUI_2")["guideStepShopUI"].AsInt);
+        Assert.Equal(1, Guide(h, "Comp_shopUI_1", "Comp_shopUI_3", "Comp_shopUI_2")["guideStepShopUI"].AsInt);
     }
 
     [Fact]
@@ -345,6 +338,7 @@ public class MJobTests
         h.Tap("QuickJoinUI/Comp_beijing/Btn_sixNovice");
         Assert.Equal(1, Guide(h, "Comp_roomUI")["guideStepRoomUI"].AsInt);
         h.StepUntil(() => h.Log.ToString().Contains("PROCESS COMMAND: <color=grey>GET_ROOM_INFO_ANSWER"), 5);
+        h.Tap("RoomUI/Comp_topUI/Btn_more");
         h.Tap("RoomUI/.../Btn_wechat");
         h.StepUntil(() => h.Log.ToString().Contains("android currentActivity.ShareWechat(1, 7)"), 5);
         h.StepUntil(() => Sent<PlayerClientOperateRequst>(h, "PLAYER_CLIENT_OPERATE_REQUST").Length == 1, 5);

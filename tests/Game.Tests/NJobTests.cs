@@ -23,19 +23,15 @@ public class NJobTests
     static string Attrib(string type, int value) => Frame("PLAYER_MODIFY_ATTRIB", "PlayerModifyAttribAnswer", $"{{\"type\":\"{type}\",\"data\":{value}}}");
     static string Bag(string items) => Frame("UPDATE_REPOSITORY_NOTIFY", "UpdateRepositoryNotify", "{\"repository\":[" + items + "]}");
 
-    // Taps the object holding the text `label` under `root` (or its `child`): rows are clones with one name.
-    static void TapBy(GameHarness h, string root, string label, string child = null)
-    {
-        var t = Find(root, label) ?? throw new Xunit.Sdk.XunitException("no " + label + " in\n" + h.Screen);
-        var g = (child == null ? t.parent : t.parent.Find(child)).gameObject;
-        string old = g.name;
-        g.name = "?tap";
-        h.Tap("?tap");
-        g.name = old;
-    }
+    // Taps the row under `root` that shows `label` (or the row's `child`), as a finger picks it out by its text.
+    static void TapBy(GameHarness h, string root, string label, string child = null) => h.Tap(Row(h, root, label) + (child == null ? "" : "/" + child));
 
-    static UnityEngine.Transform Find(string root, string label) => UnityEngine.EngineHost.Resolve(root).transform
-        .GetComponentsInChildren<UnityEngine.UI.Text>().FirstOrDefault(x => x.text == label)?.transform;
+    // The path of the object holding the label that shows `label` under `root`.
+    static string Row(GameHarness h, string root, string label)
+    {
+        string path = h.Showing(root, label);
+        return path.Substring(0, path.LastIndexOf('/'));
+    }
 
     // Waits until the server stand-in has received `cmd` carrying `part`.
     static void Sent(GameHarness h, string cmd, string part) =>
@@ -53,6 +49,7 @@ public class NJobTests
             + Rule("PLAYER_CHANGE_EQUIP_REQUEST", "PlayerChangeEquipRequest", Frame("PLAYER_CHANGE_EQUIP_ANSWER", "PlayerChangeEquipAnswer", "{\"isSuccess\":true,\"equip\":" + equips + "}"))));
         h.Tap("Btn_Shop");
         h.WaitFor(grid);
+        Assert.True(h.Has(grid + "/item(Clone)[1]/Img_IconBox/Icon"), h.Screen); // each item shows its icon in its box
         h.Tap("ShopUI/Comp_topUI/Btn_shoppingCart");
         h.Step(0.1f);
         Assert.Contains("您未添加任何物品到购物车", h.Screen);
@@ -161,6 +158,16 @@ public class NJobTests
         h.WaitFor("VipAwardUI/Btn_quitaward");
         Assert.Contains("Lbl_vipnum \"VIP1\"", h.Screen);
         Assert.Contains("Lbl_num \"x3000\"", h.Screen);
+        // The recharge screen opens over the screen it was opened from, and its back returns there.
+        h.Tap("VipAwardUI/Btn_quitaward");
+        h.Tap("VipUI/Comp_topUI/Btn_back");
+        h.WaitFor("MainUI/Comp_topUI/Btn_Shop");
+        Assert.False(h.Has("VipUI"));
+        h.Tap("MainUI/Comp_topUI/Btn_Shop");
+        h.Tap("ShopUI/Comp_topUI/Img_gold");
+        h.Tap("VipUI/Comp_topUI/Btn_back");
+        h.WaitFor("ShopUI/Comp_topUI/Img_gold");
+        Assert.False(h.Has("VipUI"));
     }
 
     [Fact]
@@ -179,7 +186,7 @@ public class NJobTests
         h.Step(0.1f);
         Assert.Contains("任务未完成", h.Screen);
         TapBy(h, daily, "首胜", "Btn_get");
-        h.StepUntil(() => Find(daily, "首胜").parent.Find("Btn_alreadyReceived").gameObject.activeSelf);
+        h.StepUntil(() => h.Has(Row(h, daily, "首胜") + "/Btn_alreadyReceived"));
         Sent(h, "PLAYER_FINISH_TASK_REQUST", "{\"taskId\":1001}");
         h.WaitFor("ShowItemUI");
         Assert.Contains("x100</color>", h.Screen);
@@ -193,7 +200,7 @@ public class NJobTests
         h.Tap("Btn_timeActivities");
         h.Step(0.1f);
         Assert.Contains("分享 1/1", h.Screen);
-        Assert.True(Find(other, "分享好友").parent.Find("Btn_get").gameObject.activeSelf);
+        Assert.True(h.Has(Row(h, other, "分享好友") + "/Btn_get"));
         h.Tap("Btn_dailyActivity");
         h.Step(0.1f);
         Assert.Contains("登录 1/1", h.Screen);
@@ -201,10 +208,6 @@ public class NJobTests
         h.Step(0.1f);
         Assert.Contains("金币 1000/1000", h.Screen);
         Assert.Contains("VIP 0/1", h.Screen);
-        // The total label's starting number as the screen's prefab holds it (a placeholder view's is blank, so SetData stopped there).
-        var gm = UnityEngine.EngineHost.Resolve("TaskUI").transform.GetComponents<UnityEngine.MonoBehaviour>().First(c => c.GetType().Name == "TaskUI").GetType().Assembly.GetType("PriteNor.GUIManager");
-        var cache = (System.Collections.IDictionary)gm.GetField("uiPrefabCache", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(gm.GetProperty("Instance").GetValue(null));
-        ((UnityEngine.GameObject)cache["TaskUI"]).transform.Find(top.Substring(7) + "Lbl_activityTotalNum").GetComponent<UnityEngine.UI.Text>().text = "0";
         h.Server.Push("SYSTEM_TIME_NOTIFY", "SystemTimeNotify", "{\"now\":1767261600000}"); // 10:00 UTC, 6 h before the 16:00 UTC reset
         h.Tap("TaskUI/Comp_topUI/Btn_back");
         h.Step(0.1f);

@@ -51,7 +51,7 @@ public class StartJobTests
     [InlineData("1.1.0", true)]
     public void J02_NewerVersionShowsUpdatePanel(string version, bool forced)
     {
-        using var h = new GameHarness(@"{""web"":[{""path"":""/version.json"",""body"":{""version"":""" + version + @"""}}]}");
+        using var h = new GameHarness(@"{""game"":[" + GameHarness.LobbyGame + @"],""web"":[{""path"":""/version.json"",""body"":{""version"":""" + version + @"""}}]}");
         h.WaitFor("UpdateButton");
         h.StepUntil(() => h.Screen.Contains("1.0.1: bug fixes"));
         Assert.Contains("当前版本 1.0.0", h.Screen);
@@ -61,8 +61,10 @@ public class StartJobTests
         h.Step(0.1f);
         Assert.Contains("OpenURL http://127.0.0.1:7702/download/game.apk", h.Log.ToString());
         if (forced) return;
+        // Skipping goes on as a matching version does: the panel closes and the login works.
         h.Tap("SkipButton");
-        h.StartToLogin();
+        h.LoginToLobby();
+        Assert.False(h.Has("SkipButton"));
     }
 
     [Fact]

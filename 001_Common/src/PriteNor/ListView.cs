@@ -6,14 +6,19 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-// Rows are copies of the first child (kept hidden as the template), one per element, in order.
-public class ListView : MonoBehaviour
+// Rows are copies of the first child (kept hidden as the template), one per element, in order. A row is given
+// its index (onIndex) as it scrolls into view: a screen shows Visible rows from startIndex, and a drag that ends
+// on the list scrolls to its end.
+public class ListView : MonoBehaviour, IEndDragHandler
 {
+    const int Visible = 8;
     GameObject template;
     protected List<GameObject> items;
     IList data;
     Action<GameObject, object> onData;
     Action<GameObject, int> onIndex;
+    Action onEndDrag;
+    int inView;
 
     public int lastIndex { get; private set; }
 
@@ -22,18 +27,28 @@ public class ListView : MonoBehaviour
         this.data = data;
         this.onData = onData;
         this.onIndex = onIndex;
+        this.onEndDrag = onEndDrag;
         lastIndex = startIndex;
-        Show(data == null ? 0 : data.Count);
+        inView = startIndex + Visible;
         RefreshAll();
     }
 
+    // The rows follow the data: one shown per element (a row filled only by its index once it is in view), the rest hidden.
     public void RefreshAll()
     {
-        for (int i = 0; data != null && items != null && i < data.Count && i < items.Count; i++)
+        int count = data == null ? 0 : onData != null ? data.Count : Math.Min(data.Count, inView);
+        Show(count);
+        for (int i = 0; i < count; i++)
         {
             if (onData != null) onData(items[i], data[i]);
-            if (onIndex != null) onIndex(items[i], i);
+            if (onIndex != null && i < inView) onIndex(items[i], i);
         }
+    }
+
+    public virtual void OnEndDrag(PointerEventData eventData)
+    {
+        if (data != null && inView < data.Count) { inView = data.Count; RefreshAll(); }
+        if (onEndDrag != null) onEndDrag();
     }
 
     protected void Show(int count)
@@ -52,7 +67,7 @@ public class ListView : MonoBehaviour
 namespace PriteNor
 {
     // A list by count: each row gets its index; dragging to the end asks for more.
-    public class UIMultiScroller : ListView, IEndDragHandler
+    public class UIMultiScroller : ListView
     {
         Action<UIMultiScrollIndex, int> onItem;
         Action onEndDrag;
@@ -73,7 +88,7 @@ namespace PriteNor
             for (int i = from; i < count; i++) onItem(items[i].GetOrAdd<UIMultiScrollIndex>(), i);
         }
 
-        public void OnEndDrag(PointerEventData eventData) { if (onEndDrag != null) onEndDrag(); }
+        public override void OnEndDrag(PointerEventData eventData) { if (onEndDrag != null) onEndDrag(); }
     }
 
     public class UIMultiScrollIndex : MonoBehaviour { }
@@ -88,12 +103,15 @@ namespace PriteNor
     }
 }
 
-// A scroll view that snaps to one item of its content: CenterChild(i) centres item i and reports it.
-public class CustomScrollRect : ScrollRect
+// A scroll view that snaps to one item of its content: CenterChild(i) centres item i, and once it has settled,
+// in a later frame, reports it through onCenter; a drag that ends on an item centres that item.
+public class CustomScrollRect : ScrollRect, IEndDragHandler
 {
     public int maxNum;
     public Action<Transform> onCenter;
     Transform items;
+    int settling = -1;
+    float since;
 
     // Called again by screens after they change the content.
     public void Start() { items = content ? content : transform.childCount > 0 ? transform.GetChild(0) : transform; }
@@ -103,6 +121,22 @@ public class CustomScrollRect : ScrollRect
         if (!items) Start();
         int n = maxNum > 0 ? Math.Min(maxNum, items.childCount) : items.childCount;
         if (index < 0 || index >= n) return;
-        if (onCenter != null) onCenter(items.GetChild(index));
+        settling = index;
+        since = Time.time;
+    }
+
+    void Update()
+    {
+        if (settling < 0 || Time.time <= since) return;
+        int index = settling;
+        settling = -1;
+        if (onCenter != null && index < items.childCount) onCenter(items.GetChild(index));
+    }
+
+    public void OnEndDrag(PointerEventData eventData)
+    {
+        if (!items) Start();
+        for (var t = eventData.pointerEnter ? eventData.pointerEnter.transform : null; t; t = t.parent)
+            if (t.parent == items) { CenterChild(t.GetSiblingIndex()); return; }
     }
 }

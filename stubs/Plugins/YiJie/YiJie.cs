@@ -2,7 +2,6 @@
 // settings file (EngineHost.AndroidSettingsPath, key=value lines: YiJieLogin= or account= "<token>[,<userid>]",
 // GetChannelId=), without one it answers cancelled; pay stays unpaid. The answers reach the game's
 // PlatformManager.Current (InitResp, LoginResp) as the SDK's replies do.
-using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using UnityEngine;
@@ -34,16 +33,7 @@ namespace YJSDK
             Debug.Log("YiJie pay " + itemName + ": not paid");
         }
 
-        static string Get(string key)
-        {
-            if (!File.Exists(EngineHost.AndroidSettingsPath)) return null;
-            foreach (string line in File.ReadAllLines(EngineHost.AndroidSettingsPath))
-            {
-                int i = line.IndexOf('=');
-                if (i > 0 && line.Substring(0, i).Trim() == key) return line.Substring(i + 1).Trim();
-            }
-            return null;
-        }
+        static string Get(string key) => AndroidJavaObject.Settings().TryGetValue(key, out var v) ? v : null;
 
         static void Answer(Assembly game, string method, params object[] args)
         {
