@@ -75,6 +75,8 @@ public sealed class GameHarness : IDisposable
         Assert.True(line != null, "nothing shows " + text + "\n" + Screen);
         return line.Substring(0, line.IndexOf(" \""));
     }
+    // The row (the label's parent) under `under` whose label shows `text`.
+    public string RowShowing(string under, string text) { string path = Showing(under, text); return path.Substring(0, path.LastIndexOf('/')); }
     public string Tail(int chars) { var s = Log.ToString(); return s.Length > chars ? s.Substring(s.Length - chars) : s; }
     public bool Has(string path)
     {

@@ -35,7 +35,6 @@ public class HJobTests
     // The phone stand-in's settings, "key=value" lines separated by '|'.
     static void Android(string lines)
     {
-        Directory.CreateDirectory(Path.GetDirectoryName(EngineHost.AndroidSettingsPath));
         File.WriteAllText(EngineHost.AndroidSettingsPath, lines.Replace('|', '\n'));
     }
 

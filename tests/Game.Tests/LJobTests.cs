@@ -72,9 +72,6 @@ public class LJobTests
 {""uid"":2,""name"":""alice"",""online"":true,""roomId"":77,""wins"":5},{""uid"":3,""name"":""bob"",""online"":true},{""uid"":5,""name"":""dave""}]}},
 {""command"":""PLAYER_APPLY_FREIND_INFO_SYNC"",""type"":""PlayerApplyFreindInfoSync"",""body"":{""applys"":[{""id"":""a1"",""uid"":4,""name"":""carol""}]}}";
 
-    // The path of the list row whose name label shows `name`.
-    static string Row(GameHarness h, string list, string name) => h.Showing(list, name).Replace("/Lbl_name", "");
-
     [Fact]
     public void J26_FriendListApplicationsFollowAndInvites()
     {
@@ -85,16 +82,16 @@ public class LJobTests
         h.Server.Push("NEW_APPLY_FREIND_INFO_NOTIFY", "NewApplyFreindInfoNotify", @"{""apply"":{""id"":""a2"",""uid"":6,""name"":""erin""}}");
         h.Tap("MainUI/Comp_BottonUI/Btn_Friends");
         h.StepUntil(() => h.Has("FriendUI/Comp_friend/Comp_friendNum/Lbl_friendNum") && h.Text("FriendUI/Comp_friend/Comp_friendNum/Lbl_friendNum") == "3/100");
-        Assert.True(h.Has(Row(h, list, "dave") + "/Comp_Buttons/Btn_offLine") && !h.Has(Row(h, list, "dave") + "/Comp_Buttons/Btn_follow"));
-        h.Tap(Row(h, list, "alice") + "/Comp_Buttons/Btn_invite");
+        Assert.True(h.Has(h.RowShowing(list, "dave") + "/Comp_Buttons/Btn_offLine") && !h.Has(h.RowShowing(list, "dave") + "/Comp_Buttons/Btn_follow"));
+        h.Tap(h.RowShowing(list, "alice") + "/Comp_Buttons/Btn_invite");
         See(h, "你不在房间中，无法邀请好友");
         Assert.Null(Last<protocol.v2.InviteFriendToRoomRequst>(h));
-        h.Tap(Row(h, list, "bob") + "/Comp_Buttons/Btn_follow");
+        h.Tap(h.RowShowing(list, "bob") + "/Comp_Buttons/Btn_follow");
         See(h, "此玩家不在房间内");
 
         h.Tap("FriendUI/Comp_topContent/Comp_pageButton/Btn_applyFriend");
-        Assert.True(h.Has(Row(h, list, "erin")));
-        h.Tap(Row(h, list, "carol") + "/Comp_Buttons/Btn_accept");
+        Assert.True(h.Has(h.RowShowing(list, "erin")));
+        h.Tap(h.RowShowing(list, "carol") + "/Comp_Buttons/Btn_accept");
         See(h, "处理成功");
         var handle = Last<protocol.v2.HandleApplyFriendRequst>(h);
         Assert.Equal(("a1", true), (handle.id, handle.agree));
@@ -102,16 +99,16 @@ public class LJobTests
         h.Tap("FriendUI/Comp_topContent/Comp_pageButton/Btn_friend");
         h.StepUntil(() => h.Text("FriendUI/Comp_friend/Comp_friendNum/Lbl_friendNum") == "4/100", 2);
 
-        h.Tap(Row(h, list, "alice") + "/Comp_Buttons/Btn_follow");
+        h.Tap(h.RowShowing(list, "alice") + "/Comp_Buttons/Btn_follow");
         h.StepUntil(() => h.Has("RoomUI/Comp_topUI/Lbl_roomName") && h.Text("RoomUI/Comp_topUI/Lbl_roomName") == "夜房(77)");
         Assert.Equal(77, Last<protocol.v2.EnterRoomRequest>(h).roomId);
         h.Tap("RoomUI/Comp_topUI/Btn_more");
         h.Tap("RoomUI/Comp_friendInvite/Comp_more/Img_more/Btn_friend");
         See(h, "Lbl_name \"bob\"");
-        h.Tap(Row(h, list, "bob") + "/Comp_Buttons/Btn_invite");
+        h.Tap(h.RowShowing(list, "bob") + "/Comp_Buttons/Btn_invite");
         See(h, "邀请玩家不在线");
         Assert.Equal(3, Last<protocol.v2.InviteFriendToRoomRequst>(h).uid);
-        Assert.True(h.Has(Row(h, list, "bob") + "/Comp_Buttons/Btn_invited"));
+        Assert.True(h.Has(h.RowShowing(list, "bob") + "/Comp_Buttons/Btn_invited"));
         h.Tap("FriendUI/Comp_topUI/Btn_back");
 
         h.Server.Push("INVITE_FRIEND_TO_ROOM_NOTIFY", "InviteFriendToRoomNotify", @"{""fromUid"":3,""roomId"":88,""inviteCode"":""c88""}");
@@ -146,7 +143,7 @@ public class LJobTests
 
         h.Tap("MainUI/Comp_BottonUI/Btn_Friends");
         See(h, "Lbl_name \"alice\"");
-        h.Tap(Row(h, "FriendUI/ListView/grid", "alice"));
+        h.Tap(h.RowShowing("FriendUI/ListView/grid", "alice"));
         h.StepUntil(() => h.Has(top + "Img_name/Lbl_name") && h.Text(top + "Img_name/Lbl_name") == "alice");
         Assert.Equal(2, Last<protocol.v2.PlayerPersonalDetailsRequst>(h).uid);
         Assert.Equal(("北京市", "2000.01.01", "你好"), (h.Text(top + "Comp_VipBox/Lbl_province"), h.Text(top + "Comp_VipBox/Lbl_birthday"), h.Text(top + "Img_signature/Lbl__signature")));
@@ -166,7 +163,7 @@ public class LJobTests
         h.Server.Rules.Web.Insert(0, GameServer.Rules.Parse(@"{""web"":[{""path"":""/photo/"",""body"":{""state"":""SUCCESS"",""result"":{""imgs"":[{""id"":""5"",""uid"":4,""urlType"":""a"",""rootPath"":""p/5.jpg"",""isPass"":1}],""urlMapper"":{""a"":""http://127.0.0.1:7702/""}}}}]}").Web[0]);
         int albums = h.Server.Posts.Count(x => x.Path == "/photo/");
         h.Tap("FriendUI/Comp_topContent/Comp_pageButton/Btn_applyFriend");
-        h.Tap(Row(h, "FriendUI/ListView/grid", "carol"));
+        h.Tap(h.RowShowing("FriendUI/ListView/grid", "carol"));
         h.WaitFor(p + "Comp_TopUI/Comp_other/Btn_applyFriend");
         h.StepUntil(() => h.Server.Posts.Count(x => x.Path == "/photo/") > albums, 2);
         h.Step(0.1f);

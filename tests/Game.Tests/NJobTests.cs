@@ -24,14 +24,7 @@ public class NJobTests
     static string Bag(string items) => Frame("UPDATE_REPOSITORY_NOTIFY", "UpdateRepositoryNotify", "{\"repository\":[" + items + "]}");
 
     // Taps the row under `root` that shows `label` (or the row's `child`), as a finger picks it out by its text.
-    static void TapBy(GameHarness h, string root, string label, string child = null) => h.Tap(Row(h, root, label) + (child == null ? "" : "/" + child));
-
-    // The path of the object holding the label that shows `label` under `root`.
-    static string Row(GameHarness h, string root, string label)
-    {
-        string path = h.Showing(root, label);
-        return path.Substring(0, path.LastIndexOf('/'));
-    }
+    static void TapBy(GameHarness h, string root, string label, string child = null) => h.Tap(h.RowShowing(root, label) + (child == null ? "" : "/" + child));
 
     // Waits until the server stand-in has received `cmd` carrying `part`.
     static void Sent(GameHarness h, string cmd, string part) =>
@@ -186,7 +179,7 @@ public class NJobTests
         h.Step(0.1f);
         Assert.Contains("任务未完成", h.Screen);
         TapBy(h, daily, "首胜", "Btn_get");
-        h.StepUntil(() => h.Has(Row(h, daily, "首胜") + "/Btn_alreadyReceived"));
+        h.StepUntil(() => h.Has(h.RowShowing(daily, "首胜") + "/Btn_alreadyReceived"));
         Sent(h, "PLAYER_FINISH_TASK_REQUST", "{\"taskId\":1001}");
         h.WaitFor("ShowItemUI");
         Assert.Contains("x100</color>", h.Screen);
@@ -200,7 +193,7 @@ public class NJobTests
         h.Tap("Btn_timeActivities");
         h.Step(0.1f);
         Assert.Contains("分享 1/1", h.Screen);
-        Assert.True(h.Has(Row(h, other, "分享好友") + "/Btn_get"));
+        Assert.True(h.Has(h.RowShowing(other, "分享好友") + "/Btn_get"));
         h.Tap("Btn_dailyActivity");
         h.Step(0.1f);
         Assert.Contains("登录 1/1", h.Screen);
@@ -336,7 +329,6 @@ public class NJobTests
         const string pack = "VipUI/Comp_scroll/grid/Comp_diamondPanel/Comp_diamondGrid", diamonds = "VipUI/Comp_topUI/Img_diamond/Lbl_diamondNum";
         using var h = new GameHarness(Rules("\"money\":0", "", Rule("PLAYER_CHECK_FINISH_PAY_REQUEST", "PlayerCheckFinishPayRequest", Attrib("MONEY", 60)),
             web: "{\"path\":\"/pay/jinli\",\"body\":\"\"}"), PlatformNameEnum.JinLi_Platfrom);
-        Directory.CreateDirectory(Path.GetDirectoryName(UnityEngine.EngineHost.AndroidSettingsPath));
         File.WriteAllText(UnityEngine.EngineHost.AndroidSettingsPath, "JinLiLogin=jl-token");
         h.StartToLogin();
         h.Tap("LoginUI/OKButton");
