@@ -227,13 +227,14 @@ public class MJobTests
         h.Tap("MessageBox(Clone)/Comp_Btn/OkButton");
         h.WaitFor("MailUI/Lbl_noMail", 5);
         Assert.Equal(new[] { "m1", "m2" }, Sent<DeleteMailRequest>(h, "DELETE_MAIL_REQUEST").Single().mailId);
-        // An empty mailbox greys the delete button, which then does nothing.
+        // An empty mailbox shows its tip and greys the delete button, which then does nothing.
         h.Tap("MailUI/Comp_topUI/Btn_back");
         h.WaitFor("Comp_BottonUI/Btn_mail", 5);
         h.Server.Rules = GameServer.Rules.Parse(Rules(On("GET_MAIL_LIST_REQUEST", "GetMailListRequest", "GET_MAIL_LIST_ANSWER", "GetMailListAnswer", """{"size":0}""")));
         h.Tap("Comp_BottonUI/Btn_mail");
         h.StepUntil(() => Sent<GetMailListRequest>(h, "GET_MAIL_LIST_REQUEST").Length == 2, 5);
         h.Step(0.2f);
+        Assert.True(h.Has("MailUI/Lbl_noMail"));
         h.Tap("MailUI/Comp_topUI/Btn_delete");
         h.Step(0.2f);
         Assert.False(h.Has("MessageBox(Clone)"));
