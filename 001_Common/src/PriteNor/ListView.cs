@@ -17,7 +17,7 @@ public class ListView : MonoBehaviour, IEndDragHandler
     IList data;
     Action<GameObject, object> onData;
     Action<GameObject, int> onIndex;
-    Action onEndDrag;
+    protected Action onEndDrag;
     int inView;
 
     public int lastIndex { get; private set; }
@@ -45,7 +45,7 @@ public class ListView : MonoBehaviour, IEndDragHandler
         }
     }
 
-    public virtual void OnEndDrag(PointerEventData eventData)
+    public void OnEndDrag(PointerEventData eventData)
     {
         if (data != null && inView < data.Count) { inView = data.Count; RefreshAll(); }
         if (onEndDrag != null) onEndDrag();
@@ -70,7 +70,6 @@ namespace PriteNor
     public class UIMultiScroller : ListView
     {
         Action<UIMultiScrollIndex, int> onItem;
-        Action onEndDrag;
         int count;
 
         public void InitListView(int count, Action<UIMultiScrollIndex, int> onItem, Action onEndDrag = null)
@@ -87,8 +86,6 @@ namespace PriteNor
             Show(count += more);
             for (int i = from; i < count; i++) onItem(items[i].GetOrAdd<UIMultiScrollIndex>(), i);
         }
-
-        public override void OnEndDrag(PointerEventData eventData) { if (onEndDrag != null) onEndDrag(); }
     }
 
     public class UIMultiScrollIndex : MonoBehaviour { }
