@@ -42,6 +42,9 @@ public class AnswerQuestionToAuthenticationUI : UIBase
 
     private IEnumerator fontEffect;
 
+    private static List<SystemSettingConfig.AuthenticationConfig.AuthenticationQuestionsData> veteranQuestionPool;
+    private static List<SystemSettingConfig.AuthenticationConfig.AuthenticationQuestionsData> lastVeteranDraw;
+
     public enum AuthenticationType
     {
         None,
@@ -196,9 +199,8 @@ public class AnswerQuestionToAuthenticationUI : UIBase
     {
         if (topicIndex >= authenticationData.questions.Count)
         {
-            // Stopping by name does not stop coroutines started from an IEnumerator, as
-            // SetFontEffect is. DestroyFontEffect handles those.
-            StopCoroutine("SetFontEffect");
+            // SetFontEffect is started from an IEnumerator, so DestroyFontEffect stops it.
+            DestroyFontEffect();
 
             // Pass threshold is a percentage, e.g. 14 of 20 = 0.7 passes at percentOfPass 70. With
             // didQuestionNum 0 the result is NaN and the test fails.
@@ -377,12 +379,16 @@ public class AnswerQuestionToAuthenticationUI : UIBase
             atlasCollection.ChangeSprite(Image_title, "wenzilaoshourenzheng");
 
             List<SystemSettingConfig.AuthenticationConfig.AuthenticationQuestionsData> _questions = new List<SystemSettingConfig.AuthenticationConfig.AuthenticationQuestionsData>();
+            if (veteranQuestionPool == null || ConfigManager.SystemSettingConfig.authenticationConfig.veteran.questions != lastVeteranDraw)
+            {
+                veteranQuestionPool = ConfigManager.SystemSettingConfig.authenticationConfig.veteran.questions;
+            }
             // Draws 20 distinct questions by retrying duplicates. With fewer than 20 in the pool
             // this loop never ends.
             for (int i = 0; i < 20; i++)
             {
-                int index = UnityEngine.Random.Range(0, ConfigManager.SystemSettingConfig.authenticationConfig.veteran.questions.Count);
-                var q = ConfigManager.SystemSettingConfig.authenticationConfig.veteran.questions[index];
+                int index = UnityEngine.Random.Range(0, veteranQuestionPool.Count);
+                var q = veteranQuestionPool[index];
 
                 if (!_questions.Contains(q))
                 {
@@ -395,9 +401,10 @@ public class AnswerQuestionToAuthenticationUI : UIBase
             }
 
             authenticationData = ConfigManager.SystemSettingConfig.authenticationConfig.veteran;
-            // This overwrites the question list on the shared config object, so the veteran config
-            // keeps this random subset.
+            // This overwrites the question list on the shared config object; the full list is kept
+            // in veteranQuestionPool for the next draw.
             authenticationData.questions = _questions;
+            lastVeteranDraw = _questions;
         }
 
         SetCurrentTopic();
