@@ -145,8 +145,10 @@ public class BulletScreenManager : MonoBehaviour
 
     void OnCleanAllDataEvent()
     {
-        bulletScreenUI.transform.SetActive(false);
-        playerSendAllServerMsgList.Clear();
+        if (bulletScreenUI != null)
+            bulletScreenUI.transform.SetActive(false);
+        if (playerSendAllServerMsgList != null)
+            playerSendAllServerMsgList.Clear();
     }
 
     /// <summary>
@@ -155,8 +157,11 @@ public class BulletScreenManager : MonoBehaviour
     /// </summary>
     void OnPlayerStateForBulletScreenEvent(PlayerStateForBulletScreen obj)
     {
-        // Until AddAllServerMsg has run once, stateDic is still null, so this handler depends on
-        // that call having happened.
+        // The state table is built here if needed; without a ticker UI yet there is nothing to show
+        // or hide.
+        InitStateDic();
+        if (bulletScreenUI == null)
+            return;
         if (stateDic.ContainsKey(playerStateForBulletScreen))
         {
             bool show = stateDic[playerStateForBulletScreen];
