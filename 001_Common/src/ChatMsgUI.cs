@@ -14,8 +14,8 @@ public class ChatMsgUI : ChatUIBase {
     private Transform Btn_back;
 
     /// <summary>
-    /// Counts the items shown from roomChatInfoList, so UpdateUI only adds messages that are not on
-    /// screen yet; CleanMsg resets it.
+    /// Position in roomChatInfoList up to which messages have been handled, so UpdateUI only adds
+    /// messages that are not on screen yet; CleanMsg resets it.
     /// </summary>
     private int chatIndex;
 
@@ -68,13 +68,13 @@ public class ChatMsgUI : ChatUIBase {
     private void OnReciveWorldMsg(ChatInformation obj)
     {
         Debug.Log("OnReciveWorldMsg");
-        // Non-text or other-channel messages do not advance chatIndex, so UpdateUI looks at them
-        // again on every later call.
+        // Every handled message advances chatIndex to the list end, shown or not, so UpdateUI
+        // does not look at it again.
+        chatIndex = ChatMode.roomChatInfoList.Count;
         if (obj.chatExpand.chatChannel == ChatChannel.System||obj.chatExpand.chatChannel == ChatChannel.Room)
         {
             if (obj.messageType == ChatMessageType.Text)
             {
-                chatIndex++;
                 CreateChatTextItem(grid, chatItem, obj);
             }
         }
