@@ -118,17 +118,18 @@ public class Comp_middleContentPanel : MonoBehaviour
         {
             if (obj.messageType == ChatMessageType.Text)
             {
+                string seatNum = roomUI.uidAndSeatNumDic.TryGetValue(obj.chatExpand.uid, out var seat) ? seat.ToString() : "";
                 if (roomUI.currentOperProcess == OperProcessType.LiuChengHeBin)
                 {
                     if (roomUI.myJob == Job.WEREWOLF)
                     {
-                        // Throws if the sender's uid is missing from uidAndSeatNumDic.
-                        SetMsgType(RoomMiddleContentMsgType.RoomChat, obj.messageBody, roomUI.uidAndSeatNumDic[obj.chatExpand.uid].ToString(), obj.chatExpand.Name, -1, obj.isSelf ? "1" : "0");
+                        // The seat number is left empty if the sender's uid is missing from uidAndSeatNumDic.
+                        SetMsgType(RoomMiddleContentMsgType.RoomChat, obj.messageBody, seatNum, obj.chatExpand.Name, -1, obj.isSelf ? "1" : "0");
                     }
                 }
                 else
                 {
-                    SetMsgType(RoomMiddleContentMsgType.RoomChat, obj.messageBody, roomUI.uidAndSeatNumDic[obj.chatExpand.uid].ToString(), obj.chatExpand.Name, -1, obj.isSelf ? "1" : "0");
+                    SetMsgType(RoomMiddleContentMsgType.RoomChat, obj.messageBody, seatNum, obj.chatExpand.Name, -1, obj.isSelf ? "1" : "0");
                 }
             }
         }
