@@ -260,12 +260,8 @@ public class CustomizableCharacter : MonoBehaviour
 
 	private void OnDestroy()
 	{
-        // While a regeneration is still pending, nothing is released here.
-        if (needGenerate) {
-            return;
-        }
-
-		foreach (var kv in currentConfig) {
+        // The references held are those recorded in lastConfig, also while a regeneration is pending.
+		foreach (var kv in lastConfig) {
 			if (kv.Value != null) {
 				kv.Value.Release();
 			}
@@ -280,6 +276,7 @@ public class CustomizableCharacter : MonoBehaviour
                 kv.Value.Release();
             }
         }
+        lastConfig.Clear();
     }
 
     /// <summary>
