@@ -26,16 +26,16 @@ public class DefaultDressConfig {
 
         //解析 默认女性衣服不爲空、解析失敗，使用默认值
         for (int i = 0; i < femaleArray.Count; i++) {
-            // ToString on a JSON string node may include quotes, so the lookup key depends on how
-            // SimpleJSON formats the node.
-            ItemInfo femaleItem = itemConfig.GetItemInfo(femaleArray[i].ToString());
+            // Value on a JSON string node returns the raw text without quotes, so it is used as
+            // the lookup key.
+            ItemInfo femaleItem = itemConfig.GetItemInfo(femaleArray[i].Value);
             if (femaleItem != null) {
                 this.femaleDress[i] = femaleItem.childID;
             }
         }
         //解析 默认男性衣服不爲空、解析失敗，使用默认值
         for (int i = 0; i < maleArray.Count; i++) {
-            ItemInfo maleItem = itemConfig.GetItemInfo(maleArray[i].ToString());
+            ItemInfo maleItem = itemConfig.GetItemInfo(maleArray[i].Value);
             if (maleItem != null) {
                 this.maleDress[i] = maleItem.childID;
             }
