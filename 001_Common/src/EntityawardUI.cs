@@ -446,7 +446,7 @@ public class EntityawardUI : UIBase
     {
         DOTween.To(delegate (float value) {
             Lbl_systemMsgRectTransform.anchoredPosition = new Vector2(value, Lbl_systemMsgRectTransform.anchoredPosition.y);
-        }, 0, -endValue, endValue / 100).SetEase(Ease.Linear).OnComplete(delegate ()
+        }, 0, -endValue, endValue / 100).SetEase(Ease.Linear).SetLink(gameObject).OnComplete(delegate ()
         {
             Lbl_systemMsgRectTransform.anchoredPosition = new Vector2(0, Lbl_systemMsgRectTransform.anchoredPosition.y);
             // Calls itself on completion, so the loop runs until the object is destroyed.

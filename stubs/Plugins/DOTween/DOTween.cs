@@ -28,6 +28,7 @@ namespace DG.Tweening
         internal bool started, killed;
         internal Action init;
         internal Action<float> apply;
+        internal GameObject link;
 
         static readonly List<Tween> live = new List<Tween>();
         static GameObject runner;
@@ -56,6 +57,7 @@ namespace DG.Tweening
 
         void Step(float dt)
         {
+            if ((object)link != null && link == null) { killed = true; return; }
             elapsed += dt;
             if (elapsed < delay) return;
             if (!started)
@@ -229,6 +231,7 @@ namespace DG.Tweening
         public static T OnStart<T>(this T t, TweenCallback action) where T : Tween { t.onStart = action; return t; }
         public static T SetDelay<T>(this T t, float delay) where T : Tween { t.delay = delay; return t; }
         public static T SetEase<T>(this T t, Ease ease) where T : Tween { t.ease = ease; return t; }
+        public static T SetLink<T>(this T t, GameObject gameObject) where T : Tween { t.link = gameObject; return t; }
         public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween { t.loops = loops; t.loopType = loopType; return t; }
         public static T SetUpdate<T>(this T t, bool isIndependentUpdate) where T : Tween { return t; }
     }
