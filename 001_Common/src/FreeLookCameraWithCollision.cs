@@ -161,9 +161,10 @@ public class FreeLookCameraWithCollision : MonoBehaviour
 
 		if (hitFound)
 			Debug.DrawRay(testRay.origin, -Pivot.forward * (newDistance + sphereCastRadius), Color.red);
-		// The result goes into currentDistance, which nothing else here reads; Distance is left
+		// The result goes into currentDistance and is applied to the camera; Distance is left
 		// unchanged.
-		currentDistance = Mathf.Clamp(currentDistance, minDistance, newDistance);
+		currentDistance = Mathf.Clamp(newDistance, minDistance, Distance);
+		Camera.transform.localPosition = Vector3.back * currentDistance;
 	}
 
 	public class RayHitComparer : IComparer
