@@ -104,7 +104,7 @@ public class FriendItemClick : MonoBehaviour
         if (DataPool.Instance.timerVars.ContainsKey(friendData.uid))
         {
             TimeSpan k = DataPool.Instance.timerVars[friendData.uid] - DataPool.Instance.ServerTimeUtc;
-            var int_interval = k.Seconds;
+            var int_interval = k.TotalSeconds;
             Btn_invite.SetActive(int_interval > 0 ? false : true);
             Btn_invited.SetActive(int_interval > 0 ? true : false);
 
