@@ -80,6 +80,10 @@ public class GameReplayUI : UIBase {
 	}
 
 	private void OnBtn_backClick(PointerEventData obj) {
+		for (int i = 0; i < twList.Count; i++) {
+			twList[i].Kill(false);
+		}
+		twList.Clear();
 		Destroy(gameObject);
 	}
 
