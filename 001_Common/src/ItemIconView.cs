@@ -440,7 +440,7 @@ public class ItemIconView : MonoBehaviour
             {
                 // The icon name comes from the last Path assignment, so it must be set before the
                 // bundle request is made.
-                Texture texture = (item.Asset as AssetBundle).LoadAsset<Texture>(iconName);
+                Texture texture = item.Asset is AssetBundle ? (item.Asset as AssetBundle).LoadAsset<Texture>(iconName) : item.Asset as Texture;
 
                 SetIconImage(texture);
             }
