@@ -182,6 +182,10 @@ public class Launcher : MonoBehaviour
                         GameError.OnGameError(LoadGameLib, L10N.Localize("资源加载出错，请新检查网络连接."));
                     }
                 }
+                else
+                {
+                    GameError.OnGameError(LoadGameLib, L10N.Localize("资源加载出错，请新检查网络连接."));
+                }
             });
 
         yield return null;
