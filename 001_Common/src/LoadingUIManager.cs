@@ -4,12 +4,13 @@ using UnityEngine.Events;
 using PriteNor;
 
 /// <summary>
-/// Static holders for two overlays kept across scene loads: curUI for the full or per-panel overlay
-/// and curChidlUI for the top-layer one.
+/// Static holders for overlays kept across scene loads: curUI for the full overlay, curPanelUI for
+/// the per-panel overlay and curChidlUI for the top-layer one.
 /// </summary>
 public class LoadingUIManager : MonoBehaviour {
 
     private static GameObject curUI;
+    private static GameObject curPanelUI;
     private static GameObject curChidlUI;
 
     void Start()
@@ -43,25 +44,24 @@ public class LoadingUIManager : MonoBehaviour {
 
 
     /// <summary>
-    /// Shares curUI with showLoading, so whichever prefab was loaded first is the one reused,
-    /// re-parented and resized to fit info.
+    /// Uses its own overlay, separate from showLoading, re-parented and resized to fit info.
     /// </summary>
     static public void ShowLoadingChild(Transform info)
     {
-        if (curUI == null)
+        if (curPanelUI == null)
         {
             GameObject loadingUIChild = Resources.Load<GameObject>("prefabs/LoadingUIChild");
-            curUI = GameObject.Instantiate(loadingUIChild);
-            DontDestroyOnLoad(curUI);
+            curPanelUI = GameObject.Instantiate(loadingUIChild);
+            DontDestroyOnLoad(curPanelUI);
         }
-        curUI.transform.SetParent(info);
-        curUI.SetActive(true);
+        curPanelUI.transform.SetParent(info);
+        curPanelUI.SetActive(true);
         RectTransform rect = info.transform.GetComponent<RectTransform>();
-        curUI.transform.localScale = new Vector3(1, 1, 1);
-        curUI.transform.localPosition = new Vector3(0, 0, 0);
+        curPanelUI.transform.localScale = new Vector3(1, 1, 1);
+        curPanelUI.transform.localPosition = new Vector3(0, 0, 0);
         float width = rect.rect.width;
         float height = rect.rect.height;
-        curUI.transform.GetComponent<RectTransform>().sizeDelta = new Vector2(width, height);
+        curPanelUI.transform.GetComponent<RectTransform>().sizeDelta = new Vector2(width, height);
     }
 
     static public void ShowLoadingChild2(Transform info)
@@ -97,6 +97,10 @@ public class LoadingUIManager : MonoBehaviour {
         if (curUI)
         {
             curUI.SetActive(false);
+        }
+        if (curPanelUI)
+        {
+            curPanelUI.SetActive(false);
         }
         if (!success)
         {
