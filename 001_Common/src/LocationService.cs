@@ -111,8 +111,8 @@ public class LocationService : MonoBehaviour
 		gpsRunning = true;
 		Input.location.Start (gpsAccuracy , gpsUpdateDistance);
 		float duration = 0f;
-		// Waits up to 20 seconds (about 200 polls of 0.1 seconds); the timeout only logs, and
-		// gpsRunning stays true unless the service failed or answered.
+		// Waits up to 20 seconds (about 200 polls of 0.1 seconds); the timeout logs, stops the
+		// service and clears gpsRunning, as do a failed or answering service.
 		while (duration < 20.0f)  {
 			if (Input.location.status == LocationServiceStatus.Running || Input.location.status == LocationServiceStatus.Failed) {
 				break;
@@ -122,6 +122,8 @@ public class LocationService : MonoBehaviour
 		}
 
 		if (duration >= 20.0f) {
+			Input.location.Stop ();
+			gpsRunning = false;
 			if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer) {
 				Debug.LogWarning ("**** LocationService Timed out");
 			} 
