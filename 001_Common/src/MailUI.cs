@@ -146,10 +146,12 @@ public class MailUI : UIBase {
                     // The difference of the two receipt times decides the order.
                     return (mail1.head.receiptTime - mail2.head.receiptTime);
                 } else {
-                    return mail1.head.isRead == true ? 1 : -1;
+                    return mail1.head.isRead == mail2.head.isRead ? 0 : (mail1.head.isRead == true ? 1 : -1);
                 }
-            } else {
+            } else if (mail1.head.isGet != mail2.head.isGet) {
                 return mail1.head.isGet == true ? 1 : -1;
+            } else {
+                return mail1.head.isRead == mail2.head.isRead ? 0 : (mail1.head.isRead == true ? 1 : -1);
             }
         });
     }
