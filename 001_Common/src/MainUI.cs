@@ -217,10 +217,10 @@ public class MainUI : UIBase
         Btn_KtPlayer.GetOrAdd<uEventListener>().PointerClicked -= OnBtn_KtPlayerClick;
         Btn_KtPlayer.GetOrAdd<uEventListener>().PointerDown -= OnBtn_KtPlayerPointDown;
         Btn_KtPlayer.GetOrAdd<uEventListener>().PointerUp -= OnBtn_KtPlayerPointerUp;
-        Btn_Ranking.GetOrAdd<uEventListener>().PointerClicked -= OnBtn_tournamentClick;
+        Btn_Ranking.GetOrAdd<uEventListener>().PointerClicked -= OnBtn_RankingClick;
         Btn_Ranking.GetOrAdd<uEventListener>().PointerDown -= OnBtn_RankingPointDown;
         Btn_Ranking.GetOrAdd<uEventListener>().PointerUp -= OnBtn_RankingPointerUp;
-        Btn_tournament.GetOrAdd<uEventListener>().PointerClicked -= OnBtn_RankingClick;
+        Btn_tournament.GetOrAdd<uEventListener>().PointerClicked -= OnBtn_tournamentClick;
         Btn_tournament.GetOrAdd<uEventListener>().PointerDown -= OnBtn_tournamentPointDown;
         Btn_tournament.GetOrAdd<uEventListener>().PointerUp -= OnBtn_tournamentPointerUp;
         Btn_live.GetOrAdd<uEventListener>().PointerClicked -= OnBtn_liveClick;
@@ -274,10 +274,10 @@ public class MainUI : UIBase
         Btn_KtPlayer.GetOrAdd<uEventListener>().PointerClicked += OnBtn_KtPlayerClick;
         Btn_KtPlayer.GetOrAdd<uEventListener>().PointerDown += OnBtn_KtPlayerPointDown;
         Btn_KtPlayer.GetOrAdd<uEventListener>().PointerUp += OnBtn_KtPlayerPointerUp;
-        Btn_Ranking.GetOrAdd<uEventListener>().PointerClicked += OnBtn_tournamentClick;
+        Btn_Ranking.GetOrAdd<uEventListener>().PointerClicked += OnBtn_RankingClick;
         Btn_Ranking.GetOrAdd<uEventListener>().PointerDown += OnBtn_RankingPointDown;
         Btn_Ranking.GetOrAdd<uEventListener>().PointerUp += OnBtn_RankingPointerUp;
-        Btn_tournament.GetOrAdd<uEventListener>().PointerClicked += OnBtn_RankingClick;
+        Btn_tournament.GetOrAdd<uEventListener>().PointerClicked += OnBtn_tournamentClick;
         Btn_tournament.GetOrAdd<uEventListener>().PointerDown += OnBtn_tournamentPointDown;
         Btn_tournament.GetOrAdd<uEventListener>().PointerUp += OnBtn_tournamentPointerUp;
         Btn_live.GetOrAdd<uEventListener>().PointerClicked += OnBtn_liveClick;

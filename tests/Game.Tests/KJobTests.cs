@@ -192,7 +192,7 @@ public class KJobTests
         using var h = Lobby(Page(1, @"{""uid"":7,""name"":""bob"",""rankingVal"":150},{""uid"":8,""name"":""cat"",""rankingVal"":40}") + ","
             + R("PLAYER_PERSONAL_DETAILS_REQUST PlayerPersonalDetailsRequst"), score: 60);
         // No friends yet: the friend tab shows its tip and no own rank.
-        h.Tap("Comp_tournament/Btn_tournament");
+        h.Tap("Comp_Ranking/Btn_Ranking");
         h.StepUntil(() => h.Has("RankinglistUI/MultiScrollView") && Rows(h) == 2);
         var req = Sent<protocol.v2.GetRankByPageRequest>(h).Single();
         Assert.Equal(("", 1, 1), (req.id, req.type, req.page));
@@ -218,7 +218,7 @@ public class KJobTests
         // With friends the list is built here: sorted by season score with the player among them. A row opens a profile.
         h.Server.Push("PLAYER_FREIND_INFO_SYNC", "PlayerFreindInfoSync", @"{""friends"":[{""uid"":3,""name"":""ann"",""seasonScore"":20},{""uid"":4,""name"":""ben"",""seasonScore"":120}]}");
         h.Step(0.2f);
-        h.Tap("Comp_tournament/Btn_tournament");
+        h.Tap("Comp_Ranking/Btn_Ranking");
         h.StepUntil(() => h.Has("RankinglistUI/MultiScrollView") && Rows(h) == 3);
         Assert.Single(Sent<protocol.v2.GetRankByPageRequest>(h).Where(r => r.page == 1)); // the cached list
         h.Tap("Btn_RankFriend");
@@ -253,7 +253,7 @@ public class KJobTests
         h.Server.Push("UPDATE_REPOSITORY_NOTIFY", "UpdateRepositoryNotify", Bag(10));
         h.Server.Push("PLAYER_FINISH_TASK_NOTIFY", "PlayerFinishTaskNotify", @"{""taskIds"":[]}");
         h.Step(1);
-        h.Tap("Comp_Ranking/Btn_Ranking");
+        h.Tap("Comp_tournament/Btn_tournament");
         h.StepUntil(() => h.Has("TournamentUI/ListView/grid") && Rows(h, "TournamentUI/ListView/grid") == 2);
         Assert.True(h.Has("grid/item(Clone)[1]/Btn_rank") && !h.Has("grid/item(Clone)[2]/Btn_rank"), h.Screen);
         Detail(h);
