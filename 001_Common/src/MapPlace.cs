@@ -62,9 +62,8 @@ public class MapPlace : MonoBehaviour
 			
 			if (results.Count > 0)  
 			{ 
-				// Reads the third result even though only Count > 0 is checked, so one or two
-				// results make the index fall outside the array.
-				JSONNode firstResult = results[2];
+				// Reads the first result, which the Count > 0 check guarantees exists.
+				JSONNode firstResult = results[0];
 				nowPlace = firstResult["formatted_address"].Value;
 				Debug.Log("nowPlace " + nowPlace);
 				// DontRequireReceiver lets this object run without a SetPlace handler.
@@ -201,7 +200,7 @@ public class MapPlace : MonoBehaviour
 		// Gives a straight-line distance in whole metres with no network call; the two name
 		// strings are always empty and success is always true.
 		if (result != null)
-			result(true, string.Empty, string.Empty, (int)GetDistance( lat1, lng1, lat2, lng2));
+			result(true, string.Empty, string.Empty, (int)(GetDistance( lat1, lng1, lat2, lng2) * 1000));
 	}
 
 	IEnumerator BaiDuGetDistance(float lat1, float lng1, float lat2, float lng2, Action<bool, string, string, int> result)
