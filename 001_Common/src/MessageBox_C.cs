@@ -132,6 +132,7 @@ public class MessageBox_C : MonoBehaviour
         {
             okBtn.onClick.AddListener(() =>
             {
+                toggle.isOn = false;
                 InvokeHandler(false, boxType);
             });
         }

@@ -40,6 +40,10 @@ public class LJobTests
         h.Tap(t + "Comp_color/Btn_red");
         h.Tap(t + "Btn_send");
         See(h, "全服喊话会消耗 金水10");
+        h.Tap("MessageBox(Clone)/Comp_Btn/CancelButton"); // cancelled with "don't ask again" ticked: the box asks again
+        h.Step(0.1f);
+        h.Tap(t + "Btn_send");
+        See(h, "全服喊话会消耗 金水10");
         h.Tap(Ok);
         See(h, "金水不足,去购买一点金水吧");
         Assert.Null(Last<protocol.v2.PlayerSendAllServerMsgRequest>(h));
