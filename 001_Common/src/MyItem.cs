@@ -41,7 +41,7 @@ public class MyItem : MonoBehaviour {
         mesh.vertices = vertices;
         mesh.RecalculateNormals();
 
-        Destroy(transform.GetComponent<MeshCollider>());
+        DestroyImmediate(transform.GetComponent<MeshCollider>());
         MeshCollider collider = GetComponent<MeshCollider>();
         if (collider == null)
         {
