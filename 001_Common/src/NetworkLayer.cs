@@ -229,6 +229,8 @@ public class NetworkLayer : MonoBehaviour {
             bool isConnected = Socket.Connected;
             if(!isConnected)
             {
+                socket.Close();
+                socket = null;
                 Debugger.Log ("start reconnecting...");
                 Socket.BeginConnect(address, this.port, new AsyncCallback(OnConnectResult),Socket);
             }
