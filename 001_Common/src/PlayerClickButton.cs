@@ -706,9 +706,9 @@ public class PlayerClickButton : MonoBehaviour
 				{
 					skill = (arg2.Asset as AssetBundle).LoadAsset(string.Format("tx_jn_0{0}", (int)job)) as GameObject;
 					// Two requests for the same uncached skill can both reach this point.
-					// Dictionary.Add throws on the second one, which then never calls
+					// The second one overwrites the cached entry and still calls
 					// DownloadSkillToSet.
-					GameData.Instance.skillPrefabDic.Add(job, skill);
+					GameData.Instance.skillPrefabDic[job] = skill;
 					DownloadSkillToSet(skill, job, operUid);
 				}
 				else
