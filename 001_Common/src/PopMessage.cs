@@ -43,6 +43,8 @@ public class PopMessage : MonoBehaviour
 
     int index = 0;
 
+    Coroutine destroyRoutine;
+
     public List<string> messageList = new List<string>();
 
     float createTime = 0.5f;
@@ -78,6 +80,11 @@ public class PopMessage : MonoBehaviour
        
         if (messageList.Count == 0)
         {
+            if (destroyRoutine != null)
+            {
+                StopCoroutine(destroyRoutine);
+                destroyRoutine = null;
+            }
             messageList.Add(text);
             StartCoroutine(CreateItem());
         }
@@ -102,7 +109,7 @@ public class PopMessage : MonoBehaviour
             messageList.RemoveAt(0);
 
         }
-        StartCoroutine(waitforDestroy());
+        destroyRoutine = StartCoroutine(waitforDestroy());
     }
 
     IEnumerator waitforDestroy()

@@ -196,6 +196,7 @@ namespace UnityEngine
         {
             foreach (var c in EngineHost.routines) if (c.owner == this && c.root == routine) c.done = true;
         }
+        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
         // The engine stops by name only coroutines started by name; the game starts none that way.
         public void StopCoroutine(string methodName) { }
         public void StopAllCoroutines() => EngineHost.StopCoroutines(this);
