@@ -339,6 +339,10 @@ namespace PriteNor
 						LoadingIndicator.Hide ();
     				}
                 }
+                else
+                {
+                    LoadingIndicator.Hide ();
+                }
             });           
         }
 
