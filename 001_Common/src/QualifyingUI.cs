@@ -471,9 +471,8 @@ public class QualifyingUI : UIBase
 
     void SetRole(SystemSettingConfig.RankSeasonConfig config)
     {
-        // This is the config's own list, not a copy, and the two Add calls change it. Each call
-        // appends another 10 and 1, and QualifyingWaitingUI.SetRole appends to the same list.
-        var roleList=  config.nowRankRoom.jobs;
+        // This is a copy of the config's list, so the two Add calls below do not change the config.
+        var roleList=  config.nowRankRoom.jobs.ToList();
 
         // Role ids 10 and 1 are added so their icons and counts are always shown next to the
         // configured jobs.

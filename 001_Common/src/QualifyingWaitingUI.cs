@@ -203,7 +203,7 @@ public class QualifyingWaitingUI : UIBase
 
     void SetRole(SystemSettingConfig.RankSeasonConfig config)
     {
-        var roleList = config.nowRankRoom.jobs;
+        var roleList = new List<int>(config.nowRankRoom.jobs);
 
         roleList.Add(10);//平民
         roleList.Add(1);//狼人
