@@ -102,6 +102,7 @@ public class RankingItemClick : MonoBehaviour
     if(rankinglistUI.rankType == RankinglistUI.RankType.RankDan||rankinglistUI.rankType == RankinglistUI.RankType.RankFriend)
     {
       Comp_dan.SetActive(true);
+      Comp_winNum.SetActive(false);
       var rankDanInfo = ConfigManager.SystemSettingConfig.rankSeasonConfig.GetCurrentRankDanInfo(remotePlayerInfo.rankingVal);
       // When no next tier is found the row shows only the score above the current tier, e.g. 2150
       // with a tier floor of 2000 shows "150".
@@ -131,6 +132,7 @@ public class RankingItemClick : MonoBehaviour
     else
     {
       Comp_winNum.SetActive(true);
+      Comp_dan.SetActive(false);
       Lbl_winNum.SetText(remotePlayerInfo.rankingVal.ToString());
     }
 
