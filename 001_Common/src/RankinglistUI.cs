@@ -221,7 +221,10 @@ public class RankinglistUI : UIBase
       rankData.rankingList = obj.players;
       rankData.selfRankInfo = obj.self;
       rankData.maxSize = obj.maxSize;
-      SetMyRank(rankData.selfRankInfo);
+      if ((RankType)obj.type == rankType)
+      {
+        SetMyRank(rankData.selfRankInfo);
+      }
     }
     else
     {
@@ -234,9 +237,15 @@ public class RankinglistUI : UIBase
     }
 
     allRankingDic[(RankType)obj.type] = rankData;
-    // The active type follows the reply, so a late answer for another tab switches what the list
-    // reads from.
-    rankType = rankData.rankType;
+    if (obj.page == pendingPage)
+    {
+      pendingPage = 0;
+    }
+    // A late answer for another tab is only cached; the list keeps showing the active type.
+    if (rankData.rankType != rankType)
+    {
+      return;
+    }
 
     // Page 1 rebuilds the scroller; later pages only add the new rows, keeping the scroll
     // position.
@@ -262,15 +271,22 @@ public class RankinglistUI : UIBase
     go.transform.GetOrAdd<RankingItemClick>().SetData(playerInfo, this, index);
   }
 
+  private int pendingPage;
+
   void OnEndDrag()
   {
     RankingData rankData=allRankingDic[rankType];
+    if (pendingPage == rankData.page + 1)
+    {
+      return;
+    }
     // Assumes 20 rows per page: page 3 with maxSize 50 stops, since 60 is past the end.
     if(rankData.page*20 > rankData.maxSize)
     {
       return;
     }
 
+    pendingPage = rankData.page + 1;
     GameBackend.GetRankByPageRequest(rankData.id, (int)rankType, rankData.page + 1);
   }
   

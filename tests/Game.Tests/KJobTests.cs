@@ -202,8 +202,9 @@ public class KJobTests
         Assert.Equal("<color=#EAD382FF>cat</color>", h.Text(Rank(2) + "/Lbl_name"));
         Assert.Equal("5", h.Text("Comp_myRank/Comp_item/Lbl_num"));
         Assert.Equal("<color=#EAD382FF>tester</color>", h.Text("Comp_myRank/Comp_item/Lbl_name"));
-        // Scrolling to the end asks for the next page until 20 a page passes the list's size.
+        // Scrolling to the end asks for the next page, once while it is on its way, until 20 a page passes the list's size.
         h.Server.Rules.Game[0] = GameServer.Rules.Parse("{\"game\":[" + Page(2, @"{""uid"":9,""name"":""dan"",""rankingVal"":-5}") + "]}").Game[0];
+        EngineHost.Drag("RankinglistUI/MultiScrollView");
         EngineHost.Drag("RankinglistUI/MultiScrollView");
         h.StepUntil(() => Rows(h) == 3);
         Assert.Equal(("r1", 2), (Sent<protocol.v2.GetRankByPageRequest>(h).Last().id, Sent<protocol.v2.GetRankByPageRequest>(h).Last().page));
