@@ -130,8 +130,7 @@ public class RedactInfoprovince : MonoBehaviour
             oldchild.SetParent(null);
             Destroy(oldchild.gameObject);
         }
-        // The province is looked up again from the label text, which can be cut to six characters
-        // plus "...". The match still works because only the first six characters are compared.
+        // The province is looked up again from the item's name, the province's full name.
         siteNum = GetNum(city, null);
         var citys = province[siteNum].citys;
         for (int j = 0; j < citys.Count; j++)
@@ -140,8 +139,8 @@ public class RedactInfoprovince : MonoBehaviour
         }
         customScrollcity.Start();
         customScrollcity.maxNum = citys.Count;
-        // The upper bound is citys.Count, not Count - 1.
-        cityNum = Mathf.Clamp(cityNum, 0, citys.Count);
+        // The upper bound is citys.Count - 1, the last city index.
+        cityNum = Mathf.Clamp(cityNum, 0, citys.Count - 1);
         customScrollcity.CenterChild(cityNum);
         customScrollcity.onCenter = OnScrollRectCity;
     }
@@ -151,7 +150,7 @@ public class RedactInfoprovince : MonoBehaviour
     /// <param name="obj"></param>
     private void OnScrollRectSite(Transform obj)
     {
-        string name = obj.GetChild(0).GetComponent<Text>().text;//获取选中的对象名称
+        string name = obj.name;//获取选中的对象名称
         SiteName = name;
         SetCity(name);
     }
@@ -161,13 +160,14 @@ public class RedactInfoprovince : MonoBehaviour
     /// <param name="obj"></param>
     private void OnScrollRectCity(Transform obj)
     {
-        string name = obj.GetChild(0).GetComponent<Text>().text;//获取选中的对象名称
+        string name = obj.name;//获取选中的对象名称
         CityName = name;
     }
 
     private void CreateItem(string name,Transform parent)
     {
         Transform item = Instantiate(Lbl_item, parent) as Transform;
+        item.name = name;
         // Names longer than six characters are shown as their first six characters followed by
         // "...".
         var showname = name.Length > MaxNameLength ? name.Substring(0, MaxNameLength) + "..." : name;
