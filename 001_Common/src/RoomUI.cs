@@ -1918,11 +1918,11 @@ public class RoomUI : UIBase
                 AudioManager.Play("M_T15");
             }
 
-            // A candidate being voted on is no longer counted as running.
+            // A candidate being voted on is counted as running and cannot vote.
             if (obj.objsInt.Contains(DataPool.Instance.LocalUID))
             {
 
-                this.shangJing = false;
+                this.shangJing = true;
             }
             if (uidAndSeatNumDic.ContainsKey(DataPool.Instance.LocalUID))
             {
