@@ -43,9 +43,9 @@ public class SensitiveWordFilter
             return;
         }
 
-        // An empty entry, as from a trailing comma, would be in the set too; every string contains
+        // An empty entry, as from a trailing comma, is dropped; every string contains
         // the empty string.
-        var words = sensitiveWords.Split(new char[] { ',' });
+        var words = sensitiveWords.Split(new char[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries);
 
         foreach (var word in words)
         {
