@@ -33,10 +33,13 @@ public class ShopItemClick : MonoBehaviour {
     }
 
     void Start() {
-        // Subscribes in Start without ever unsubscribing, so destroyed tiles stay referenced by
-        // the static event.
+        // Subscribes in Start and unsubscribes in OnDestroy, so destroyed tiles are not
+        // referenced by the static event.
         cancelLastItemSelectState += OnCancelLastItemSelectState;
         transform.GetOrAdd<uEventListener> ().PointerClicked += OnButtonClick;
+    }
+    void OnDestroy() {
+        cancelLastItemSelectState -= OnCancelLastItemSelectState;
     }
     void OnCancelLastItemSelectState(string obj) {
         Img_select.SetActive (false);
