@@ -841,8 +841,12 @@ public class ShopUI : UIBase
         // category.
         if (!element.CanTakeOff)//不可脱下
         {
-            string matchPart = DataPool.Instance.localPlayer.equips.equipMap.Find(info => { return info.key == (int)element.category; }).value;
-            _storeConfigData = ConfigManager.StoreConfig.GetStoreConfigDataByCode(matchPart);
+            var matchInfo = DataPool.Instance.localPlayer.equips.equipMap.Find(info => { return info.key == (int)element.category; });
+            if (matchInfo != null)
+            {
+                string matchPart = matchInfo.value;
+                _storeConfigData = ConfigManager.StoreConfig.GetStoreConfigDataByCode(matchPart);
+            }
         }
         OnShopDressChange(_storeConfigData);
         if (callback != null)
