@@ -45,7 +45,7 @@ public class Test2 : MonoBehaviour
         // GetMethod matches public methods only, by exact name.
         MethodInfo mdMi = type.GetMethod(name);
         object data = mdMi.Invoke(literal1, new object[] { item });
-        data.GetType();
+        data?.GetType();
         // This returns default(T), not the result of the invoked method.
         return item;
     }
