@@ -149,9 +149,13 @@ public class UpdateAssetBundleUI : MonoBehaviour
 
                 yield return www;
 
-                // A failed entry is neither cached nor counted, and the loop goes on to the next
-                // one. finish still runs at the end.
-                if (www.error == null)
+                // A failed entry is neither cached nor counted, and the same entry is requested
+                // again, so finish runs only once every entry is cached.
+                if (www.error != null)
+                {
+                    i--;
+                }
+                else
                 {
                     // This adds the size actually received rather than entry.bytes, so the bar may
                     // drift from maxValue when the two differ.
