@@ -31,7 +31,7 @@ public class VersionUtil
             string sB3 = servers[2];
 
             // 强制更新：两个数字不相等
-            if ((sA1 != sB1) || (sA2 != sB2) || needForce)
+            if ((sA1 != sB1) || (sA2 != sB2) || (needForce && sA3 != sB3))
             {
                 return Status.NeedForceUpdate;
 

@@ -17,7 +17,8 @@ public class GameRulesTests
         Assert.Equal(VersionUtil.Status.NeedUpdate, VersionUtil.Check("1.2.3", "1.2.4", false));
         Assert.Equal(VersionUtil.Status.NeedForceUpdate, VersionUtil.Check("1.2.3", "1.3.3", false));
         Assert.Equal(VersionUtil.Status.NeedForceUpdate, VersionUtil.Check("1.2.3", "2.2.3", false));
-        Assert.Equal(VersionUtil.Status.NeedForceUpdate, VersionUtil.Check("1.2.3", "1.2.3", true));
+        Assert.Equal(VersionUtil.Status.NeedForceUpdate, VersionUtil.Check("1.2.3", "1.2.4", true));
+        Assert.Equal(VersionUtil.Status.Match, VersionUtil.Check("1.2.3", "1.2.3", true));
         Assert.Equal(VersionUtil.Status.Invalid, VersionUtil.Check("1.2", "1.2.3", false));
         Assert.Equal(VersionUtil.Status.Invalid, VersionUtil.Check("", "1.2.3", true));
     }
