@@ -47,7 +47,7 @@ public class VoiceItem : MonoBehaviour {
         Transform StaticYuyin = voiceBtnObj.transform.Find("StaticYuyin").SetActive(false);
         Transform AnimatorYuyin = voiceBtnObj.transform.Find("AnimatorYuyin").SetActive(true);
 
-        Transform hongdian = voiceBtnObj.transform.Find("hongdian");
+        Transform hongdian = voiceBtnObj.transform.parent.parent.Find("hongdian");
 
         // All game audio is muted while the clip plays; the volume goes back to 1 only in
         // DelayOpenVolume.
@@ -71,14 +71,10 @@ public class VoiceItem : MonoBehaviour {
             }
             hongdian.SetActive(false);
         }
-        // The callback does nothing when success is false, so the volume stays at 0 and the icons
-        // stay in their playing state.
+        // The callback restores the volume and the icons whether or not playback succeeded.
         ChatMode.currentMode.PlayAudio(chatInfo, (success) =>
         {
-            if (success)
-            {
-                StartCoroutine(DelayOpenVolume(0, StaticYuyin, AnimatorYuyin));
-            }
+            StartCoroutine(DelayOpenVolume(0, StaticYuyin, AnimatorYuyin));
         });
     }
 
