@@ -20,8 +20,7 @@ public class WordFilter
 	}
 
 	/// <summary>
-	/// Only the first successful Init counts; an empty entry in the set makes Lawful always return
-	/// false.
+	/// Only the first successful Init counts; empty entries, as from a trailing comma, are dropped.
 	/// </summary>
 	public static void Init(string words)
 	{
@@ -35,7 +34,7 @@ public class WordFilter
 			return;
 		}
 
-		string[] split = words.Split(new char[] { ',' });
+		string[] split = words.Split(new char[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries);
 		foreach (var item in split)
 		{
 			SensitiveWordSet.Add(item);

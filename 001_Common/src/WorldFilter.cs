@@ -18,7 +18,7 @@ public class WorldFilter
 
     /// <summary>
     /// Loads only once; later calls are ignored even with different words. Empty entries from ",,"
-    /// are added to the set.
+    /// are dropped.
     /// </summary>
     public static void Init(string words)
     {
@@ -32,7 +32,7 @@ public class WorldFilter
             return;
         }
 
-        string[] split = words.Split(new char[] { ',' });
+        string[] split = words.Split(new char[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries);
         foreach (var item in split)
         {
             SensitiveWordSet.Add(item);
@@ -44,9 +44,7 @@ public class WorldFilter
     /// </summary>
     public static string FilteringString(string scoreStr)
     {
-        // An empty entry in the set makes Contains true and Replace throw ArgumentException; the
-        // exception is caught and logged. Words are masked in set order, so overlapping words may
-        // mask differently.
+        // Words are masked in set order, so overlapping words may mask differently.
         foreach (var item in SensitiveWordSet)
         {
             if (scoreStr.Contains(item))
@@ -75,7 +73,7 @@ public class WorldFilter
     /// </summary>
     public static bool Lawful(string scoreStr)
     {
-        // Returns false on the first word found; an empty entry makes every string unlawful.
+        // Returns false on the first word found.
         foreach (var item in SensitiveWordSet)
         {
             if (scoreStr.Contains(item))
