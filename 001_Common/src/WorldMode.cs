@@ -213,6 +213,7 @@ public class WorldMode : GameMode
                     return;
                 }
             }
+            return;
         }
         // A dialog appears only when the tier key changes; a higher current score counts as an
         // upgrade, and anything else as a downgrade.

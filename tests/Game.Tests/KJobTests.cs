@@ -167,7 +167,7 @@ public class KJobTests
         }
         using (var h = Lobby("", score: -1, setting: @"{\""currentSeason\"":\""S1\"",\""openAnswerQuestionUI\"":2}"))
         {
-            Score(h, 0);
+            Score(h, 120); // same season: no tier dialog, whatever the score
             h.Step(0.5f);
             Assert.False(h.Has("DanUpgradeUI"), h.Screen);
         }
