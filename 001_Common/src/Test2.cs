@@ -14,14 +14,14 @@ public class Test2 : MonoBehaviour
     {
         // This waits one frame before the call runs.
         yield return null;
-        SJKDNFJ(1);
+        LogNumber(1);
     }
     void Update()
     {
         
     }
 
-    void SJKDNFJ(int b)
+    void LogNumber(int b)
     {
         Debug.Log(b);
     }
