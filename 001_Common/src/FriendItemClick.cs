@@ -104,9 +104,9 @@ public class FriendItemClick : MonoBehaviour
         if (DataPool.Instance.timerVars.ContainsKey(friendData.uid))
         {
             TimeSpan k = DataPool.Instance.timerVars[friendData.uid] - DataPool.Instance.ServerTimeUtc;
-            var int_interval = k.TotalSeconds;
-            Btn_invite.SetActive(int_interval > 0 ? false : true);
-            Btn_invited.SetActive(int_interval > 0 ? true : false);
+            var interval = k.TotalSeconds;
+            Btn_invite.SetActive(interval > 0 ? false : true);
+            Btn_invited.SetActive(interval > 0 ? true : false);
 
         }
         else

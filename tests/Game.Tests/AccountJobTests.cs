@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
-public class HJobTests
+public class AccountJobTests
 {
     const string Web = @"{""path"":""/phone/login"",""body"":{""state"":""OK"",""token"":""tok-1"",""verifyUrl"":""http://v/1""}},
  {""path"":""/phone/sendregistercode"",""body"":""OK""},{""path"":""/phone/verifyregistercode"",""body"":{""state"":""OK"",""id"":""7""}},

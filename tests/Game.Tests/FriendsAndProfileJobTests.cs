@@ -6,7 +6,7 @@ using Xunit;
 using static GameHarness;
 
 [Collection("Engine")]
-public class LJobTests
+public class FriendsAndProfileJobTests
 {
     const string Ok = "MessageBox(Clone)/Comp_Btn/OkButton";
 

@@ -6,7 +6,7 @@ using Xunit;
 using static GameHarness;
 
 [Collection("Engine")]
-public class JJobTests
+public class InGameJobTests
 {
     const string Room = "RoomUI/Comp_topUI/Lbl_roomName", Seats = "RoomUI/Comp_listView/listViewLeft/Comp_gridLeft",
         Seat1 = Seats + "/Comp_itemLeft(Clone)[1]", Seat2 = Seats + "/Comp_itemLeft(Clone)[2]";

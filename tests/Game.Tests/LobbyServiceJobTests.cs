@@ -9,7 +9,7 @@ using Xunit;
 using static GameHarness;
 
 [Collection("Engine")]
-public class MJobTests
+public class LobbyServiceJobTests
 {
     // The lobby rules plus "game" rules (each ",{...}") and "web" rules.
     static string Rules(string game = "", string web = "") => "{\"game\":[" + GameHarness.LobbyGame + game + "],\"web\":[" + web + "]}";

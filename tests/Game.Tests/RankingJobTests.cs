@@ -7,7 +7,7 @@ using Xunit;
 using static GameHarness;
 
 [Collection("Engine")]
-public class KJobTests
+public class RankingJobTests
 {
     const string Ok = "MessageBox(Clone)/Comp_Btn/OkButton";
 

@@ -7,7 +7,7 @@ using Xunit;
 using static GameHarness;
 
 [Collection("Engine")]
-public class IJobTests
+public class RoomJobTests
 {
     const string Ok = "MessageBox(Clone)/Comp_Btn/OkButton", Room = "RoomUI/Comp_topUI/Lbl_roomName";
 

@@ -4,7 +4,7 @@ using System.Linq;
 using Xunit;
 
 [Collection("Engine")]
-public class NJobTests
+public class ShopAndTaskJobTests
 {
     const string Ok = "MessageBox(Clone)/Comp_Btn/OkButton";
 

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
-public class GJobTests
+public class WorldLoginJobTests
 {
     const string Box = "MessageBox(Clone)/Comp_Btn/OkButton", Enter = "ServerListUI/Cmp_SelectServer/Btn_EnterGame", Name = "MainUI/Comp_topUI/Lbl_name";
     const string Servers = @"{""web"":[{""path"":""/GameConfigAndroid/GameConfig.txt"",""body"":{""1.0.0"":{""recommendServer"":""1"",""loginServerList"":[
