@@ -401,7 +401,7 @@ public class MainUI : UIBase
         // Wait one frame so the layout can update the label width for the new text before it is
         // measured.
         yield return null;
-        float maxLength = ((RectTransform)Lbl_systemMsgRectTransform.parent).GetComponent<RectTransform>().sizeDelta.x;
+        float maxLength = ((RectTransform)Lbl_systemMsgRectTransform.parent).sizeDelta.x;
         // Travel distance is label width plus container width, so the text scrolls fully out of
         // view. For example, 400 + 600 = 1000 units.
         float endValue = Lbl_systemMsgRectTransform.sizeDelta.x + maxLength;
