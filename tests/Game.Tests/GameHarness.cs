@@ -21,6 +21,11 @@ public sealed class GameHarness : IDisposable
     public GameHarness(string rulesJson = "{}", PlatformNameEnum platform = PlatformNameEnum.Test_Platform)
     {
         EngineHost.Reset();
+        // As in a new process, the framework's bundle and web asset tables start empty: a load the last test left
+        // unfinished would otherwise keep the next request for that bundle waiting.
+        foreach (var t in new[] { typeof(PriteNor.WebAssetManager), typeof(PriteNor.AssetBundleManager) })
+            foreach (var f in t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic))
+                (f.GetValue(null) as System.Collections.IDictionary)?.Clear();
         string game = Path.Combine(Root, "001_Common");
         EngineHost.DataPath = game;
         EngineHost.StreamingAssetsPath = Path.Combine(game, "StreamingAssets");
