@@ -73,17 +73,18 @@ public class GameReplayUI : UIBase {
 	private void OnBtn_showAllClick(PointerEventData obj) {
 		mask.SetActive(false);
 		showFinish = true;
-		for (int i = 0; i < twList.Count; i++) {
-			twList[i].Kill(false);
-		}
+		KillTweens();
 		detailListView.RefreshAll();
 	}
 
-	private void OnBtn_backClick(PointerEventData obj) {
+	private void KillTweens() {
 		for (int i = 0; i < twList.Count; i++) {
 			twList[i].Kill(false);
 		}
-		twList.Clear();
+	}
+
+	private void OnBtn_backClick(PointerEventData obj) {
+		KillTweens();
 		Destroy(gameObject);
 	}
 
