@@ -221,10 +221,6 @@ public class RankinglistUI : UIBase
       rankData.rankingList = obj.players;
       rankData.selfRankInfo = obj.self;
       rankData.maxSize = obj.maxSize;
-      if ((RankType)obj.type == rankType)
-      {
-        SetMyRank(rankData.selfRankInfo);
-      }
     }
     else
     {
@@ -247,10 +243,11 @@ public class RankinglistUI : UIBase
       return;
     }
 
-    // Page 1 rebuilds the scroller; later pages only add the new rows, keeping the scroll
-    // position.
+    // Page 1 sets the self rank and rebuilds the scroller; later pages only add the new rows,
+    // keeping the scroll position.
     if (obj.page == 1)
     {
+      SetMyRank(rankData.selfRankInfo);
       listView_ranking.InitListView(rankData.rankingList.Count, OnUpdateItem, OnEndDrag);
     }
     else
