@@ -53,7 +53,7 @@ public class UpdateAssetBundleUI : MonoBehaviour
     }
 
     /// <summary>
-    /// Every branch ends in LoadEssential, so finish runs only after the essential bundles load. If
+    /// Every branch ends in LoadEssential, so finish runs only after the essential bundles answer. If
     /// the user declines the size prompt, nothing further happens.
     /// </summary>
     public void UpdateAsset(Action finish)
@@ -186,7 +186,7 @@ public class UpdateAssetBundleUI : MonoBehaviour
 
     /// <summary>
     /// The bundle callbacks may fire in any order. Polling count each frame drives the slider and
-    /// detects when all three have loaded.
+    /// detects when all three have answered.
     /// </summary>
     IEnumerator LoadEssential(Action finish)
     {
@@ -204,9 +204,9 @@ public class UpdateAssetBundleUI : MonoBehaviour
         {
             AssetBundleManager.LoadBundle(path[i], (Bundle) =>
             {
-                // A bundle that never reports IsLoaded keeps count short, so this loop never ends
-                // and finish never runs.
-                if (Bundle.IsLoaded) count++;
+                // Every answer counts, loaded or not, so a bundle that fails to load does not keep
+                // finish from running.
+                count++;
             });
         }
 

@@ -46,6 +46,17 @@ public class StartJobTests
             "AssetCache", "effects", "tx_jn_01.bd9bca851041590f7d2227d801d98b15")));
     }
 
+    [Fact]
+    public void J02_AnEssentialBundleThatFailsToLoadStillLeadsToLogin()
+    {
+        // The resource server lists a new font, which it does not hold.
+        string list = File.ReadAllText(Path.Combine(GameHarness.Root, "stubs", "GameServer", "www", "Android", "resources.txt"))
+            .Replace("font,d41d8cd98f00b204e9800998ecf8427e", "font,0123456789abcdef0123456789abcdef");
+        using var h = new GameHarness(@"{""web"":[{""path"":""/Android/resources.txt"",""body"":" + System.Text.Json.JsonSerializer.Serialize(list) + "}]}");
+        h.StartToLogin();
+        Assert.Contains("Android/font failed: 404", h.Log.ToString());
+    }
+
     [Theory]
     [InlineData("1.0.1", false)]
     [InlineData("1.1.0", true)]
