@@ -33,9 +33,10 @@ public class TournamentExchangeItemClick:MonoBehaviour
         Btn_exchange.GetOrAdd<uEventListener>().PointerClicked += OnBtn_exchangeClick;
         Btn_notFinish.GetOrAdd<uEventListener>().PointerClicked += OnBtn_notFinishClick;
         Btn_alreadyReceived.GetOrAdd<uEventListener>().PointerClicked += OnBtn_alreadyReceivedClick;
-        // Each row listens for finished-task answers itself, so every visible row refreshes after
-        // any exchange.
+        // Each row listens for finished-task and award answers itself, so every visible row
+        // refreshes after any exchange.
         GameBackend.playerFinishTaskAnswerEvent += OnPlayerFinishTaskAnswerEvent;
+        GameBackend.playerGetCompetitionAwardAnswerEvent += OnPlayerGetCompetitionAwardAnswerEvent;
         Comp_awardItem.GetOrAdd<uEventListener>().PointerDown+=OnPointerDown;
     }
 
@@ -45,6 +46,7 @@ public class TournamentExchangeItemClick:MonoBehaviour
         Btn_notFinish.GetOrAdd<uEventListener>().PointerClicked -= OnBtn_notFinishClick;
         Btn_alreadyReceived.GetOrAdd<uEventListener>().PointerClicked -= OnBtn_alreadyReceivedClick;
         GameBackend.playerFinishTaskAnswerEvent -= OnPlayerFinishTaskAnswerEvent;
+        GameBackend.playerGetCompetitionAwardAnswerEvent -= OnPlayerGetCompetitionAwardAnswerEvent;
         Comp_awardItem.GetOrAdd<uEventListener>().PointerDown-=OnPointerDown;
 
     }
@@ -79,7 +81,11 @@ public class TournamentExchangeItemClick:MonoBehaviour
 
     private void OnBtn_exchangeClick(PointerEventData obj)
     {
-        GameBackend.PlayerFinishTaskRequst(exchangeData.taskId);
+        // A physical reward is claimed with a receiver address through the detail page.
+        if (exchangeData.isEntity)
+            tournamentItemUI.RequestExchange(exchangeData.taskId, exchangeData.isEntity);
+        else
+            GameBackend.PlayerFinishTaskRequst(exchangeData.taskId);
     }
 
     /// <summary>

@@ -245,7 +245,8 @@ public class RankingJobTests
     public void J40_TournamentListEnterExchangeAndRanking()
     {
         using var h = Lobby(string.Join(",",
-            R("PLAYER_FINISH_TASK_REQUST PlayerFinishTaskRequst", "PLAYER_FINISH_TASK_ANSWER", "PlayerFinishTaskAnswer", @"{""isSuccess"":true,""finishId"":4001}"),
+            R("PLAYER_FINISH_TASK_REQUST PlayerFinishTaskRequst", "PLAYER_FINISH_TASK_ANSWER", "PlayerFinishTaskAnswer", @"{""isSuccess"":true,""finishId"":4002}"),
+            R("PLAYER_GET_COMPETITION_AWARD_REQUST PlayerGetCompetitionAwardRequst", "PLAYER_GET_COMPETITION_AWARD_ANSWER", "PlayerGetCompetitionAwardAnswer", @"{""isSuccess"":true,""taskId"":4001}"),
             R("GET_RANK_BY_PAGE_REQUEST GetRankByPageRequest", "GET_RANK_BY_PAGE_ANSWER", "GetRankByPageAnswer",
                 $@"{{""id"":""c1"",""type"":5,""page"":1,""players"":[{{""uid"":7,""name"":""bob"",""rankingVal"":6}}],""self"":{{""selfRank"":0}},""upTime"":{Ms(0)},""maxSize"":1}}"),
             R("QUIK_ENTER_ROOM_REQUEST QuikEnterRoomRequest", "ENTER_ROOM_ANSWER", "EnterRoomAnswer", @"{""state"":0,""roomId"":31}"),
@@ -261,9 +262,16 @@ public class RankingJobTests
         Assert.Equal("人数：9人", h.Text("TournamentItemUI/Comp_roomTypeHor/Lbl_playerNum"));
         Assert.Equal("周六、周日 20:00-22:00", h.Text("Comp_time/Lbl_timeContent"));
         Assert.Equal("10/10", h.Text("Comp_verAward/Comp_awardItem(Clone)[1]/.../Lbl_process"));
+        // The phone is physical: it is claimed with a receiver address.
         h.Tap("Comp_verAward/Comp_awardItem(Clone)[1]/Btn_exchange");
+        h.WaitFor("ReceiverAddressUI/Btn_saveAndSubmit");
+        foreach (var (field, text) in new[] { ("InputField_name", "李四"), ("InputField_phone", "13800000000"), ("InputField_area", "北京市"), ("InputField_detailAddress", "一号院") })
+            h.Type(field, text);
+        h.Tap("ReceiverAddressUI/Btn_saveAndSubmit");
+        See(h, "兑换成功,请从邮件查阅");
         h.WaitFor("Comp_verAward/Comp_awardItem(Clone)[1]/Btn_alreadyReceived");
-        Assert.Equal(4001, Sent<protocol.v2.PlayerFinishTaskRequst>(h).Single().taskId);
+        Assert.Equal("李四", Sent<protocol.v2.PlayerGetCompetitionAwardRequst>(h).Single(r => r.taskId == 4001).consignee);
+        Assert.Empty(Sent<protocol.v2.PlayerFinishTaskRequst>(h));
         h.Tap("Comp_verAward/Comp_awardItem(Clone)[1]/Btn_alreadyReceived");
         See(h, "已兑换,不能再次领取");
         // One fragment left: the trumpets (2) are out of reach.
@@ -274,6 +282,14 @@ public class RankingJobTests
         Assert.Equal("1/2", h.Text("Comp_verAward/Comp_awardItem(Clone)[2]/.../Lbl_process"));
         h.Tap("Comp_verAward/Comp_awardItem(Clone)[2]/Btn_notFinish");
         See(h, "未达到兑换要求");
+        // Two again: the trumpets are exchanged by finishing their task.
+        h.Server.Push("UPDATE_REPOSITORY_NOTIFY", "UpdateRepositoryNotify", Bag(2));
+        h.Step(1);
+        h.Tap("TournamentItemUI/Comp_topUI/Btn_back");
+        Detail(h);
+        h.Tap("Comp_verAward/Comp_awardItem(Clone)[2]/Btn_exchange");
+        h.StepUntil(() => Sent<protocol.v2.PlayerFinishTaskRequst>(h).Any());
+        Assert.Equal(4002, Sent<protocol.v2.PlayerFinishTaskRequst>(h).Single().taskId);
         // Its ranking counts wins; then into a tournament room.
         h.Tap("TournamentItemUI/Comp_mainItem/Btn_rank");
         h.StepUntil(() => h.Has("RankinglistUI/MultiScrollView") && Rows(h) == 1);
